@@ -217,7 +217,7 @@ namespace Interface_III {
             }
         }
 
-        void Analyzer_tabPage_Paint(object sender, PaintEventArgs e)
+        void analyzer_tabPage_Paint(object sender, PaintEventArgs e)
         {
             paint_analyzer(e.Graphics);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
@@ -195,6 +196,55 @@ namespace Interface_III
                 }
                 userInput_textBox.Text = "";
             }
+        }
+
+        /// <summary>
+        /// Terminal keywords the program handles itself instead of sending them (README lists
+        /// them). True when text was one of them.
+        /// </summary>
+        private bool ProcessSpecialCommands(string text)
+        {
+            string[] words = text.Trim().Split(new char[] { ' ' }, 2);
+            switch (words[0].ToLower())
+            {
+                case "hexon":
+                    if ((MainForm_VT100HexOutput == null) || MainForm_VT100HexOutput.IsDisposed)
+                    {
+                        MainForm_VT100HexOutput = new ErrorWindow();
+                    }
+                    MainForm_VT100HexOutput.Show();
+                    MainForm_VT100HexOutputOn = true;
+                    return true;
+                case "hexoff":
+                    MainForm_VT100HexOutputOn = false;
+                    return true;
+                case "saveout":
+                    if (words.Length < 2) return false;
+                    MainForm_saveoutFilename = words[1];
+                    MainForm_saveoutflag = true;
+                    return true;
+                case "saveoff":
+                    MainForm_saveoutflag = false;
+                    return true;
+                case "showcommands":
+                    MainForm_showCommands = !MainForm_showCommands;
+                    return true;
+                case "rawterminal":
+                    if ((MainForm_comportInterface == null) || MainForm_comportInterface.IsDisposed)
+                    {
+                        MainForm_comportInterface = new comportclass.comport();
+                    }
+                    MainForm_comportInterface.Show();
+                    return true;
+                case "externallog":
+                    if ((MainForm_theExternalDL == null) || MainForm_theExternalDL.IsDisposed)
+                    {
+                        MainForm_theExternalDL = new ExternalDataLogClass(this);
+                    }
+                    MainForm_theExternalDL.Show();
+                    return true;
+            }
+            return false;
         }
 
         private void comStart_button_Click(object sender, EventArgs e)
@@ -997,6 +1047,74 @@ namespace Interface_III
                 outputRangeSelection_domainUpDown.Items.Add(MainForm_JALBEVIOAnalyzer.OutputRanges[i]);
                 outputRangeSelection_comboBox.Items.Add(MainForm_JALBEVIOAnalyzer.OutputRanges[i]);
                 MainForm_theDataLog.outputRangeData[i] = MainForm_JALBEVIOAnalyzer.OutputRanges[i];
+            }
+        }
+        /// <summary>
+        /// True when the port is open and the analyzer has answered J0; otherwise shows the
+        /// message and returns false.
+        /// </summary>
+        private bool MainForm_CheckCommunication(string message)
+        {
+            if ((MainForm_JALBEVIOPort != null) && MainForm_JALBEVIOPort.Is232PortOpen && !InitiatedVT100 && (MainForm_JALBEVIOAnalyzer != null))
+            {
+                return true;
+            }
+            showError(message + "\r\n");
+            return false;
+        }
+
+        /// <summary>
+        /// Forgets the analyzer model, so the next J0 reply loads it again.
+        /// </summary>
+        private void invalidateAnalyzerModel()
+        {
+            if (MainForm_JALBEVIOAnalyzer != null)
+            {
+                MainForm_JALBEVIOAnalyzer.AnalyzerName = "";
+            }
+            AnalyzerName = "";
+        }
+
+        private void resetAnalyzerVersion()
+        {
+            AnalyzerVersion = "UNKNOWN";
+            SoftwareVersion = "??";
+        }
+
+        /// <summary>
+        /// Clears what is shown of the sensor until the analyzer reports it again.
+        /// </summary>
+        private void resetSensor()
+        {
+            sensorSN_textBox.Text = "";
+            _sensorInstallDate = "";
+            calibrationHistory_dataGridView.Rows.Clear();
+        }
+
+        /// <summary>
+        /// Controls tagged "configurable" are enabled when enableAll is set, when the command file
+        /// has no Controls file, or when the Controls file lists them TRUE; a listed alt text
+        /// replaces the control's text. reloaded tells that the analyzer config was built anew.
+        /// </summary>
+        private void EnableControls(bool enableAll, bool reloaded)
+        {
+            if (MainForm_JALBEVIOAnalyzer == null) return;
+            Stack<Control> controls = new Stack<Control>();
+            controls.Push(this);
+            while (controls.Count > 0)
+            {
+                Control c = controls.Pop();
+                foreach (Control child in c.Controls)
+                {
+                    controls.Push(child);
+                }
+                if ((c.Tag == null) || (c.Tag.ToString() != "configurable")) continue;
+                c.Enabled = enableAll || (MainForm_JALBEVIOAnalyzer.ControlLines == null) || MainForm_JALBEVIOAnalyzer.IsControlEnabled(c.Name);
+                string altText = MainForm_JALBEVIOAnalyzer.GetControlAltText(c.Name);
+                if (altText != "")
+                {
+                    c.Text = altText;
+                }
             }
         }
         //Initialize JALBEVIO Analyzer

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Management;
+using JALBEVIOEngineeringCommandCenter2;
 using System.Threading;
 using System.IO;
 using System.Diagnostics;
@@ -265,6 +266,92 @@ namespace Interface_III
         private void MainForm_Enter(object sender, EventArgs e)
         {
             setOriginalPosition(); 
+        }
+
+        private void channelSelectEnable_checkBox_CheckedChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ChannelSequenceTime_textBox_KeyUp(object sender, KeyEventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ChannelSequenceTime_textBox_KeyLeave(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ChannelOn_textBox_TextChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ChannelSequenceReset_button_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void startCycle_button_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void channel_bypass_button_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void LeakCheck_checkBox_CheckedChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void DownloadMore2FData()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void userInput_textBox_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void clickGraph()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void clickSpreadSheet()
+        {
+            throw new NotImplementedException();
+        }
+
+        public ushort channelEnable
+        {
+            get { throw new NotImplementedException(); }
+            set { throw new NotImplementedException(); }
+        }
+
+        public ushort channelSequenceTime
+        {
+            get { throw new NotImplementedException(); }
+            set { throw new NotImplementedException(); }
+        }
+
+        public ushort channelOn
+        {
+            get { throw new NotImplementedException(); }
+            set { throw new NotImplementedException(); }
+        }
+
+        /// <summary>
+        /// Puts the header back at its designed height, scaled as the form was scaled.
+        /// </summary>
+        private void setOriginalPosition()
+        {
+            main_splitContainer.SplitterDistance = (int)(mainHeader_flowLayoutPanel.PreferredSize.Height * scale_fix.Height);
         }
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Management;
 using System.Runtime.InteropServices;
@@ -7,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Interface_III.Properties;
+using JALBEVIOEngineeringCommandCenter2;
 
 namespace Interface_III
 {
@@ -43,10 +45,64 @@ namespace Interface_III
         private static extern IntPtr SendMessageTimeout(IntPtr hWnd, uint Msg, IntPtr wParam, ref COPYDATASTRUCT target, SendMessageTimeoutFlags fuFlags, uint uTimeout, out UIntPtr lpdwResult);
 
         /// <summary>
+        /// The block WM_COPYDATA carries: a caller value, the byte count and the bytes.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential)]
+        private struct COPYDATASTRUCT
+        {
+            public IntPtr dwData;
+            public int cbData;
+            public IntPtr lpData;
+        }
+
+        [Flags]
+        private enum SendMessageTimeoutFlags : uint
+        {
+            SMTO_NORMAL = 0x0,
+            SMTO_BLOCK = 0x1,
+            SMTO_ABORTIFHUNG = 0x2,
+            SMTO_NOTIMEOUTIFNOTHUNG = 0x8
+        }
+
+        /// <summary>
         /// This is the window handle that the SendMessageTimeout calls target. It stays IntPtr.Zero
         /// until it is assigned.
         /// </summary>
         private IntPtr MainForm_ControllerHandle;
+
+        public MainForm()
+        {
+            InitializeComponent();
+            for (int i = 0; i < MainForm_ReceivedCommand.Length; i++)
+            {
+                MainForm_ReceivedCommand[i] = "";
+                MainForm_OutputQueue[i] = "";
+                MainForm_OutputQueueUSER[i] = "";
+            }
+            MainForm_configDirectory = "JALBEVIO\\Config";
+            MainForm_analyzerDirectory = "JALBEVIO\\Analyzers";
+            MainForm_commandDirectory = "JALBEVIO\\Commands";
+            MainForm_downloadDirectory = "JALBEVIO\\Download";
+            MainForm_downloadFileName = "DataLog";
+            MainForm_datalogFileName = "";
+            MainForm_firstTimeFile = "JALBEVIO\\FirstTime.txt";
+            MainForm_JALBEVIOFileUtil = new FileUtilities();
+            foreach (string folder in new string[] { MainForm_configDirectory, MainForm_analyzerDirectory, MainForm_commandDirectory,
+                MainForm_downloadDirectory, "JALBEVIO\\Export", "JALBEVIO\\Debug" })
+            {
+                Directory.CreateDirectory(MainForm_JALBEVIOFileUtil.getDesktopPath() + "\\" + folder);
+            }
+            MainForm_JALBEVIOPort = new JALBEVIOCommunications();
+            MainForm_theDataLog = new JALBEVIODataLog(this);
+            MainForm_theVersion = new SoftwareVersion();
+            builddateTitle_label.Text += MainForm_theVersion.BuildDate.ToString("yyyy-MM-dd HH:mm");
+            serialPort_timer.Interval = 50;
+            pollAnalyzer_timer.Interval = 100;
+            clock_timer.Interval = 1000;
+            serialPort_timer.Start();
+            pollAnalyzer_timer.Start();
+            clock_timer.Start();
+        }
 
         private helpBox MainForm_ahelpBoxForm;
 
@@ -127,6 +183,206 @@ namespace Interface_III
         private DataForm MainForm_powerHistoryForm;
 
         private DataForm MainForm_BrownOutHistoryForm;
+
+        private System.ComponentModel.IContainer components = null;
+
+        // Folders and files, relative to the Desktop; the constructor sets them.
+        private string MainForm_configDirectory;
+        private string MainForm_analyzerDirectory;
+        private string MainForm_commandDirectory;
+        private string MainForm_downloadDirectory;
+        private string MainForm_downloadFileName;
+        private string MainForm_datalogFileName;
+        private string MainForm_firstTimeFile;
+
+        /// <summary>
+        /// The analyzer model file that is loaded; downloads are named after it.
+        /// </summary>
+        private string MainForm_analyzerTextFile
+        {
+            get { return MainForm_JALBEVIOAnalyzer == null ? "" : MainForm_JALBEVIOAnalyzer.AnalyzerName; }
+        }
+
+        // Ring buffers. Each slot starts as "" because its Length is read before it is written.
+        private string[] MainForm_ReceivedCommand = new string[100];
+        private int MainForm_ReceivedCommandWriteIndex = 0;
+        private int MainForm_ReceivedCommandReadIndex = 0;
+        private string[] MainForm_OutputQueue = new string[100];
+        private int MainForm_OutputQueueWriteIndex = 0;
+        private int MainForm_OutputQueueReadIndex = 0;
+        private string[] MainForm_OutputQueueUSER = new string[100];
+        private int MainForm_OutputQueueUSERWriteIndex = 0;
+        private int MainForm_OutputQueueUSERReadIndex = 0;
+        /// <summary>
+        /// Terminal text, kept NUL-terminated after the last character written.
+        /// </summary>
+        private char[] VT100Buffer = new char[20000];
+        private int VT100BufferIndex = 0;
+        private byte[] MainForm_downloaddata = new byte[1 << 20];
+        private int MainForm_downloaddataStartIndex = 0;
+        private int MainForm_downLoaddataEndIndex = 0;
+        private int MainForm_downloaddataTotalCount = 0;
+        private int MainForm_downloadWaitCount = 0;
+        private bool MainForm__downloaddataOn = false;
+        private bool MainForm_downloadPollingStoreOn = false;
+        public int MainForm_downloadProgressCount = 0;
+        private int MainForm_DataLogThreadTick = 0;
+        private bool ClearDataLogSet = true;
+        private int clearDataLogTimeOut = 0;
+        private int MainForm_theDataLog_DCOffset = 0;
+
+        // Laser (2F) scan download.
+        private bool TwoFDownLoadOn = false;
+        private bool TwoFDownLoadBinary = false;
+        private byte[] TwoFDownLoadByte = new byte[200000];
+        private int TwoFDownLoadByteIndex = 0;
+        private string[] TwoFDownloadString = new string[5000];
+        private int TwoFDownloadStringIndex = 0;
+        private int TwoFDownLoadTimeOutCount = 0;
+        private int ProcessTwoFDownLoadCount = 0;
+
+        // Waits in ms; the timers' code divides them by the timer interval to count ticks.
+        private int MainForm_WaitThreshold = 3000;
+        private int MainForm_TwoFWaitThreshold = 500;
+        private int MainForm_DataSentWaitThreshold = 2000;
+        private int MainForm_WaitThresholdJ0Poll = 2000;
+        private int MainForm_NumbericUpDownWaitThreshold = 3000;
+        /// <summary>
+        /// Idle poll ticks before the initial analyzer values are checked again.
+        /// </summary>
+        private int MainForm_InitialWaitThreshold = 10;
+        private int MainForm_maxInterfaceRetryCount = 3;
+
+        // Port, baud rate and connect state.
+        private int MainForm_defaultBaudRate = 9600;
+        private int MainForm_baudrate = 9600;
+        private bool MainForm_baudratetry = true;
+        private int MainForm_comPortNameIndex = 0;
+        private int MainForm_comPortCount = 0;
+        private string MainForm_comPortUsed = "";
+        private string MainForm_autocomport = "";
+        private string MainForm_autobaud = "";
+        private bool MainForm_autoconnect = false;
+        private bool MainForm_pollPorts = false;
+        private int MainForm_pollPortsHoldCount = 0;
+        private bool MainForm_NewAddPortIsAvailable = false;
+        private string MainForm_NewAddedPortName = "";
+        private bool MainForm_UpdateComportListInitialized = false;
+        private bool UpdateComportListError = false;
+        private int MainForm_InterfaceRetryCount = 0;
+        private bool MainForm_initiatedVT100 = false;
+        private bool MainForm_initiatedVT100FirstTry = false;
+        private int MainForm_InitiatedVT100TimeOutCount = 0;
+        private bool MainForm_AbandonInitiatedVT100 = false;
+        private string MainForm_currentAnalyzerID = "A0";
+        private string MainForm_J0Received = "";
+        private bool MainForm_E6FindEnable = false;
+        private bool E6NumberModelFound = false;
+
+        // Polling state.
+        private bool MainForm_inPollAnalyzerTimer = false;
+        private bool MainForm_initializeAnalyzerVars = false;
+        private int MainForm_initializecount = 0;
+        private string MainForm_lastinitializeCountCommand = "";
+        private string MainForm_lastcommandsent = "";
+        private bool MainForm_dataSent = false;
+        private int MainForm_dataSentCount = 0;
+        private int MainForm_pollIndex = 0;
+        private bool MainForm_outputInitialAnalyzerLatch = false;
+        private int MainForm_outputInitialAnalyzerTimeCount = 0;
+        private int MainForm_outputInitialAnalyzerTimeCountRepeats = 0;
+        private string checkInitialAnalyzer_lastcommandletter = "";
+        private int MainForm_ERRORcount = 0;
+        private int MainForm_NOMATCHcount = 0;
+        private int getAnalyzerErrors_StartIndex = 0;
+        private int getAnalyzerErrors_Counter = 0;
+
+        // Terminal and password.
+        private string MainForm_password = "";
+        private bool MainForm_goodpassword = false;
+        private bool MainForm_showCommands = false;
+        private bool MainForm_VT100HexOutputOn = false;
+        private bool MainForm_saveoutflag = false;
+        private string MainForm_saveoutFilename = "";
+
+        // Controller link.
+        private string MainForm_ControllerEntireMessage = "";
+        private string MainForm_ControllerMessage = "";
+        private string MainForm_ControllerCommand = "";
+        private bool MainForm_FirstTimeController = false;
+        private bool respondToControllerIsOn = false;
+
+        // HOME tab painting.
+        private int analyzer_column1size = 0;
+        private int analyzer_column2size = 0;
+        private int analyzer_column3size = 0;
+        private Color MainForm_unSelectedBox_Color = Color.FromArgb(240, 240, 240);
+        private SizeF scale_fix = new SizeF(1, 1);
+
+        // Guards that stop a control's handler from writing back a value the analyzer sent.
+        private bool PreventAdjustIChange = false;
+        private bool PreventAdjustVChange = false;
+        private bool PreventIorVWrite = false;
+        private bool PreventLeakCheckChange = false;
+        private bool PreventDateTimeChange = false;
+        private bool PreventPulseTimeChange = false;
+        private bool PreventCalibrationChange = false;
+        private bool PreventAnalogOutputChange = false;
+        private bool PreventSecuritySelectionChange = false;
+        private bool PreventAlarmSettingChange = false;
+        private bool PreventAlarmFailSafeChange = false;
+        private bool PreventAlarmByPassChange = false;
+        private bool PreventAlarm1DelayChange = false;
+        private bool PreventAlarm2DelayChange = false;
+        private bool preventAlarm1SetPtChange = false;
+        private bool preventAlarm2SetPtChange = false;
+        private bool preventOutputRangeChange = false;
+
+        // Values behind the analyzer properties.
+        private ushort _E6Number;
+        private ushort _AlarmSettings;
+        private double _Alarm1SetPoint;
+        private double _Alarm2SetPoint;
+        private bool _Alarm1On;
+        private bool _Alarm2On;
+        private bool _AnalogOutputZero;
+        private bool _AnalogOutputMidScale;
+        private bool _AnalogOutputSpan;
+        private bool _PercentUnit;
+        private bool _PercentUnit1000PPM;
+        private bool _PercentUnit100Percent;
+        private bool _CurrentOutput;
+        private bool _ACUnitType;
+        private bool _HeaterPresent;
+        private double _PowerSupplyVoltage;
+        private bool _ResetSensor;
+        private int _SensorType;
+        private string _analyzerID = "";
+        private string _modbusID = "";
+        private string _softwareVersion = "";
+        private string _analyzerName = "";
+        private string _trackingNumber = "";
+        private string _sensorInstallDate = "";
+        private string _j4Variable = "";
+        private int _ambientTemp;
+        private string _sensorLastReset = "";
+        private int _sensorTemperature;
+        private int _cellBlockTemperature;
+        private int _hoursAbove;
+        private int _hoursBelow;
+        private int _hoursTurnedOff;
+        private int _totalHoursOperation;
+        private int _PPMHours;
+        private int _previousHoursAbove;
+        private int _previousHoursBelow;
+        private int _previousHoursTurnedOff;
+        private int _previousTotalHoursOperation;
+        private int _previousPPMHours;
+        private int _lasthoursAbove;
+        private int _lasthoursBelow;
+        private int _lasthoursTurnedOff;
+        private int _lasttotalHoursOperation;
+        private int _lastPPMHours;
 
         private mysplitcontainer main_splitContainer;
         private Label userID_label;
@@ -266,8 +522,8 @@ namespace Interface_III
         private Button setAnalyzerTime_button;
         private TextBox totalHoursOperation_textBox;
         private TextBox spanFactor_ReadOnly_textBox;
-        private LinkLabel amio2_linkLabel;
-        private LinkLabel amioEmail_linkLabel;
+        private LinkLabel fentevex2_linkLabel;
+        private LinkLabel fentevexEmail_linkLabel;
         private TextBox contactInfo_textBox;
         /// <summary>
         /// This timer services the serial port on the UI thread, so its handlers can update

@@ -7,10 +7,6 @@ using System.Windows.Forms;
 using System.Threading;
 
 using System.Xml.Serialization;
-using res;
-using com.JALBEVIO.DataRepositories;
-using com.JALBEVIO.Devices;
-using com.JALBEVIO.CC;
 #endregion
 
 namespace Interface_III {
@@ -672,6 +668,30 @@ namespace Interface_III {
 			}
 		}
 
+		private void adjustZero_numericUpDown_ValueChanged(object sender, EventArgs e) {
+			throw new NotImplementedException();
+		}
+
+		private void fullScale_numericUpDown_ValueChanged(object sender, EventArgs e) {
+			throw new NotImplementedException();
+		}
+
+		private void FillInCalibrationHistory(string history, int index) {
+			throw new NotImplementedException();
+		}
+
+		private void expand_calHistory_button_Click(object sender, EventArgs e) {
+			throw new NotImplementedException();
+		}
+
+		private void powerhistorybutton_Click(object sender, EventArgs e) {
+			throw new NotImplementedException();
+		}
+
+		private void userid_entry_label_Click(object sender, EventArgs e) {
+			throw new NotImplementedException();
+		}
+
 		public string SoftwareVersion {
 			get {
 				return _softwareVersion;
@@ -679,6 +699,239 @@ namespace Interface_III {
 			set {
 				_softwareVersion = value;
 				analyzer_software_version_label.Text = "Analyzer Software Version: " + _softwareVersion;
+			}
+		}
+
+		public string AnalyzerName {
+			get {
+				return _analyzerName;
+			}
+			set {
+				_analyzerName = value;
+				analyzerName_label.Text = value;
+			}
+		}
+
+		public string AnalyzerVersion {
+			get {
+				return analyzerVersion_titlebar_label.Text;
+			}
+			set {
+				analyzerVersion_titlebar_label.Text = value;
+			}
+		}
+
+		public string SerialNumber {
+			get {
+				return analyzerSN_ReadOnly_textBox.Text;
+			}
+			set {
+				analyzerSN_ReadOnly_textBox.Text = value;
+			}
+		}
+
+		public string TrackingNumber {
+			get {
+				return _trackingNumber;
+			}
+			set {
+				_trackingNumber = value;
+			}
+		}
+
+		public string UserID {
+			get {
+				return userid_entry_label.Text;
+			}
+			set {
+				userid_entry_label.Text = value;
+			}
+		}
+
+		/// <summary>
+		/// The V0 reply, month/day/year; shown in the install date picker when it parses.
+		/// </summary>
+		public string SensorInstallDate {
+			get {
+				return _sensorInstallDate;
+			}
+			set {
+				_sensorInstallDate = value;
+				DateTime installed;
+				if (DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out installed)) {
+					sensorInstallDate_dateTimePicker.Value = installed;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The E6 unit bits: the sensor reads in percent or in PPM (trace).
+		/// </summary>
+		public ushort SensorPercentTrace {
+			get {
+				return _E6Number;
+			}
+			set {
+				sensorPercentTrace_label.Text = _PercentUnit ? "Percent Sensor" : "Trace Sensor";
+			}
+		}
+
+		/// <summary>
+		/// The E6 security bits: no-security bit = None, span bit = Span Only, neither = Full.
+		/// </summary>
+		public ushort SecuritySelection {
+			get {
+				return _E6Number;
+			}
+			set {
+				PreventSecuritySelectionChange = true;
+				int index = 2;
+				if ((value & MainForm_JALBEVIOAnalyzer.COM_NoSecurityBits) > 0) {
+					index = 0;
+				}
+				else if ((value & MainForm_JALBEVIOAnalyzer.COM_SpanSecurityBits) > 0) {
+					index = 1;
+				}
+				securitySelection_comboBox.SelectedIndex = index;
+				security_ReadOnly_textBox.Text = securitySelection_comboBox.Items[index].ToString();
+				_E6Number = value;
+				PreventSecuritySelectionChange = false;
+			}
+		}
+
+		public double OutputSpan {
+			get {
+				return (double)fullScale_numericUpDown.Value;
+			}
+			set {
+				PreventCalibrationChange = true;
+				try {
+					fullScale_numericUpDown.Value = (decimal)value;
+				}
+				catch { }
+				PreventCalibrationChange = false;
+			}
+		}
+
+		public int AmbientTemp {
+			get {
+				return _ambientTemp;
+			}
+			set {
+				_ambientTemp = value;
+				string units = MainForm_JALBEVIOAnalyzer.GetControlUnits(ambientTemp_ReadOnly_textBox.Name);
+				if (units == "") {
+					units = "° F";
+				}
+				ambientTemp_ReadOnly_textBox.Text = value.ToString() + " " + units;
+			}
+		}
+
+		public string AmbientTempString {
+			get {
+				return ambientTemp_ReadOnly_textBox.Text;
+			}
+		}
+
+		/// <summary>
+		/// The P7 reply, the analyzer's data log interval.
+		/// </summary>
+		public int DatalogInterval {
+			get {
+				return (int)datalogInterval_numericUpDown.Value;
+			}
+			set {
+				try {
+					datalogInterval_numericUpDown.Value = value;
+				}
+				catch { }
+			}
+		}
+
+		public string J4Variable {
+			get {
+				return _j4Variable;
+			}
+			set {
+				_j4Variable = value;
+			}
+		}
+
+		/// <summary>
+		/// While set, a span factor the analyzer reports that differs from the screen's is shown
+		/// as an error and written back (the external data logger turns this on).
+		/// </summary>
+		public bool SpanFactorErrorEnable { get; set; }
+
+		/// <summary>
+		/// A control's Tag holds a count of poll ticks while the user's edit waits for the
+		/// analyzer; polled values may overwrite the control only once it has run out.
+		/// </summary>
+		private bool CheckForTimeOutTag(string tag) {
+			int count;
+			return !int.TryParse(tag, out count) || count <= 0;
+		}
+
+		/// <summary>
+		/// Counts each running Tag count down by one tick; at zero the Tag is cleared.
+		/// </summary>
+		private void CheckNumbericUpDownChange() {
+			foreach (Control c in analyzer_tabPage.Controls) {
+				int count;
+				if ((c.Tag != null) && int.TryParse(c.Tag.ToString(), out count)) {
+					c.Tag = count > 1 ? (count - 1).ToString() : "";
+				}
+			}
+		}
+
+		/// <summary>
+		/// The VALUE cell of the first variables grid row, from startRow on, whose COMMAND is
+		/// command; "" when there is none.
+		/// </summary>
+		public string getCommandConfig_dataGridViewValue(string command, int startRow) {
+			for (int row = startRow; row < CommandConfig_dataGridView.Rows.Count; row++) {
+				DataGridViewRow r = CommandConfig_dataGridView.Rows[row];
+				if ((r.Cells[0].Value != null) && (r.Cells[0].Value.ToString() == command)) {
+					return r.Cells[1].Value == null ? "" : r.Cells[1].Value.ToString();
+				}
+			}
+			return "";
+		}
+
+		/// <summary>
+		/// As getCommandConfig_dataGridViewValue, with the command matched in upper case.
+		/// </summary>
+		public string getCommandConfig_dataGridViewValue_V2(string command, int startRow) {
+			for (int row = startRow; row < CommandConfig_dataGridView.Rows.Count; row++) {
+				object name = CommandConfig_dataGridView.Rows[row].Cells[0].Value;
+				if ((name != null) && (name.ToString().ToUpper() == command.ToUpper())) {
+					return getCommandConfig_dataGridViewValue(name.ToString(), row);
+				}
+			}
+			return "";
+		}
+
+		/// <summary>
+		/// Takes the focus off the control just edited, so the analyzer's reply can show in it.
+		/// </summary>
+		private void genericShiftFocus() {
+			main_tabControl.Focus();
+		}
+
+		/// <summary>
+		/// The B reply: the analyzer's range index, shown as the matching output range.
+		/// </summary>
+		public int outputRange {
+			get {
+				return MainForm_JALBEVIOAnalyzer.OutputRangeIndexes[outputRangeSelection_comboBox.SelectedIndex];
+			}
+			set {
+				int i = Array.IndexOf(MainForm_JALBEVIOAnalyzer.OutputRangeIndexes, value);
+				if ((i < 0) || (i >= outputRangeSelection_comboBox.Items.Count)) return;
+				preventOutputRangeChange = true;
+				outputRangeSelection_comboBox.SelectedIndex = i;
+				preventOutputRangeChange = false;
+				outputRange_ReadOnly_textBox.Text = outputRangeSelection_comboBox.Items[i].ToString();
 			}
 		}
 

@@ -132,10 +132,10 @@ namespace Interface_III
 
             CheckBox me = (CheckBox)sender;
 
-            UInt16 u1 =
+            UInt16 u1 = (UInt16)(
                 MainForm_JALBEVIOAnalyzer.COM_OutputCalSpanBit |
                 MainForm_JALBEVIOAnalyzer.COM_OutputCalMidScaleBit |
-                MainForm_JALBEVIOAnalyzer.COM_OutputCalZeroBit;
+                MainForm_JALBEVIOAnalyzer.COM_OutputCalZeroBit);
 
             // Clears all three calibration bits. If the clicked box was being unchecked, the write
             // below sends the value with no calibration mode set.
@@ -562,9 +562,7 @@ namespace Interface_III
                     }
                     else
                     {
-                        // In the off branch, _Alarm1Off is set to false, not _Alarm1On, so
-                        // _Alarm1On keeps a true value once set.
-                        _Alarm1Off = false;
+                        _Alarm1On = false;
                         alarm1Status_textBox.Text = "OFF";
                         alarm1Status_textBox.BackColor = Color.Green;
                         alarm1Status_textBox.ForeColor = Color.White;
@@ -605,7 +603,7 @@ namespace Interface_III
                     }
                     else
                     {
-                        _Alarm2Off = false;
+                        _Alarm2On = false;
                         alarm2Status_textBox.Text = "OFF";
                         alarm2Status_textBox.BackColor = Color.Green;
                         alarm2Status_textBox.ForeColor = Color.White;

@@ -1,0 +1,67 @@
+using System.Windows.Forms;
+
+namespace Interface_III
+{
+    /// <summary>SplitContainer of the main window.</summary>
+    public class mysplitcontainer : SplitContainer
+    {
+        public mysplitcontainer()
+        {
+            DoubleBuffered = true;
+        }
+    }
+
+    /// <summary>TabControl painted through a back buffer so that redraws do not flicker.</summary>
+    public class DoubleBufferedTabControl : TabControl
+    {
+        public DoubleBufferedTabControl()
+        {
+            DoubleBuffered = true;
+        }
+    }
+
+    /// <summary>TabPage painted through a back buffer (the HOME tab paints its gauge itself).</summary>
+    public class DoubleBufferedTabpage : TabPage
+    {
+        public DoubleBufferedTabpage()
+        {
+            DoubleBuffered = true;
+        }
+    }
+
+    /// <summary>Up-down for an alarm set point.</summary>
+    public class numbericUpDownSetPoint : NumericUpDown
+    {
+    }
+
+    /// <summary>Up-down for a time in seconds.</summary>
+    public class numbericUpDownSeconds : NumericUpDown
+    {
+    }
+
+    /// <summary>Up-down for a time in minutes; shows its value followed by Units.</summary>
+    public class numbericUpDownMinutes : NumericUpDown
+    {
+        private string units = "";
+
+        public string Units
+        {
+            get { return units; }
+            set
+            {
+                units = value;
+                UpdateEditText();
+            }
+        }
+
+        protected override void UpdateEditText()
+        {
+            base.UpdateEditText();
+            if (units != "")
+            {
+                ChangingText = true;
+                Text = Text + units;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace Interface_III
+{
+    public class TheModBusInterface : Form
+    {
+    }
+}
