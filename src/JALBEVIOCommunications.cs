@@ -306,10 +306,10 @@ namespace Interface_III
                 //see if me com port is available                
                 for (i = 0; i < ComPortNames.Length; i++)
                 {
-                    // This is a prefix match: the upper-cased request must start with a listed
+                    // This is a prefix match, ignoring case: the request must start with a listed
                     // name. For example, a request of "com10" matches a listed "COM1" if that name
                     // comes first in the sorted list.
-                    if (comPort.ToUpper().IndexOf(ComPortNames[i])==0)
+                    if (comPort.ToUpper().IndexOf(ComPortNames[i].ToUpper())==0)
                     {
                         break;  //found it
                     }

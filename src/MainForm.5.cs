@@ -94,9 +94,8 @@ namespace Interface_III
                 {
                     if (incomingStrings[n] == "F")
                     {
-                        // Replace changes every "W" in the header, not only the direction letter,
-                        // so a command code that contains "W" is changed as well.
-                        writeOutputQueue(incomingStrings[0].Replace("W", "R"));
+                        // Only the direction letter after the ID changes: "A0WW" re-reads as "A0RW".
+                        writeOutputQueue(MainForm_currentAnalyzerID + "R" + incomingStrings[0].Substring(MainForm_currentAnalyzerID.Length + 1));
                         return false;
                     }
                 }

@@ -569,10 +569,9 @@ namespace Interface_III {
 				}
 				if (getAnalyzerErrors_StartIndex != CommandConfig_dataGridView.Rows.Count) {
 				inc = 0;
-				// Error rows are read until the first row whose name does not start with "I". Rows
-				// past the end of the grid throw out of the method, because that index is outside
-				// the inner try.
-				while (inc < 200) {
+				// Error rows are read until the first row whose name does not start with "I", or
+				// the end of the grid.
+				while ((inc < 200) && (getAnalyzerErrors_StartIndex + inc < CommandConfig_dataGridView.Rows.Count)) {
 					if (CommandConfig_dataGridView.Rows[getAnalyzerErrors_StartIndex + inc].Cells[0].Value.ToString().IndexOf("I") == 0) {
 						try {
 							if (Convert.ToInt32(CommandConfig_dataGridView.Rows[getAnalyzerErrors_StartIndex + inc].Cells[1].Value) > 0) {	

@@ -1,0 +1,109 @@
+#!/usr/bin/env python3
+"""Stand-in for the O2/H2S analyzer (a device, not rebuilt here).
+
+Opens a pseudo-terminal, links it where Mono's SerialPort.GetPortNames lists it (default
+/dev/ttyACM0), and answers the serial protocol of PROTOCOL.md from values it keeps: reads
+answer the value, writes change it, the reading moves over time, unknown commands get '?'.
+"""
+import argparse, datetime, math, os, select, sys, time, tty
+
+VALUES = {
+    'B': '2', 'C': 'V1.03', 'D': '4', 'E3': '0', 'E4': '100', 'E6': '40', 'F': '800', 'G': '200',
+    'H': '10', 'I0': '0', 'I1': '0', 'I2': '0', 'I3': '0', 'J0': '31', 'J1': '4', 'J2': '1', 'J4': '0',
+    'J5': '31', 'J6': '30', 'J7': '1', 'L0': 'SN10442', 'L1': 'TRK2207', 'L2': 'PLANT1',
+    'N0': 'A0', 'N1': '1', 'P7': '15', 'Q': '0', 'T0': '75', 'T1': '72', 'T3': '2400',
+    'V0': '11/02/2026', 'V1': 'S7731', 'W': '5', 'X': '2', 'Y': '3', 'Z': '0',
+}
+VALUES.update({'U%d' % i: str(100 * (i + 1)) for i in range(10)})
+VALUES.update({'K%d' % i: '11/0%d/2026:%d:%d' % (i + 1, 4 + i, i) for i in range(6)})
+VALUES.update({'M%d' % i: '%d:%d:%d:%d:%d:%d' % (i, 30, 8 + i, 11, 1 + i, 26) for i in range(10)})
+VALUES.update({'O%d' % i: '%d:%d:%d:%d:%d:%d' % (i, 15, 9 + i, 10, 1 + i, 26) for i in range(10)})
+CLOCK = ['P0', 'P1', 'P2', 'P3', 'P4', 'P5', 'P6']  # sec, min, hour, weekday, day, month, year
+
+
+class Analyzer:
+    def __init__(self, values):
+        self.values = dict(values)
+        self.clock_offset = datetime.timedelta()
+        self.start = time.time()
+
+    def now(self):
+        return datetime.datetime.now() + self.clock_offset
+
+    def reading(self):
+        e6 = int(self.values['E6'])
+        level = 20.9 + 0.3 * math.sin((time.time() - self.start) / 5.0)
+        return '%.1f%%' % level if e6 & 0xE0 else '%.1fPPM' % (level * 10)
+
+    def read(self, code):
+        if code == 'A':
+            return self.reading()
+        if code in CLOCK:
+            t = self.now()
+            return str([t.second, t.minute, t.hour, (t.weekday() + 1) % 7 + 1, t.day, t.month, t.year % 100][CLOCK.index(code)])
+        return self.values.get(code)
+
+    def write(self, code, value):
+        if code in CLOCK:
+            t = self.now()
+            fields = dict(zip(CLOCK, [t.second, t.minute, t.hour, 0, t.day, t.month, t.year % 100]))
+            fields[code] = int(value)
+            try:
+                wanted = datetime.datetime(2000 + fields['P6'], fields['P5'], fields['P4'], fields['P2'], fields['P1'], fields['P0'])
+            except ValueError:
+                return None
+            self.clock_offset = wanted - datetime.datetime.now()
+            return value
+        if code not in self.values:
+            return None
+        self.values[code] = value
+        return value
+
+    def answer(self, line):
+        """One command line in, one reply line out (without the line end)."""
+        line = line.strip().upper()
+        ident = self.values['N0']
+        if len(line) < 3 or not line.startswith(ident) or line[2] not in 'RW':
+            return '?'
+        direction, rest = line[2], line[3:]
+        code, _, value = rest.partition(' ')
+        if direction == 'R':
+            result = self.read(code)
+        elif code == 'S':
+            result = 'CLEARED'
+        else:
+            result = self.write(code, value.strip())
+        if result is None:
+            return '?'
+        return '%s%s%s %s' % (ident, direction, code, result)
+
+
+def serve(link, analyzer):
+    master, slave = os.openpty()
+    tty.setraw(slave)
+    if os.path.lexists(link):
+        os.remove(link)
+    os.symlink(os.ttyname(slave), link)
+    print('analyzer stand-in on %s (%s)' % (link, os.ttyname(slave)), flush=True)
+    pending = b''
+    try:
+        while True:
+            select.select([master], [], [])
+            pending += os.read(master, 1024)
+            while b'\r' in pending:
+                line, pending = pending.split(b'\r', 1)
+                reply = analyzer.answer(line.decode('ascii', 'replace'))
+                os.write(master, (reply + '\r\n').encode('ascii'))
+    finally:
+        os.remove(link)
+
+
+if __name__ == '__main__':
+    parser = argparse.ArgumentParser(description=__doc__.splitlines()[0])
+    parser.add_argument('--link', default='/dev/ttyACM0')
+    parser.add_argument('--j0', help='model key the analyzer reports (J0)')
+    args = parser.parse_args()
+    analyzer = Analyzer(VALUES)
+    if args.j0:
+        analyzer.values['J0'] = args.j0
+    serve(args.link, analyzer)
