@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Diagnostics;
 using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Interface_III.Tests
 {
@@ -18,6 +21,59 @@ namespace Interface_III.Tests
             File.WriteAllText(Path.Combine(home, "Desktop", "JALBEVIO", "FirstTime.txt"), "");
             Environment.SetEnvironmentVariable("HOME", home);
             return Path.Combine(home, "Desktop");
+        }
+
+        /// <summary>
+        /// A Desktop holding the program's data files from the repository's JALBEVIO folder.
+        /// </summary>
+        public static string NewDesktopWithData()
+        {
+            string desktop = NewDesktop();
+            string source = Path.Combine(RepoRoot(), "JALBEVIO");
+            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(desktop, "JALBEVIO", file.Substring(source.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target, true);
+            }
+            return desktop;
+        }
+
+        public static string RepoRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "Interface_III.csproj")))
+            {
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            }
+            return dir;
+        }
+
+        /// <summary>
+        /// Starts the analyzer stand-in on a pty linked at port; kill it when done.
+        /// </summary>
+        public static Process StartAnalyzer(string port, string j0 = null)
+        {
+            Process analyzer = Process.Start(new ProcessStartInfo("python3",
+                Path.Combine(RepoRoot(), "stubs", "analyzer.py") + " --link " + port + (j0 == null ? "" : " --j0 " + j0))
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            analyzer.StandardOutput.ReadLine();
+            return analyzer;
+        }
+
+        /// <summary>
+        /// Runs the form's message loop (its timers) until done() or the time is up.
+        /// </summary>
+        public static bool PumpUntil(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                if (done()) return true;
+                System.Threading.Thread.Sleep(20);
+            }
+            return false;
         }
 
         public static T Get<T>(object owner, string name)
