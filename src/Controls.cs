@@ -27,6 +27,16 @@ namespace Interface_III
         {
             DoubleBuffered = true;
         }
+
+        /// <summary>
+        /// The page's text colour without its alpha, as GDI draws text: the HOME tab's
+        /// Transparent gives its labels white text, not none.
+        /// </summary>
+        public override System.Drawing.Color ForeColor
+        {
+            get { return System.Drawing.Color.FromArgb(255, base.ForeColor); }
+            set { base.ForeColor = value; }
+        }
     }
 
     /// <summary>Up-down for an alarm set point.</summary>

@@ -40,6 +40,7 @@ namespace Interface_III
             this.OutputRange_pictureBox.TabIndex = 362;
             this.OutputRange_pictureBox.TabStop = false;
             this.OutputRange_pictureBox.Tag = "outputRange";
+            this.OutputRange_pictureBox.Click += new System.EventHandler(this.pictureBox_Help_Click);
             // 
             // outputRangeSelection_label
             // 

@@ -5,11 +5,11 @@ Opens a pseudo-terminal, links it where Mono's SerialPort.GetPortNames lists it 
 /dev/ttyACM0), and answers the serial protocol of PROTOCOL.md from values it keeps: reads
 answer the value, writes change it, the reading moves over time, unknown commands get '?'.
 """
-import argparse, datetime, math, os, select, sys, time, tty
+import argparse, datetime, math, os, select, signal, sys, time, tty
 
 VALUES = {
     'B': '2', 'C': 'V1.03', 'D': '4', 'E3': '0', 'E4': '100', 'E6': '40', 'F': '800', 'G': '200',
-    'H': '10', 'I0': '0', 'I1': '0', 'I2': '0', 'I3': '0', 'J0': '31', 'J1': '4', 'J2': '1', 'J4': '0',
+    'H': '10', 'I0': '0', 'I1': '0', 'I2': '0', 'I3': '0', 'J0': '21', 'J1': '4', 'J2': '1', 'J4': '0',
     'J5': '31', 'J6': '30', 'J7': '1', 'L0': 'SN10442', 'L1': 'TRK2207', 'L2': 'PLANT1',
     'N0': 'A0', 'N1': '1', 'P7': '15', 'Q': '0', 'T0': '75', 'T1': '72', 'T3': '2400',
     'V0': '11/02/2026', 'V1': 'S7731', 'W': '5', 'X': '2', 'Y': '3', 'Z': '0',
@@ -84,6 +84,7 @@ def serve(link, analyzer):
     if os.path.lexists(link):
         os.remove(link)
     os.symlink(os.ttyname(slave), link)
+    signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     print('analyzer stand-in on %s (%s)' % (link, os.ttyname(slave)), flush=True)
     pending = b''
     try:

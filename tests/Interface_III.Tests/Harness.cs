@@ -50,7 +50,7 @@ namespace Interface_III.Tests
         }
 
         /// <summary>
-        /// Starts the analyzer stand-in on a pty linked at port; kill it when done.
+        /// Starts the analyzer stand-in on a pty linked at port; StopAnalyzer ends it.
         /// </summary>
         public static Process StartAnalyzer(string port, string j0 = null)
         {
@@ -59,6 +59,13 @@ namespace Interface_III.Tests
             { UseShellExecute = false, RedirectStandardOutput = true });
             analyzer.StandardOutput.ReadLine();
             return analyzer;
+        }
+
+        public static void StopAnalyzer(Process analyzer, string port)
+        {
+            analyzer.Kill();
+            analyzer.WaitForExit();
+            File.Delete(port);
         }
 
         /// <summary>
