@@ -316,9 +316,6 @@ namespace Interface_III {
             if (MainForm_JALBEVIOPort.Is232PortOpen)
             {
                 int percent = (int)((SpanFactor * 400));
-                // percent ends up as SpanFactor cut to an int; the value times 400 on the line
-                // above is replaced.
-                percent = (int)(SpanFactor);
                 // Both span gauges are painted straight onto the tab page, and their progress bar
                 // controls are hidden. Only the editable gauge is shifted by the horizontal scroll
                 // offset.

@@ -663,7 +663,7 @@ namespace Interface_III
             // code does not send a write back to the analyzer.
             if (preventOutputRangeChange) return;
 
-            outputRangeSelection_comboBox.Text = "" + MainForm_NumbericUpDownWaitThreshold / pollAnalyzer_timer.Interval;
+            outputRangeSelection_comboBox.Tag = "" + MainForm_NumbericUpDownWaitThreshold / pollAnalyzer_timer.Interval;
 
             // The combo position is mapped to the analyzer's own range index. The write has the
             // form ID + "W" + range command + " " + index.

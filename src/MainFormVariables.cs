@@ -668,11 +668,34 @@ namespace Interface_III {
 		}
 
 		private void adjustZero_numericUpDown_ValueChanged(object sender, EventArgs e) {
-			throw new NotImplementedException();
+			if (PreventCalibrationChange) return;
+
+			adjustZero_numericUpDown.Tag = (MainForm_NumbericUpDownWaitThreshold / pollAnalyzer_timer.Interval).ToString();
+			if (MainForm_JALBEVIOAnalyzer != null) {
+				writeOutputQueueUSER(MainForm_currentAnalyzerID + "W" + MainForm_JALBEVIOAnalyzer.COM_ZeroOffset + " " + (int)adjustZero_numericUpDown.Value);
+				refreshInitialAnalyzer(MainForm_JALBEVIOAnalyzer.COM_ZeroOffset);
+			}
 		}
 
 		private void fullScale_numericUpDown_ValueChanged(object sender, EventArgs e) {
-			throw new NotImplementedException();
+			if (PreventCalibrationChange) return;
+
+			fullScale_numericUpDown.Tag = (MainForm_NumbericUpDownWaitThreshold / pollAnalyzer_timer.Interval).ToString();
+			if (MainForm_JALBEVIOAnalyzer != null) {
+				writeOutputQueueUSER(MainForm_currentAnalyzerID + "W" + MainForm_JALBEVIOAnalyzer.COM_OutputSpan + " " + (int)fullScale_numericUpDown.Value);
+				refreshInitialAnalyzer(MainForm_JALBEVIOAnalyzer.COM_OutputSpan);
+			}
+		}
+
+		/// <summary>
+		/// Writes the data log interval (P7) the user set.
+		/// </summary>
+		private void datalogInterval_numericUpDown_ValueChanged(object sender, EventArgs e) {
+			if (PreventDateTimeChange) return;
+			if (MainForm_JALBEVIOAnalyzer == null) return;
+
+			writeOutputQueueUSER(MainForm_currentAnalyzerID + "W" + MainForm_JALBEVIOAnalyzer.COM_TimeLogInfoP7 + " " + datalogInterval_numericUpDown.Value);
+			refreshInitialAnalyzer(MainForm_JALBEVIOAnalyzer.COM_TimeLogInfoP7);
 		}
 
 		private void FillInCalibrationHistory(string history, int index) {
@@ -840,10 +863,12 @@ namespace Interface_III {
 				return (int)datalogInterval_numericUpDown.Value;
 			}
 			set {
+				PreventDateTimeChange = true;
 				try {
 					datalogInterval_numericUpDown.Value = value;
 				}
 				catch { }
+				PreventDateTimeChange = false;
 			}
 		}
 

@@ -194,12 +194,7 @@ namespace Interface_III
                 try
                 {
                     _Alarm1SetPoint = value;
-                    // This read takes the index from the domain up-down, so it throws if that
-                    // control has nothing selected. The catch below would then swallow the throw
-                    // and skip the display update, even though the next line overwrites the text
-                    // anyway.
-                    string theConversion = (string)outputRangeSelection_domainUpDown.Items[outputRangeSelection_domainUpDown.SelectedIndex];
-                    theConversion = (string)outputRangeSelection_comboBox.Items[outputRangeSelection_comboBox.SelectedIndex];
+                    string theConversion = (string)outputRangeSelection_comboBox.Items[outputRangeSelection_comboBox.SelectedIndex];
                     string[] range_Converstion = theConversion.Split(' ');
                     double a_ppm_100percent = 0;
                     string aDisplayString = "";
@@ -399,8 +394,7 @@ namespace Interface_III
             { return; }
             try
             {
-                string theConversion = (string)outputRangeSelection_domainUpDown.Items[outputRangeSelection_domainUpDown.SelectedIndex];
-                theConversion = (string)outputRangeSelection_comboBox.Items[outputRangeSelection_comboBox.SelectedIndex];
+                string theConversion = (string)outputRangeSelection_comboBox.Items[outputRangeSelection_comboBox.SelectedIndex];
                 string[] range_Converstion = theConversion.Split(' ');
                 double a_ppm_100percent = 0;
                 if (range_Converstion.Length > 1)

@@ -10,17 +10,18 @@ namespace Interface_III.Tests
 {
     /// <summary>
     /// Reaches MainForm's private members the way its own code does, and gives each test a
-    /// Desktop of its own (Mono's Desktop is $HOME/Desktop).
+    /// Desktop of its own (Mono takes the Desktop from XDG_DESKTOP_DIR when it is set).
     /// </summary>
     static class Harness
     {
         public static string NewDesktop()
         {
-            string home = Path.Combine(Path.GetTempPath(), "iii-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(home, "Desktop", "JALBEVIO"));
-            File.WriteAllText(Path.Combine(home, "Desktop", "JALBEVIO", "FirstTime.txt"), "");
-            Environment.SetEnvironmentVariable("HOME", home);
-            return Path.Combine(home, "Desktop");
+            string desktop = Path.Combine(Path.GetTempPath(), "iii-" + Guid.NewGuid().ToString("N"), "Desktop");
+            Directory.CreateDirectory(Path.Combine(desktop, "JALBEVIO"));
+            File.WriteAllText(Path.Combine(desktop, "JALBEVIO", "FirstTime.txt"), "");
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+            Xunit.Assert.Equal(desktop, new FileUtilities().getDesktopPath());
+            return desktop;
         }
 
         /// <summary>
@@ -59,6 +60,42 @@ namespace Interface_III.Tests
             { UseShellExecute = false, RedirectStandardOutput = true });
             analyzer.StandardOutput.ReadLine();
             return analyzer;
+        }
+
+        /// <summary>
+        /// Opens the port the stand-in answers on with OPEN COM, waits for the analyzer's
+        /// serial number and output range, then runs check on the connected window.
+        /// </summary>
+        public static void Connected(string j0, Action<MainForm> check)
+        {
+            const string port = "/dev/ttyACM3";
+            NewDesktopWithData();
+            Process analyzer = StartAnalyzer(port, j0);
+            try
+            {
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    Get<Button>(form, "VT100_openCom_button").PerformClick();
+                    TextBox serial = Get<TextBox>(form, "analyzerSN_ReadOnly_textBox");
+                    TextBox range = Get<TextBox>(form, "outputRange_ReadOnly_textBox");
+                    Xunit.Assert.True(PumpUntil(() => serial.Text == "SN10442" && range.Text != "", 60), "no answer on " + port);
+                    check(form);
+                }
+            }
+            finally
+            {
+                StopAnalyzer(analyzer, port);
+            }
+        }
+
+        /// <summary>
+        /// Waits until the variables grid shows value for command (the analyzer's answer).
+        /// </summary>
+        public static void GridShows(MainForm form, string command, string value)
+        {
+            Xunit.Assert.True(PumpUntil(() => form.getCommandConfig_dataGridViewValue(command, 0) == value, 20),
+                command + " shows '" + form.getCommandConfig_dataGridViewValue(command, 0) + "', not '" + value + "'");
         }
 
         public static void StopAnalyzer(Process analyzer, string port)

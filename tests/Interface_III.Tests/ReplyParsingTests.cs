@@ -45,6 +45,44 @@ namespace Interface_III.Tests
         }
 
         [Fact]
+        public void SetupBitWordsSetTheControls()
+        {
+            using (MainForm form = LoadedForm())
+            {
+                // H: alarm 1 on (1), above (2), closed (4), failsafe (8), latching (128).
+                Reply(form, "A0RH 143");
+                Assert.Equal("ON", Harness.Get<TextBox>(form, "alarm1Status_textBox").Text);
+                Assert.Equal("OFF", Harness.Get<TextBox>(form, "alarm2Status_textBox").Text);
+                Assert.Equal("Above", Harness.Get<ComboBox>(form, "alarm1AboveBelowSetpoint_comboBox").Text);
+                Assert.Equal("Closed", Harness.Get<ComboBox>(form, "alarm1OpenClose_comboBox").Text);
+                Assert.Equal(1, Harness.Get<ComboBox>(form, "alarmFailsafe_comboBox").SelectedIndex);
+                Assert.Equal(1, Harness.Get<ComboBox>(form, "alarmLatching_comboBox").SelectedIndex);
+                Reply(form, "A0RH 0");
+                Assert.Equal("OFF", Harness.Get<TextBox>(form, "alarm1Status_textBox").Text);
+                Assert.Equal("Below", Harness.Get<ComboBox>(form, "alarm1AboveBelowSetpoint_comboBox").Text);
+
+                // E6: the output calibration bit for full scale (4) checks its box.
+                Reply(form, "A0RE6 44");
+                Assert.True(Harness.Get<CheckBox>(form, "fullscale_checkBox").Checked);
+            }
+        }
+
+        [Fact]
+        public void SetPointsAreShownAsPerMilleOfTheRange()
+        {
+            using (MainForm form = LoadedForm())
+            {
+                TextBox setPoint = Harness.Get<TextBox>(form, "alarm1SetPoint_textBox");
+                Reply(form, "A0RB 1");
+                Reply(form, "A0RF 500");
+                Assert.Equal("5.00", setPoint.Text);
+                Reply(form, "A0RB 2");
+                Reply(form, "A0RF 500");
+                Assert.Equal("12.5", setPoint.Text);
+            }
+        }
+
+        [Fact]
         public void AFailedWriteReReadsItsOwnCode()
         {
             using (MainForm form = LoadedForm())
