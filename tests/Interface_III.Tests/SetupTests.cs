@@ -69,6 +69,11 @@ namespace Interface_III.Tests
                 Harness.GridShows(form, "E4", "90");
                 Harness.Get<NumericUpDown>(form, "SolenoidValvePulseTime_numericUpDown").Value = 9;
                 Harness.GridShows(form, "W", "9");
+                // 1-5 V clears the current-output bit (4) of J1; the span factor goes out times 4.
+                Harness.Get<ComboBox>(form, "AnalogSelect_comboBox").SelectedIndex = 1;
+                Harness.GridShows(form, "J1", "0");
+                Harness.Get<NumericUpDown>(form, "spanFactor_numericUpDown").Value = 1.25m;
+                Harness.GridShows(form, "D", "5");
             });
         }
 
