@@ -318,6 +318,7 @@ namespace Interface_III
         private int analyzer_column3size = 0;
         private Color MainForm_unSelectedBox_Color = Color.FromArgb(240, 240, 240);
         private SizeF scale_fix = new SizeF(1, 1);
+        private int calibrationHistory_designedHeight;
 
         // Guards that stop a control's handler from writing back a value the analyzer sent.
         private bool PreventAdjustIChange = false;

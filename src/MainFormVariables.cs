@@ -698,16 +698,71 @@ namespace Interface_III {
 			refreshInitialAnalyzer(MainForm_JALBEVIOAnalyzer.COM_TimeLogInfoP7);
 		}
 
+		/// <summary>
+		/// Shows a K reply in row index of the calibration history (0 is the last calibration).
+		/// The reply is "A:B:C:D:E:F" like the other histories: span factor times four, minute,
+		/// hour, month, day, two-digit year.
+		/// </summary>
 		private void FillInCalibrationHistory(string history, int index) {
-			throw new NotImplementedException();
+			string[] parts = history.Split(':');
+			while (calibrationHistory_dataGridView.Rows.Count <= index) {
+				calibrationHistory_dataGridView.Rows.Add();
+			}
+			DataGridViewRow row = calibrationHistory_dataGridView.Rows[index];
+			row.Cells[0].Value = parts[3] + "/" + parts[4] + "/20" + parts[5];
+			row.Cells[1].Value = parts[2] + ":" + parts[1].PadLeft(2, '0');
+			row.Cells[2].Value = (Convert.ToDouble(parts[0]) / 4).ToString();
 		}
 
+		/// <summary>
+		/// Grows the calibration history over the page to show every row, or shrinks it back.
+		/// </summary>
 		private void expand_calHistory_button_Click(object sender, EventArgs e) {
-			throw new NotImplementedException();
+			if (expand_calHistory_button.Text == "Expand") {
+				calibrationHistory_designedHeight = calibrationHistory_dataGridView.Height;
+				int all = calibrationHistory_dataGridView.ColumnHeadersHeight + 2;
+				foreach (DataGridViewRow row in calibrationHistory_dataGridView.Rows) {
+					all += row.Height;
+				}
+				calibrationHistory_dataGridView.Top -= Math.Max(0, all - calibrationHistory_dataGridView.Height);
+				calibrationHistory_dataGridView.Height = Math.Max(all, calibrationHistory_dataGridView.Height);
+				calibrationHistory_dataGridView.BringToFront();
+				expand_calHistory_button.Text = "Collapse";
+			}
+			else {
+				calibrationHistory_dataGridView.Top += calibrationHistory_dataGridView.Height - calibrationHistory_designedHeight;
+				calibrationHistory_dataGridView.Height = calibrationHistory_designedHeight;
+				expand_calHistory_button.Text = "Expand";
+			}
 		}
 
+		/// <summary>
+		/// Shows the power-up history (M0-M9 rows of the variables grid, "A:B:C:D:E:F" as the
+		/// brown-out history) in its own window.
+		/// </summary>
 		private void powerhistorybutton_Click(object sender, EventArgs e) {
-			throw new NotImplementedException();
+			if (!MainForm_CheckCommunication("No Analyzer Communication")) {
+				return;
+			}
+			if ((MainForm_powerHistoryForm == null) || MainForm_powerHistoryForm.IsDisposed) {
+				MainForm_powerHistoryForm = new DataForm("POWER HISTORY", this);
+			}
+			while (MainForm_powerHistoryForm.NumberOfRows < 10) {
+				MainForm_powerHistoryForm.AddRow();
+			}
+			MainForm_powerHistoryForm.ClearAll();
+			MainForm_powerHistoryForm.ColumnHeader("POWER UP DATA", 0);
+			MainForm_powerHistoryForm.ColumnHeader("DATE", 1);
+			MainForm_powerHistoryForm.ColumnHeader("TIME", 2);
+			for (int row = 0; row < 10; row++) {
+				string[] time = getCommandConfig_dataGridViewValue("M" + row, 0).Split(':');
+				if (time.Length < 6) continue;
+				MainForm_powerHistoryForm.WriteCell(0, row, time[0]);
+				MainForm_powerHistoryForm.WriteCell(1, row, time[3] + "/" + time[4] + "/20" + time[5]);
+				MainForm_powerHistoryForm.WriteCell(2, row, time[2] + ":" + time[1]);
+			}
+			MainForm_powerHistoryForm.Show();
+			MainForm_powerHistoryForm.BringToFront();
 		}
 
 		private void userid_entry_label_Click(object sender, EventArgs e) {

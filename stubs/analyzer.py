@@ -15,7 +15,7 @@ VALUES = {
     'V0': '11/02/2026', 'V1': 'S7731', 'W': '5', 'X': '2', 'Y': '3', 'Z': '0',
 }
 VALUES.update({'U%d' % i: str(100 * (i + 1)) for i in range(10)})
-VALUES.update({'K%d' % i: '11/0%d/2026:%d:%d' % (i + 1, 4 + i, i) for i in range(6)})
+VALUES.update({'K%d' % i: '%d:%d:%d:%d:%d:%d' % (4 + i, 10, 9, 10 - i, 2, 26) for i in range(6)})
 VALUES.update({'M%d' % i: '%d:%d:%d:%d:%d:%d' % (i, 30, 8 + i, 11, 1 + i, 26) for i in range(10)})
 VALUES.update({'O%d' % i: '%d:%d:%d:%d:%d:%d' % (i, 15, 9 + i, 10, 1 + i, 26) for i in range(10)})
 CLOCK = ['P0', 'P1', 'P2', 'P3', 'P4', 'P5', 'P6']  # sec, min, hour, weekday, day, month, year
@@ -53,6 +53,11 @@ class Analyzer:
             except ValueError:
                 return None
             self.clock_offset = wanted - datetime.datetime.now()
+            return value
+        if code == 'U0':  # sensor reset: hours go to the previous-sensor slots, install date is today
+            for i in range(5):
+                self.values['U%d' % (i + 5)], self.values['U%d' % i] = self.values['U%d' % i], '0'
+            self.values['V0'] = self.now().strftime('%m/%d/%Y')
             return value
         if code not in self.values:
             return None
