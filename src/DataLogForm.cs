@@ -296,11 +296,11 @@ namespace Interface_III
                             outString += ",";
                             if (theDataLog.outputRangeData.Length > 0)
                             {
-                                // Entries are joined with "-" before every entry except the first
-                                // and the last. The loop stops at the first null or blank entry.
+                                // Entries are joined with "-" before every entry except the first.
+                                // The loop stops at the first null or blank entry.
                                 for (k = 0; k < theDataLog.outputRangeData.Length; )
                                 {
-                                    if (k > 0 && k < theDataLog.outputRangeData.Length - 1)
+                                    if (k > 0)
                                     {
                                         outString += "-";
                                     }

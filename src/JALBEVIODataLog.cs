@@ -502,7 +502,7 @@ namespace Interface_III
               if (rep == true)
               {
 
-                if (gridRowcount < gridRowAlldata - dataRows - 1)
+                if (gridRowcount < gridRowAlldata - dataRows)
                 {
                   firstData = (CurrentDataLogForm.dataLogCellValue(gridRowcount, rowi) != "");
                 }
@@ -1136,7 +1136,7 @@ namespace Interface_III
                                     this.outputRangeData = new String[tmpsplit.Length];
                                     while (ipoint < tmpsplit.Length)
                                     {
-                                        if (tmpsplit[ipoint] == null && ((tmpsplit[ipoint].Replace(" ", "") == "")))
+                                        if (tmpsplit[ipoint] == null || ((tmpsplit[ipoint].Replace(" ", "") == "")))
                                         {
                                             error = true;
                                             break;

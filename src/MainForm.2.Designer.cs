@@ -534,6 +534,7 @@ namespace Interface_III
             // 
             this.readData_button.BackColor = System.Drawing.Color.Transparent;
             this.readData_button.Enabled = false;
+            this.readData_button.Tag = "configurable";
             this.readData_button.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.readData_button.ForeColor = System.Drawing.Color.Black;
             this.readData_button.Location = new System.Drawing.Point(843, 317);

@@ -300,6 +300,7 @@ namespace Interface_III
 			// 
 			this.clearData_button.BackColor = System.Drawing.Color.Transparent;
 			this.clearData_button.Enabled = false;
+			this.clearData_button.Tag = "configurable";
 			this.clearData_button.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular,
 				System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.clearData_button.ForeColor = System.Drawing.Color.Black;

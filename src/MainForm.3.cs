@@ -61,7 +61,7 @@ namespace Interface_III
                         {
                             MainForm_VT100HexOutputOn = false;
                         }
-                        if (MainForm_VT100HexOutput.IsDisposed)
+                        else if (MainForm_VT100HexOutput.IsDisposed)
                         {
                             MainForm_VT100HexOutputOn = false;
                         }

@@ -318,16 +318,6 @@ namespace Interface_III
             throw new NotImplementedException();
         }
 
-        public void clickGraph()
-        {
-            throw new NotImplementedException();
-        }
-
-        public void clickSpreadSheet()
-        {
-            throw new NotImplementedException();
-        }
-
         public ushort channelEnable
         {
             get { throw new NotImplementedException(); }

@@ -88,12 +88,15 @@ namespace Interface_III
             MainForm_firstTimeFile = "JALBEVIO\\FirstTime.txt";
             MainForm_JALBEVIOFileUtil = new FileUtilities();
             foreach (string folder in new string[] { MainForm_configDirectory, MainForm_analyzerDirectory, MainForm_commandDirectory,
-                MainForm_downloadDirectory, "JALBEVIO\\Export", "JALBEVIO\\Debug" })
+                MainForm_downloadDirectory, "JALBEVIO\\Export", "JALBEVIO\\Debug", "JALBEVIO\\tmp" })
             {
                 Directory.CreateDirectory(MainForm_JALBEVIOFileUtil.getDesktopPath() + "\\" + folder);
             }
             MainForm_JALBEVIOPort = new JALBEVIOCommunications();
             MainForm_theDataLog = new JALBEVIODataLog(this);
+            // The data log reader: while it is not running, CheckDataLogThread shows the download
+            // controls and passes the progress on to the download window.
+            MainForm_DataLogThread = new Thread(new ThreadStart(MainForm_theDataLog.ReadFileThread));
             MainForm_theVersion = new SoftwareVersion();
             builddateTitle_label.Text += MainForm_theVersion.BuildDate.ToString("yyyy-MM-dd HH:mm");
             serialPort_timer.Interval = 50;

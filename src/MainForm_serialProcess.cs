@@ -48,9 +48,7 @@ public partial class MainForm : System.Windows.Forms.Form
                         else
                         {
                             writeVT100Text("DOWNLOAD COMPLETE\r\n");
-                            // IsDisposed is read before the null test here, so a null form
-                            // reference throws and the outer catch clears DownLoadDataOn.
-                            if (MainForm_theDownLoadOnForm.IsDisposed || MainForm_theDownLoadOnForm == null)
+                            if (MainForm_theDownLoadOnForm == null || MainForm_theDownLoadOnForm.IsDisposed)
                             {
                                 MainForm_theDownLoadOnForm = new downLoadOnForm(this);
                                 MainForm_theDownLoadOnForm.Show();
@@ -690,7 +688,7 @@ public partial class MainForm : System.Windows.Forms.Form
                 {
                     try
                     { 
-                        string[] parseFilename = files[i].Split('\\');
+                        string[] parseFilename = files[i].Split('\\', '/');
                         if (File.Exists(MainForm_JALBEVIOFileUtil.getDesktopPath() + "\\" + MainForm_downloadDirectory + "\\Archive\\" + parseFilename[parseFilename.Length - 1]))
                         {
                             File.Delete(MainForm_JALBEVIOFileUtil.getDesktopPath() + "\\" + MainForm_downloadDirectory + "\\Archive\\" + parseFilename[parseFilename.Length - 1]);
@@ -996,6 +994,27 @@ public partial class MainForm : System.Windows.Forms.Form
         }
 
         /// <summary>
+        /// The download window's Spreadsheet choice: the downloaded log as a table.
+        /// </summary>
+        public void clickSpreadSheet()
+        {
+            spreadsheetButtonProcess();
+        }
+
+        /// <summary>
+        /// The download window's Graph choice: the downloaded log is read as for the table, and
+        /// the graph is shown in its place.
+        /// </summary>
+        public void clickGraph()
+        {
+            spreadsheetButtonProcess();
+            if (MainForm_theDataLog.CurrentDataLogForm != null && MainForm_theDataLog.GraphData(true))
+            {
+                MainForm_theDataLog.CurrentDataLogForm.Hide();
+            }
+        }
+
+        /// <summary>
         /// Loads the oldest file in the download directory, judged by creation time, into the
         /// data-log viewer. The output ranges come from the analyzer file named in the data file's
         /// name, or from AnalyzerInfo.txt when the file name begins with the download name.
@@ -1033,7 +1052,7 @@ public partial class MainForm : System.Windows.Forms.Form
                 // definition for this file.
                 MainForm_theDataLog.outputRangeData = null;
                 
-                String[] download_data_filename = df.Split('\\');
+                String[] download_data_filename = df.Split('\\', '/');
                 String fn = download_data_filename[download_data_filename.Length - 1];
                 download_data_filename = fn.Split('_');
 

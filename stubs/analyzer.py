@@ -4,6 +4,8 @@
 Opens a pseudo-terminal, links it where Mono's SerialPort.GetPortNames lists it (default
 /dev/ttyACM0), and answers the serial protocol of PROTOCOL.md from values it keeps: reads
 answer the value, writes change it, the reading moves over time, unknown commands get '?'.
+Its data log holds a reading every P7 minutes since the log was last cleared (WS); RR dumps
+it in the analyzer's byte format.
 """
 import argparse, datetime, math, os, select, signal, sys, time, tty
 
@@ -25,15 +27,36 @@ class Analyzer:
     def __init__(self, values):
         self.values = dict(values)
         self.clock_offset = datetime.timedelta()
-        self.start = time.time()
+        self.log_start = datetime.datetime.now().replace(second=0, microsecond=0) - datetime.timedelta(hours=2)
 
     def now(self):
         return datetime.datetime.now() + self.clock_offset
 
+    @staticmethod
+    def level(when):
+        """The gas level in percent at a time: it drifts slowly around 20.9."""
+        return 20.9 + 0.3 * math.sin(when.timestamp() / 3600.0)
+
     def reading(self):
         e6 = int(self.values['E6'])
-        level = 20.9 + 0.3 * math.sin((time.time() - self.start) / 5.0)
+        now = datetime.datetime.now()
+        level = self.level(now) + 0.2 * math.sin(now.timestamp() / 5.0)
         return '%.1f%%' % level if e6 & 0xE0 else '%.1fPPM' % (level * 10)
+
+    def data_log(self):
+        """The log as the analyzer dumps it: 0x11, header bytes, 0x12, one byte per reading.
+        Each byte is its value + 20; a reading is its percent of the output range."""
+        period = max(1, int(self.values['P7']))
+        count = int((datetime.datetime.now() - self.log_start).total_seconds() // (period * 60))
+        t = self.log_start + self.clock_offset
+        volts = int(self.values['T3']) // 10
+        header = [0, int(self.values['T0']) + 40, (volts + 20) % 255 - 20, (volts - 5 + 20) % 255 - 20,
+                  t.second, t.minute, t.hour, (t.weekday() + 1) % 7 + 1, t.day, t.month, t.year - 2000,
+                  int(self.values['B']), period]
+        full_scale = [25.0, 10.0, 5.0][2 - int(self.values['B'])]
+        readings = [min(235, round(self.level(self.log_start + datetime.timedelta(minutes=period * i)) * 100 / full_scale))
+                    for i in range(count)]
+        return bytes([0x11] + [v + 20 for v in header] + [0x12] + [v + 20 for v in readings])
 
     def read(self, code):
         if code == 'A':
@@ -72,9 +95,12 @@ class Analyzer:
             return '?'
         direction, rest = line[2], line[3:]
         code, _, value = rest.partition(' ')
+        if direction == 'R' and code == 'R':
+            return self.data_log()
         if direction == 'R':
             result = self.read(code)
         elif code == 'S':
+            self.log_start = datetime.datetime.now().replace(second=0, microsecond=0)
             result = 'CLEARED'
         else:
             result = self.write(code, value.strip())
@@ -99,7 +125,7 @@ def serve(link, analyzer):
             while b'\r' in pending:
                 line, pending = pending.split(b'\r', 1)
                 reply = analyzer.answer(line.decode('ascii', 'replace'))
-                os.write(master, (reply + '\r\n').encode('ascii'))
+                os.write(master, reply if isinstance(reply, bytes) else (reply + '\r\n').encode('ascii'))
     finally:
         os.remove(link)
 
