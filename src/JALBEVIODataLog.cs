@@ -1198,6 +1198,11 @@ namespace Interface_III
                         }
                     }
                 }
+                else
+                {
+                    MessageBox.Show("ERROR: No Data Lines In CSV File !!!");
+                    error = true;
+                }
             }
         }
         if (error == false)

@@ -106,6 +106,15 @@ namespace Interface_III.Tests
         }
 
         /// <summary>
+        /// Presses Return once a second, count times, as a user clicks the OK of the message
+        /// boxes the test expects; wait for it to exit once they have all come.
+        /// </summary>
+        public static Process AnswerMessageBoxes(int count)
+        {
+            return Process.Start("sh", "-c 'for i in $(seq " + count + "); do sleep 1; xdotool key Return; done'");
+        }
+
+        /// <summary>
         /// Runs the form's message loop (its timers) until done() or the time is up.
         /// </summary>
         public static bool PumpUntil(Func<bool> done, int seconds)
