@@ -211,6 +211,7 @@ namespace Interface_III
                     if ((MainForm_VT100HexOutput == null) || MainForm_VT100HexOutput.IsDisposed)
                     {
                         MainForm_VT100HexOutput = new ErrorWindow();
+                        MainForm_VT100HexOutput.TurnOnTimer(100);
                     }
                     MainForm_VT100HexOutput.Show();
                     MainForm_VT100HexOutputOn = true;

@@ -313,9 +313,19 @@ namespace Interface_III
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// The terminal input stays read-only until the password is given: a click on it then
+        /// asks for the password.
+        /// </summary>
         private void userInput_textBox_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (!userInput_textBox.ReadOnly) return;
+            if ((MainForm_aPasswordForm == null) || MainForm_aPasswordForm.IsDisposed)
+            {
+                MainForm_aPasswordForm = new Password(delegate(string word) { MainForm_password = word; });
+            }
+            MainForm_aPasswordForm.Show();
+            MainForm_aPasswordForm.BringToFront();
         }
 
         public ushort channelEnable

@@ -765,8 +765,14 @@ namespace Interface_III {
 			MainForm_powerHistoryForm.BringToFront();
 		}
 
+		/// <summary>
+		/// Reads the user ID (L2) again.
+		/// </summary>
 		private void userid_entry_label_Click(object sender, EventArgs e) {
-			throw new NotImplementedException();
+			if (MainForm_JALBEVIOAnalyzer == null) {
+				return;
+			}
+			writeOutputQueue(MainForm_currentAnalyzerID + "R" + MainForm_JALBEVIOAnalyzer.COM_UserInfo);
 		}
 
 		public string SoftwareVersion {

@@ -106,12 +106,12 @@ namespace Interface_III.Tests
         }
 
         /// <summary>
-        /// Presses Return once a second, count times, as a user clicks the OK of the message
-        /// boxes the test expects; wait for it to exit once they have all come.
+        /// Presses Return every two seconds, count times, as a user clicks the OK of the message
+        /// boxes or dialogs the test expects; wait for it to exit once they have all come.
         /// </summary>
         public static Process AnswerMessageBoxes(int count)
         {
-            return Process.Start("sh", "-c 'for i in $(seq " + count + "); do sleep 1; xdotool key Return; done'");
+            return Process.Start("sh", "-c 'for i in $(seq " + count + "); do sleep 2; xdotool key Return; done'");
         }
 
         /// <summary>
