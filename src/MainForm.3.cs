@@ -1094,8 +1094,9 @@ namespace Interface_III
 
         /// <summary>
         /// Controls tagged "configurable" are enabled when enableAll is set, when the command file
-        /// has no Controls file, or when the Controls file lists them TRUE; a listed alt text
-        /// replaces the control's text. reloaded tells that the analyzer config was built anew.
+        /// has no Controls file, or when the Controls file lists them TRUE; a listed control is also
+        /// shown, and its alt text replaces the control's text. reloaded tells that the analyzer
+        /// config was built anew.
         /// </summary>
         private void EnableControls(bool enableAll, bool reloaded)
         {
@@ -1111,6 +1112,10 @@ namespace Interface_III
                 }
                 if ((c.Tag == null) || (c.Tag.ToString() != "configurable")) continue;
                 c.Enabled = enableAll || (MainForm_JALBEVIOAnalyzer.ControlLines == null) || MainForm_JALBEVIOAnalyzer.IsControlEnabled(c.Name);
+                if (MainForm_JALBEVIOAnalyzer.IsControlEnabled(c.Name))
+                {
+                    c.Visible = true;
+                }
                 string altText = MainForm_JALBEVIOAnalyzer.GetControlAltText(c.Name);
                 if (altText != "")
                 {

@@ -268,49 +268,127 @@ namespace Interface_III
             setOriginalPosition(); 
         }
 
+        /// <summary>
+        /// The channel sequence select boxes: channels 1 to 5 are J5 bits 0 to 4, bypass bit 5.
+        /// </summary>
+        private CheckBox[] ChannelSelectBoxes
+        {
+            get
+            {
+                return new CheckBox[] { channelSelectEnable1_checkBox, channelSelectEnable2_checkBox, channelSelectEnable3_checkBox,
+                    channelSelectEnable4_checkBox, channelSelectEnable5_checkBox, channelSelectEnableBypass_checkBox };
+            }
+        }
+
+        private void writeChannelCommand(string command, string value)
+        {
+            if (MainForm_JALBEVIOAnalyzer == null) return;
+            writeOutputQueueUSER(MainForm_currentAnalyzerID + "W" + command + " " + value);
+            // Read straight back, so the screen follows what the analyzer made of it.
+            writeOutputQueue(MainForm_currentAnalyzerID + "R" + command);
+            refreshInitialAnalyzer(command);
+        }
+
         private void channelSelectEnable_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (PreventChannelChange || MainForm_JALBEVIOAnalyzer == null) return;
+            int word = 0;
+            for (int bit = 0; bit < ChannelSelectBoxes.Length; bit++)
+            {
+                if (ChannelSelectBoxes[bit].Checked) word |= 1 << bit;
+            }
+            writeChannelCommand(MainForm_JALBEVIOAnalyzer.COM_channelEnable, word.ToString());
+        }
+
+        /// <summary>
+        /// Writes the typed sequence time (J6, minutes); text that is not a number is read again.
+        /// </summary>
+        private void writeChannelSequenceTime()
+        {
+            if (MainForm_JALBEVIOAnalyzer == null) return;
+            ushort minutes;
+            if (ushort.TryParse(ChannelSequenceTime_textBox.Text, out minutes))
+            {
+                writeChannelCommand(MainForm_JALBEVIOAnalyzer.COM_channelSequenceTime, minutes.ToString());
+            }
+            else
+            {
+                writeOutputQueue(MainForm_currentAnalyzerID + "R" + MainForm_JALBEVIOAnalyzer.COM_channelSequenceTime);
+            }
         }
 
         private void ChannelSequenceTime_textBox_KeyUp(object sender, KeyEventArgs e)
         {
-            throw new NotImplementedException();
+            if (e.KeyData == Keys.Return)
+            {
+                writeChannelSequenceTime();
+            }
         }
 
         private void ChannelSequenceTime_textBox_KeyLeave(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            writeChannelSequenceTime();
         }
 
+        /// <summary>
+        /// Channel Select: holds the analyzer on the typed channel (J7 1-5).
+        /// </summary>
         private void ChannelOn_textBox_TextChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (PreventChannelChange || MainForm_JALBEVIOAnalyzer == null) return;
+            ushort channel;
+            if (ushort.TryParse(ChannelOn_textBox.Text, out channel) && channel >= 1 && channel <= 5)
+            {
+                writeChannelCommand(MainForm_JALBEVIOAnalyzer.COM_channelCurrent, channel.ToString());
+            }
         }
 
+        /// <summary>
+        /// Reset: the sequence goes back to all five channels, bypass off (J5 0x1f).
+        /// </summary>
         private void ChannelSequenceReset_button_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (MainForm_JALBEVIOAnalyzer == null) return;
+            writeChannelCommand(MainForm_JALBEVIOAnalyzer.COM_channelEnable, MainForm_JALBEVIOAnalyzer.COM_channelEnableBits.ToString());
         }
 
+        /// <summary>
+        /// Start Sequence: J7 0 makes the analyzer step through the selected channels, one every
+        /// sequence time.
+        /// </summary>
         private void startCycle_button_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (MainForm_JALBEVIOAnalyzer == null) return;
+            writeChannelCommand(MainForm_JALBEVIOAnalyzer.COM_channelCurrent, "0");
         }
 
+        /// <summary>
+        /// Bypass On/Off: turns the bypass bit of J5 on or off.
+        /// </summary>
         private void channel_bypass_button_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (MainForm_JALBEVIOAnalyzer == null) return;
+            writeChannelCommand(MainForm_JALBEVIOAnalyzer.COM_channelEnable, (channelEnable ^ (1 << 5)).ToString());
         }
 
         private void LeakCheck_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (PreventLeakCheckChange || MainForm_JALBEVIOAnalyzer == null) return;
+            int vars = LeakCheck_checkBox.Checked ? (AnalyzerVars | MainForm_JALBEVIOAnalyzer.COM_LeakCheckBits) : (AnalyzerVars & ~MainForm_JALBEVIOAnalyzer.COM_LeakCheckBits);
+            writeChannelCommand(MainForm_JALBEVIOAnalyzer.COM_AnalyzerVars, vars.ToString());
         }
 
+        /// <summary>
+        /// Asks the analyzer for its 2F scan (R2F). The scan comes back as one sample a line;
+        /// ProcessTwoFDownLoad graphs it once the line has been quiet.
+        /// </summary>
         private void DownloadMore2FData()
         {
-            throw new NotImplementedException();
+            if (MainForm_JALBEVIOAnalyzer == null) return;
+            resetTwoFDownLoad();
+            TwoFDownLoadBinary = false;
+            TwoFDownLoadOn = true;
+            sendRS232(MainForm_currentAnalyzerID + "R2F", false);
         }
 
         /// <summary>
@@ -328,22 +406,52 @@ namespace Interface_III
             MainForm_aPasswordForm.BringToFront();
         }
 
+        /// <summary>
+        /// J5: the channels in the sequence (bits 0-4) and bypass (bit 5).
+        /// </summary>
         public ushort channelEnable
         {
-            get { throw new NotImplementedException(); }
-            set { throw new NotImplementedException(); }
+            get { return _channelEnable; }
+            set
+            {
+                _channelEnable = value;
+                PreventChannelChange = true;
+                for (int bit = 0; bit < ChannelSelectBoxes.Length; bit++)
+                {
+                    ChannelSelectBoxes[bit].Checked = (value & (1 << bit)) != 0;
+                }
+                channel_bypass_button.Text = (value & (1 << 5)) != 0 ? "Bypass Off" : "Bypass On";
+                PreventChannelChange = false;
+            }
         }
 
+        /// <summary>
+        /// J6: minutes on each channel of the sequence.
+        /// </summary>
         public ushort channelSequenceTime
         {
-            get { throw new NotImplementedException(); }
-            set { throw new NotImplementedException(); }
+            get { return _channelSequenceTime; }
+            set
+            {
+                _channelSequenceTime = value;
+                if (!ChannelSequenceTime_textBox.Focused)
+                {
+                    ChannelSequenceTime_textBox.Text = value.ToString();
+                }
+            }
         }
 
+        /// <summary>
+        /// J7: the channel the analyzer is on.
+        /// </summary>
         public ushort channelOn
         {
-            get { throw new NotImplementedException(); }
-            set { throw new NotImplementedException(); }
+            get { return _channelOn; }
+            set
+            {
+                _channelOn = value;
+                channelCurrent_textBox.Text = value.ToString();
+            }
         }
 
         /// <summary>

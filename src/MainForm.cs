@@ -207,13 +207,15 @@ namespace Interface_III
         }
 
         // Ring buffers. Each slot starts as "" because its Length is read before it is written.
-        private string[] MainForm_ReceivedCommand = new string[100];
+        // The command queue holds a read of every command file row (outputInitialAnalyzer reads
+        // up to 299) at once.
+        private string[] MainForm_ReceivedCommand = new string[300];
         private int MainForm_ReceivedCommandWriteIndex = 0;
         private int MainForm_ReceivedCommandReadIndex = 0;
-        private string[] MainForm_OutputQueue = new string[100];
+        private string[] MainForm_OutputQueue = new string[300];
         private int MainForm_OutputQueueWriteIndex = 0;
         private int MainForm_OutputQueueReadIndex = 0;
-        private string[] MainForm_OutputQueueUSER = new string[100];
+        private string[] MainForm_OutputQueueUSER = new string[300];
         private int MainForm_OutputQueueUSERWriteIndex = 0;
         private int MainForm_OutputQueueUSERReadIndex = 0;
         /// <summary>
@@ -341,6 +343,7 @@ namespace Interface_III
         private bool preventAlarm1SetPtChange = false;
         private bool preventAlarm2SetPtChange = false;
         private bool preventOutputRangeChange = false;
+        private bool PreventChannelChange = false;
 
         // Values behind the analyzer properties.
         private ushort _E6Number;
@@ -369,6 +372,9 @@ namespace Interface_III
         private string _sensorInstallDate = "";
         private string _j4Variable = "";
         private int _ambientTemp;
+        private ushort _channelEnable;
+        private ushort _channelSequenceTime;
+        private ushort _channelOn;
         private string _sensorLastReset = "";
         private int _sensorTemperature;
         private int _cellBlockTemperature;

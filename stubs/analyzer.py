@@ -5,7 +5,9 @@ Opens a pseudo-terminal, links it where Mono's SerialPort.GetPortNames lists it 
 /dev/ttyACM0), and answers the serial protocol of PROTOCOL.md from values it keeps: reads
 answer the value, writes change it, the reading moves over time, unknown commands get '?'.
 Its data log holds a reading every P7 minutes since the log was last cleared (WS); RR dumps
-it in the analyzer's byte format.
+it in the analyzer's byte format. Channels: J5 selects them (bits 0-4, bypass bit 5), J7 n holds
+channel n and J7 0 steps through the selected ones every J6 minutes; RJ7 is the channel on.
+R2F sends the laser's 2F scan, one sample a line, with its peaks at A5 and A3.
 """
 import argparse, datetime, math, os, select, signal, sys, time, tty
 
@@ -15,6 +17,7 @@ VALUES = {
     'J5': '31', 'J6': '30', 'J7': '1', 'L0': 'SN10442', 'L1': 'TRK2207', 'L2': 'PLANT1',
     'N0': 'A0', 'N1': '1', 'P7': '15', 'Q': '0', 'T0': '75', 'T1': '72', 'T3': '2400',
     'V0': '11/02/2026', 'V1': 'S7731', 'W': '5', 'X': '2', 'Y': '3', 'Z': '0',
+    'A3': '260', 'A5': '120', 'A11': '140', 'A12': '280', 'A13': '100', 'A14': '240',
 }
 VALUES.update({'U%d' % i: str(100 * (i + 1)) for i in range(10)})
 VALUES.update({'K%d' % i: '%d:%d:%d:%d:%d:%d' % (4 + i, 10, 9, 10 - i, 2, 26) for i in range(6)})
@@ -28,6 +31,7 @@ class Analyzer:
         self.values = dict(values)
         self.clock_offset = datetime.timedelta()
         self.log_start = datetime.datetime.now().replace(second=0, microsecond=0) - datetime.timedelta(hours=2)
+        self.sequence_start = None  # set while J7 0 steps through the channels
 
     def now(self):
         return datetime.datetime.now() + self.clock_offset
@@ -58,9 +62,29 @@ class Analyzer:
                     for i in range(count)]
         return bytes([0x11] + [v + 20 for v in header] + [0x12] + [v + 20 for v in readings])
 
+    def channel(self):
+        if self.sequence_start is None:
+            return self.values['J7']
+        selected = [ch for ch in range(1, 6) if int(self.values['J5']) & (1 << (ch - 1))] or [1]
+        minutes = (datetime.datetime.now() - self.sequence_start).total_seconds() / 60
+        return str(selected[int(minutes // max(1, int(self.values['J6']))) % len(selected)])
+
+    def scan(self):
+        """The 2F scan: 400 samples, a second-harmonic line shape at each peak."""
+        lines = []
+        for x in range(400):
+            level = 2048.0
+            for centre, height in ((int(self.values['A5']), 900.0), (int(self.values['A3']), 600.0)):
+                u = (x - centre) / 12.0
+                level += height * (1 - 3 * u * u) / (1 + u * u) ** 3
+            lines.append('%d\r\n' % round(level))
+        return ''.join(lines).encode('ascii')
+
     def read(self, code):
         if code == 'A':
             return self.reading()
+        if code == 'J7':
+            return self.channel()
         if code in CLOCK:
             t = self.now()
             return str([t.second, t.minute, t.hour, (t.weekday() + 1) % 7 + 1, t.day, t.month, t.year % 100][CLOCK.index(code)])
@@ -77,6 +101,8 @@ class Analyzer:
                 return None
             self.clock_offset = wanted - datetime.datetime.now()
             return value
+        if code == 'J7':
+            self.sequence_start = datetime.datetime.now() if value == '0' else None
         if code == 'U0':  # sensor reset: hours go to the previous-sensor slots, install date is today
             for i in range(5):
                 self.values['U%d' % (i + 5)], self.values['U%d' % i] = self.values['U%d' % i], '0'
@@ -97,6 +123,8 @@ class Analyzer:
         code, _, value = rest.partition(' ')
         if direction == 'R' and code == 'R':
             return self.data_log()
+        if direction == 'R' and code == '2F':
+            return self.scan()
         if direction == 'R':
             result = self.read(code)
         elif code == 'S':

@@ -80,7 +80,15 @@ namespace Interface_III.Tests
                     TextBox serial = Get<TextBox>(form, "analyzerSN_ReadOnly_textBox");
                     TextBox range = Get<TextBox>(form, "outputRange_ReadOnly_textBox");
                     Xunit.Assert.True(PumpUntil(() => serial.Text == "SN10442" && range.Text != "", 60), "no answer on " + port);
-                    check(form);
+                    try
+                    {
+                        check(form);
+                    }
+                    finally
+                    {
+                        // Closing stops the timers and the controller responder thread.
+                        form.Close();
+                    }
                 }
             }
             finally
