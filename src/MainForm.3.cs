@@ -237,6 +237,13 @@ namespace Interface_III
                     }
                     MainForm_comportInterface.Show();
                     return true;
+                case "modbus":
+                    if ((MainForm_aModBusInterface == null) || MainForm_aModBusInterface.IsDisposed)
+                    {
+                        MainForm_aModBusInterface = new TheModBusInterface(MainForm_JALBEVIOPort);
+                    }
+                    MainForm_aModBusInterface.Show();
+                    return true;
                 case "externallog":
                     if ((MainForm_theExternalDL == null) || MainForm_theExternalDL.IsDisposed)
                     {

@@ -8,6 +8,9 @@ Its data log holds a reading every P7 minutes since the log was last cleared (WS
 it in the analyzer's byte format. Channels: J5 selects them (bits 0-4, bypass bit 5), J7 n holds
 channel n and J7 0 steps through the selected ones every J6 minutes; RJ7 is the channel on.
 R2F sends the laser's 2F scan, one sample a line, with its peaks at A5 and A3.
+A second pty (default /dev/ttyUSB0) answers Modbus RTU at address N1: holding registers are
+the values in REGISTERS order (register 0, the reading, in hundredths of a percent, read-only),
+coils are the bits of the alarm word H.
 """
 import argparse, datetime, math, os, select, signal, sys, time, tty
 
@@ -23,6 +26,7 @@ VALUES.update({'U%d' % i: str(100 * (i + 1)) for i in range(10)})
 VALUES.update({'K%d' % i: '%d:%d:%d:%d:%d:%d' % (4 + i, 10, 9, 10 - i, 2, 26) for i in range(6)})
 VALUES.update({'M%d' % i: '%d:%d:%d:%d:%d:%d' % (i, 30, 8 + i, 11, 1 + i, 26) for i in range(10)})
 VALUES.update({'O%d' % i: '%d:%d:%d:%d:%d:%d' % (i, 15, 9 + i, 10, 1 + i, 26) for i in range(10)})
+REGISTERS = ['A', 'B', 'D', 'E3', 'E4', 'E6', 'F', 'G', 'H', 'T0', 'T1', 'T3', 'W', 'X', 'Y', 'Z', 'J5', 'J6', 'J7', 'N1']
 CLOCK = ['P0', 'P1', 'P2', 'P3', 'P4', 'P5', 'P6']  # sec, min, hour, weekday, day, month, year
 
 
@@ -137,33 +141,87 @@ class Analyzer:
         return '%s%s%s %s' % (ident, direction, code, result)
 
 
-def serve(link, analyzer):
+def crc16(data):
+    crc = 0xFFFF
+    for byte in data:
+        crc ^= byte
+        for _ in range(8):
+            crc = (crc >> 1) ^ 0xA001 if crc & 1 else crc >> 1
+    return bytes([crc & 0xFF, crc >> 8])
+
+
+def modbus_answer(analyzer, frame):
+    """One 8-byte Modbus RTU request in, the reply out (None: not for this address or bad CRC)."""
+    if crc16(frame[:6]) != frame[6:8] or frame[0] != int(analyzer.values['N1']):
+        return None
+    address, function = frame[0], frame[1]
+    start, count = frame[2] << 8 | frame[3], frame[4] << 8 | frame[5]
+    def register(i):
+        if i == 0:
+            return round(analyzer.level(datetime.datetime.now()) * 100)
+        return int(float(analyzer.read(REGISTERS[i])))
+    if function == 3 and start + count <= len(REGISTERS):
+        data = b''.join((register(i) & 0xFFFF).to_bytes(2, 'big') for i in range(start, start + count))
+        body = bytes([address, 3, len(data)]) + data
+    elif function == 1 and start + count <= 8:
+        h = int(analyzer.values['H'])
+        bits = sum(1 << i for i in range(count) if h & (1 << (start + i)))
+        body = bytes([address, 1, (count + 7) // 8]) + bits.to_bytes((count + 7) // 8, 'little')
+    elif function == 6 and 0 < start < len(REGISTERS):
+        analyzer.write(REGISTERS[start], str(count if count < 0x8000 else count - 0x10000))
+        body = frame[:6]
+    elif function == 5 and start < 8:
+        h = int(analyzer.values['H'])
+        analyzer.values['H'] = str(h | (1 << start) if count == 0xFF00 else h & ~(1 << start))
+        body = frame[:6]
+    else:
+        body = bytes([address, function | 0x80, 2])
+    return body + crc16(body)
+
+
+def open_link(link):
     master, slave = os.openpty()
     tty.setraw(slave)
     if os.path.lexists(link):
         os.remove(link)
     os.symlink(os.ttyname(slave), link)
+    return master, slave
+
+
+def serve(link, modbus_link, analyzer):
+    master, slave = open_link(link)
+    modbus_master, modbus_slave = open_link(modbus_link)
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
-    print('analyzer stand-in on %s (%s)' % (link, os.ttyname(slave)), flush=True)
-    pending = b''
+    print('analyzer stand-in on %s (%s), Modbus on %s' % (link, os.ttyname(slave), modbus_link), flush=True)
+    pending, frame = b'', b''
     try:
         while True:
-            select.select([master], [], [])
-            pending += os.read(master, 1024)
-            while b'\r' in pending:
-                line, pending = pending.split(b'\r', 1)
-                reply = analyzer.answer(line.decode('ascii', 'replace'))
-                os.write(master, reply if isinstance(reply, bytes) else (reply + '\r\n').encode('ascii'))
+            ready, _, _ = select.select([master, modbus_master], [], [])
+            if modbus_master in ready:
+                frame += os.read(modbus_master, 1024)
+                while len(frame) >= 8:
+                    reply = modbus_answer(analyzer, frame[:8])
+                    frame = frame[8:]
+                    if reply:
+                        os.write(modbus_master, reply)
+            if master in ready:
+                pending += os.read(master, 1024)
+                while b'\r' in pending:
+                    line, pending = pending.split(b'\r', 1)
+                    reply = analyzer.answer(line.decode('ascii', 'replace'))
+                    os.write(master, reply if isinstance(reply, bytes) else (reply + '\r\n').encode('ascii'))
     finally:
         os.remove(link)
+        os.remove(modbus_link)
 
 
 if __name__ == '__main__':
     parser = argparse.ArgumentParser(description=__doc__.splitlines()[0])
     parser.add_argument('--link', default='/dev/ttyACM0')
+    parser.add_argument('--modbus-link', default='/dev/ttyUSB0')
     parser.add_argument('--j0', help='model key the analyzer reports (J0)')
     args = parser.parse_args()
     analyzer = Analyzer(VALUES)
     if args.j0:
         analyzer.values['J0'] = args.j0
-    serve(args.link, analyzer)
+    serve(args.link, args.modbus_link, analyzer)

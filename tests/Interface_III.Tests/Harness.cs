@@ -56,7 +56,7 @@ namespace Interface_III.Tests
         public static Process StartAnalyzer(string port, string j0 = null)
         {
             Process analyzer = Process.Start(new ProcessStartInfo("python3",
-                Path.Combine(RepoRoot(), "stubs", "analyzer.py") + " --link " + port + (j0 == null ? "" : " --j0 " + j0))
+                Path.Combine(RepoRoot(), "stubs", "analyzer.py") + " --link " + port + " --modbus-link " + ModbusPort(port) + (j0 == null ? "" : " --j0 " + j0))
             { UseShellExecute = false, RedirectStandardOutput = true });
             analyzer.StandardOutput.ReadLine();
             return analyzer;
@@ -106,11 +106,18 @@ namespace Interface_III.Tests
                 command + " shows '" + form.getCommandConfig_dataGridViewValue(command, 0) + "', not '" + value + "'");
         }
 
+        /// <summary>The stand-in's Modbus port beside its analyzer port.</summary>
+        public static string ModbusPort(string port)
+        {
+            return port.Replace("ttyACM", "ttyUSB");
+        }
+
         public static void StopAnalyzer(Process analyzer, string port)
         {
             analyzer.Kill();
             analyzer.WaitForExit();
             File.Delete(port);
+            File.Delete(ModbusPort(port));
         }
 
         /// <summary>
