@@ -233,7 +233,6 @@ namespace comportclass
                         openSerialPort.PortName = port_comboBox.Items[port_comboBox.SelectedIndex].ToString();
                     openSerialPort.Parity = Parity.None;
                     openSerialPort.DataBits = 8;
-                    openSerialPort.ReceivedBytesThreshold = 1;
                     openSerialPort.Open();
                 }
                 catch

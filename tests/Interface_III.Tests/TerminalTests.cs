@@ -24,7 +24,7 @@ namespace Interface_III.Tests
             return new string(Harness.Get<char[]>(form, "VT100Buffer")).Replace("\0", "");
         }
 
-        static void Type(MainForm form, string text)
+        internal static void Type(MainForm form, string text)
         {
             TextBox input = Harness.Get<TextBox>(form, "userInput_textBox");
             input.Text = text;

@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Interface_III.Tests
+{
+    /// <summary>
+    /// Service windows, opened with their terminal keywords, against the analyzer stand-in.
+    /// </summary>
+    public class ServiceTests
+    {
+        static void Click(Form window, string button)
+        {
+            ((Button)window.Controls.Find(button, true)[0]).PerformClick();
+        }
+
+        [Fact]
+        public void ModbusReadsAndWritesTheAnalyzersRegisters()
+        {
+            Harness.Connected(null, form =>
+            {
+                TerminalTests.Type(form, "modbus");
+                Form modbus = Harness.Get<Form>(form, "MainForm_aModBusInterface");
+                Assert.True(modbus.Visible);
+                ComboBox port = (ComboBox)modbus.Controls.Find("port_comboBox", true)[0];
+                port.SelectedItem = Harness.ModbusPort("/dev/ttyACM3");
+                ((NumericUpDown)modbus.Controls.Find("start_numericUpDown", true)[0]).Value = 6;
+                ((NumericUpDown)modbus.Controls.Find("count_numericUpDown", true)[0]).Value = 2;
+                TextBox output = (TextBox)modbus.Controls.Find("output_textBox", true)[0];
+
+                // Registers 6 and 7 are the set points F and G.
+                Click(modbus, "ReadRegisters_button");
+                Assert.StartsWith("Register 6 = 800\r\nRegister 7 = 200\r\n  1:   3:   4:   3:", output.Text);
+                ((NumericUpDown)modbus.Controls.Find("value_numericUpDown", true)[0]).Value = 300;
+                Click(modbus, "WriteRegister_button");
+                Click(modbus, "ReadRegisters_button");
+                Assert.StartsWith("Register 6 = 300\r\n", output.Text);
+                form.writeOutputQueue("A0RF");
+                Harness.GridShows(form, "F", "300");
+
+                // Coil 0 is alarm 1's on bit in H (10 before).
+                ((NumericUpDown)modbus.Controls.Find("start_numericUpDown", true)[0]).Value = 0;
+                Click(modbus, "CoilOn_button");
+                form.writeOutputQueue("A0RH");
+                Harness.GridShows(form, "H", "11");
+            });
+        }
+
+        [Fact]
+        public void RawTerminalPlaysAScriptAndShowsTheAnswers()
+        {
+            string desktop = Harness.NewDesktopWithData();
+            var analyzer = Harness.StartAnalyzer("/dev/ttyACM3");
+            try
+            {
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    TerminalTests.Type(form, "rawterminal");
+                    Form raw = Harness.Get<Form>(form, "MainForm_comportInterface");
+                    Assert.True(raw.Visible);
+                    ((ComboBox)raw.Controls.Find("port_comboBox", true)[0]).SelectedItem = "/dev/ttyACM3";
+                    Assert.True(Harness.Get<System.IO.Ports.SerialPort>(raw, "openSerialPort").IsOpen, Harness.Get<TextBox>(raw, "output_textBox").Text);
+                    string script = Path.Combine(desktop, "script.txt");
+                    File.WriteAllLines(script, new[] { "A0RL0", "A0RT1" });
+                    // The script button asks for the file in a dialog: type its path and Return.
+                    using (var typist = System.Diagnostics.Process.Start("sh", "-c 'sleep 2; xdotool type --delay 20 " + script + "; xdotool key Return'"))
+                    {
+                        Click(raw, "script_button");
+                        typist.WaitForExit();
+                    }
+                    TextBox output = Harness.Get<TextBox>(raw, "output_textBox");
+                    Assert.True(Harness.PumpUntil(() => output.Text.Contains("A0RT1 72"), 20), output.Text);
+                    Assert.Contains("->A0RL0\r\nA0RL0 SN10442", output.Text);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                Harness.StopAnalyzer(analyzer, "/dev/ttyACM3");
+            }
+        }
+
+        [Fact]
+        public void ExternalLogWritesTheReadingsEachInterval()
+        {
+            Harness.Connected(null, form =>
+            {
+                string desktop = new FileUtilities().getDesktopPath();
+                TextBox reading = Harness.Get<TextBox>(form, "o2H2SReading_textBox");
+                TextBox volts = Harness.Get<TextBox>(form, "power_ReadOnly_textBox");
+                Assert.True(Harness.PumpUntil(() => reading.Text != "" && volts.Text != "" && form.AmbientTempString != "" && form.CellBlockTempString != "", 20));
+                TerminalTests.Type(form, "externallog");
+                Form log = Harness.Get<Form>(form, "MainForm_theExternalDL");
+                ((DataGridView)log.Controls.Find("extraVariable_dataGridView", true)[0]).Rows.Add("l0");
+                ((CheckBox)log.Controls.Find("NoTimeLimit_checkBox", true)[0]).Checked = true;
+                ((CheckBox)log.Controls.Find("EnableDatalog_checkBox", true)[0]).Checked = true;
+
+                // A row at once, then one a minute.
+                Func<string[]> rows = () => Directory.GetFiles(desktop, "ExternalDataLog__O2 Analyzer__*.csv").SelectMany(File.ReadAllLines).ToArray();
+                Assert.True(Harness.PumpUntil(() => rows().Length == 2, 10));
+                Assert.Equal("DATE,TIME,READING,VOLTAGE1,VOLTAGE2,CELLBLOCK,AMBIENT,L0", rows()[0]);
+                Assert.Matches(@"^\d+/\d+/\d+,\d+:\d+,2\d\.\d %,24\.0 V,,75 ° F,72 ° F,SN10442$", rows()[1]);
+                Assert.True(Harness.PumpUntil(() => rows().Length == 3, 75));
+                ((CheckBox)log.Controls.Find("EnableDatalog_checkBox", true)[0]).Checked = false;
+            });
+        }
+    }
+}
