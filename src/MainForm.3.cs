@@ -244,6 +244,22 @@ namespace Interface_III
                     }
                     MainForm_aModBusInterface.Show();
                     return true;
+                case "fpga":
+                    // The programmer's registers, read as analyzer variables N01 ... N23 (their
+                    // FP addresses); the fifth is not used.
+                    int[] address = { 1, 2, 3, 4, 0, 7, 8, 11, 12, 13, 14, 22, 23 };
+                    int[] registers = new int[address.Length];
+                    for (int i = 0; i < address.Length; i++)
+                    {
+                        int.TryParse(getCommandConfig_dataGridViewValue("N" + address[i].ToString("00"), 0), out registers[i]);
+                    }
+                    if ((theFPGAProgrammer != null) && !theFPGAProgrammer.IsDisposed)
+                    {
+                        theFPGAProgrammer.Close();
+                    }
+                    theFPGAProgrammer = new FPGAProgrammer(this, registers, address);
+                    theFPGAProgrammer.Show();
+                    return true;
                 case "externallog":
                     if ((MainForm_theExternalDL == null) || MainForm_theExternalDL.IsDisposed)
                     {

@@ -8,6 +8,9 @@ Its data log holds a reading every P7 minutes since the log was last cleared (WS
 it in the analyzer's byte format. Channels: J5 selects them (bits 0-4, bypass bit 5), J7 n holds
 channel n and J7 0 steps through the selected ones every J6 minutes; RJ7 is the channel on.
 R2F sends the laser's 2F scan, one sample a line, with its peaks at A5 and A3.
+FP N<nn>V<v> sets the laser's FPGA register nn (read back as A0RN<nn>); FPGAWF takes the ramp
+waveform as 4-byte frames (type, high, low, xor), 4100 + 2 x N11 of them; A0RWF reports
+'<good frames>/<frames>' of the last upload.
 A second pty (default /dev/ttyUSB0) answers Modbus RTU at address N1: holding registers are
 the values in REGISTERS order (register 0, the reading, in hundredths of a percent, read-only),
 coils are the bits of the alarm word H.
@@ -21,6 +24,8 @@ VALUES = {
     'N0': 'A0', 'N1': '1', 'P7': '15', 'Q': '0', 'T0': '75', 'T1': '72', 'T3': '2400',
     'V0': '11/02/2026', 'V1': 'S7731', 'W': '5', 'X': '2', 'Y': '3', 'Z': '0',
     'A3': '260', 'A5': '120', 'A11': '140', 'A12': '280', 'A13': '100', 'A14': '240',
+    'N01': '1000', 'N02': '90', 'N03': '3', 'N04': '100', 'N07': '0', 'N08': '500', 'N11': '100',
+    'N12': '2000', 'N13': '4000', 'N14': '0', 'N22': '0', 'N23': '1032', 'WF': '0/0',
 }
 VALUES.update({'U%d' % i: str(100 * (i + 1)) for i in range(10)})
 VALUES.update({'K%d' % i: '%d:%d:%d:%d:%d:%d' % (4 + i, 10, 9, 10 - i, 2, 26) for i in range(6)})
@@ -117,10 +122,20 @@ class Analyzer:
         self.values[code] = value
         return value
 
+    def take_waveform(self, frames):
+        good = sum(1 for i in range(0, len(frames) - 3, 4) if frames[i] ^ frames[i + 1] ^ frames[i + 2] == frames[i + 3])
+        self.values['WF'] = '%d/%d' % (good, len(frames) // 4)
+
     def answer(self, line):
         """One command line in, one reply line out (without the line end)."""
         line = line.strip().upper()
         ident = self.values['N0']
+        if line.startswith('FP N') and 'V' in line:
+            number, _, value = line[4:].partition('V')
+            self.values['N%02d' % int(number)] = value
+            return '%sWN%02d %s' % (ident, int(number), value)
+        if line == 'FPGAWF':
+            return b''
         if len(line) < 3 or not line.startswith(ident) or line[2] not in 'RW':
             return '?'
         direction, rest = line[2], line[3:]
@@ -193,7 +208,7 @@ def serve(link, modbus_link, analyzer):
     modbus_master, modbus_slave = open_link(modbus_link)
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     print('analyzer stand-in on %s (%s), Modbus on %s' % (link, os.ttyname(slave), modbus_link), flush=True)
-    pending, frame = b'', b''
+    pending, frame, waveform, frames = b'', b'', None, b''
     try:
         while True:
             ready, _, _ = select.select([master, modbus_master], [], [])
@@ -205,10 +220,23 @@ def serve(link, modbus_link, analyzer):
                     if reply:
                         os.write(modbus_master, reply)
             if master in ready:
-                pending += os.read(master, 1024)
-                while b'\r' in pending:
+                pending += os.read(master, 4096)
+                while True:
+                    if waveform is not None:
+                        # Binary frames after FPGAWF, until the expected count has come.
+                        take = min(len(pending), waveform - len(frames))
+                        frames, pending = frames + pending[:take], pending[take:]
+                        if len(frames) < waveform:
+                            break
+                        analyzer.take_waveform(frames)
+                        waveform, frames = None, b''
+                    if b'\r' not in pending:
+                        break
                     line, pending = pending.split(b'\r', 1)
-                    reply = analyzer.answer(line.decode('ascii', 'replace'))
+                    text = line.decode('ascii', 'replace')
+                    reply = analyzer.answer(text)
+                    if text.strip().upper() == 'FPGAWF':
+                        waveform = 4 * (4100 + 2 * int(analyzer.values['N11']))
                     os.write(master, reply if isinstance(reply, bytes) else (reply + '\r\n').encode('ascii'))
     finally:
         os.remove(link)

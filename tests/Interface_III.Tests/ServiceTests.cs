@@ -107,5 +107,25 @@ namespace Interface_III.Tests
                 ((CheckBox)log.Controls.Find("EnableDatalog_checkBox", true)[0]).Checked = false;
             });
         }
+    
+        [Fact]
+        public void LaserProgrammerOpensWithTheAnalyzersRegisters()
+        {
+            Harness.Connected("L1", form =>
+            {
+                Assert.True(Harness.PumpUntil(() => form.getCommandConfig_dataGridViewValue("N23", 0) == "1032", 90));
+                TerminalTests.Type(form, "fpga");
+                Form programmer = form.theFPGAProgrammer;
+                Assert.True(programmer.Visible);
+                // Register N01 = 1000 shows as 1000 x 250000 / 32768 Hz; the controls unlock with
+                // the programmer's password.
+                TextBox frequency = Harness.Get<TextBox>(programmer, "OneFFrequency_textBox");
+                Assert.Equal("7629", frequency.Text);
+                Assert.False(frequency.Enabled);
+                Harness.Get<TextBox>(programmer, "Password_textBox").Text = "PASSWORD";
+                Assert.True(frequency.Enabled);
+                programmer.Close();
+            });
+        }
     }
 }
