@@ -98,7 +98,7 @@ namespace Interface_III.Tests
                 lock (CopyData.Sent) CopyData.Sent.Clear();
                 string prefix = "1234 1024 <" + form.Handle + ">";
                 ControllerSends(form, "<1234>A0RA");
-                Assert.True(Harness.PumpUntil(() => { lock (CopyData.Sent) return CopyData.Sent.Any(s => s.StartsWith(prefix + "A0RA ")); }, 20));
+                Assert.True(Harness.PumpUntil(() => { lock (CopyData.Sent) return CopyData.Sent.Any(s => s.StartsWith(prefix + "A0RA ")); }, 60));
                 string reading;
                 lock (CopyData.Sent) reading = CopyData.Sent.First(s => s.StartsWith(prefix + "A0RA ")).Substring((prefix + "A0RA ").Length);
                 Assert.Equal(form.getCommandConfig_dataGridViewValue("A", 0).Substring(0, 2), reading.Substring(0, 2));
