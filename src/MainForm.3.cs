@@ -1134,8 +1134,9 @@ namespace Interface_III
                     controls.Push(child);
                 }
                 if ((c.Tag == null) || (c.Tag.ToString() != "configurable")) continue;
-                c.Enabled = enableAll || (MainForm_JALBEVIOAnalyzer.ControlLines == null) || MainForm_JALBEVIOAnalyzer.IsControlEnabled(c.Name);
-                if (MainForm_JALBEVIOAnalyzer.IsControlEnabled(c.Name))
+                bool listed = MainForm_JALBEVIOAnalyzer.IsControlEnabled(c.Name);
+                c.Enabled = enableAll || (MainForm_JALBEVIOAnalyzer.ControlLines == null) || listed;
+                if (listed)
                 {
                     c.Visible = true;
                 }

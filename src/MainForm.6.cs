@@ -293,9 +293,10 @@ namespace Interface_III
         {
             if (PreventChannelChange || MainForm_JALBEVIOAnalyzer == null) return;
             int word = 0;
-            for (int bit = 0; bit < ChannelSelectBoxes.Length; bit++)
+            CheckBox[] boxes = ChannelSelectBoxes;
+            for (int bit = 0; bit < boxes.Length; bit++)
             {
-                if (ChannelSelectBoxes[bit].Checked) word |= 1 << bit;
+                if (boxes[bit].Checked) word |= 1 << bit;
             }
             writeChannelCommand(MainForm_JALBEVIOAnalyzer.COM_channelEnable, word.ToString());
         }
@@ -416,9 +417,10 @@ namespace Interface_III
             {
                 _channelEnable = value;
                 PreventChannelChange = true;
-                for (int bit = 0; bit < ChannelSelectBoxes.Length; bit++)
+                CheckBox[] boxes = ChannelSelectBoxes;
+                for (int bit = 0; bit < boxes.Length; bit++)
                 {
-                    ChannelSelectBoxes[bit].Checked = (value & (1 << bit)) != 0;
+                    boxes[bit].Checked = (value & (1 << bit)) != 0;
                 }
                 channel_bypass_button.Text = (value & (1 << 5)) != 0 ? "Bypass Off" : "Bypass On";
                 PreventChannelChange = false;
