@@ -109,7 +109,7 @@ namespace Interface_III.Tests
         }
     
         [Fact]
-        public void LaserProgrammerOpensWithTheAnalyzersRegisters()
+        public void LaserProgrammerShowsWritesAndUploadsTheAnalyzersRegisters()
         {
             Harness.Connected("L1", form =>
             {
@@ -124,7 +124,19 @@ namespace Interface_III.Tests
                 Assert.False(frequency.Enabled);
                 Harness.Get<TextBox>(programmer, "Password_textBox").Text = "PASSWORD";
                 Assert.True(frequency.Enabled);
+                frequency.Text = "31380";
+                Click(programmer, "OneFFrequency_button");
+                Assert.True(Harness.PumpUntil(() => form.getCommandConfig_dataGridViewValue("N01", 0) == "4113", 60));
+                // The ramp goes out as 4100 + 2 x N11 (100) frames, each checked by the stand-in.
+                Click(programmer, "updateWaveForm_button");
+                Assert.True(Harness.PumpUntil(() => Harness.Get<Button>(programmer, "StoreToMemory_button").Enabled, 30));
+                TerminalTests.Type(form, "a0rwf");
+                Assert.True(Harness.PumpUntil(() => TerminalTests.Terminal(form).Contains("A0RWF 4300/4300"), 20), TerminalTests.Terminal(form));
+                // Storing sends N48 and lets the window close without asking.
+                Click(programmer, "StoreToMemory_button");
+                Assert.True(Harness.PumpUntil(() => TerminalTests.Terminal(form).Contains("A0WN48 0"), 20), TerminalTests.Terminal(form));
                 programmer.Close();
+                Assert.False(programmer.Visible);
             });
         }
     }

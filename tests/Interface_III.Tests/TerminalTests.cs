@@ -19,7 +19,7 @@ namespace Interface_III.Tests
             Application.DoEvents();
         }
 
-        static string Terminal(MainForm form)
+        internal static string Terminal(MainForm form)
         {
             return new string(Harness.Get<char[]>(form, "VT100Buffer")).Replace("\0", "");
         }
