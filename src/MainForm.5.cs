@@ -11,9 +11,9 @@ namespace Interface_III
         /// <summary>
         /// Parses one reply from the analyzer and routes its value to the matching property, grid
         /// row or follow-up request. Returns true when a handler or a grid row claimed the reply,
-        /// and also when no analyzer object is set or the reply is the special data log command. Returns false
-        /// when nothing is ready, the reply is empty or malformed, or a write reply carries an "F"
-        /// field.
+        /// and also when no analyzer object is set or the reply is the special data log command.
+        /// Returns false when nothing is ready, the reply is empty or malformed, or a write reply
+        /// carries an "F" field.
         /// </summary>
         public bool pushAnalyzerValues()
         {
