@@ -357,6 +357,7 @@ namespace Interface_III
 			this.analyzerTime_dateTimePicker.Enabled = false;
 			this.analyzerTime_dateTimePicker.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold,
 				System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.analyzerTime_dateTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
 			this.analyzerTime_dateTimePicker.Location = new System.Drawing.Point(838, 64);
 			this.analyzerTime_dateTimePicker.Name = "analyzerTime_dateTimePicker";
 			this.analyzerTime_dateTimePicker.RightToLeft = System.Windows.Forms.RightToLeft.No;
@@ -396,6 +397,7 @@ namespace Interface_III
 			this.computerTime_dateTimePicker.Enabled = false;
 			this.computerTime_dateTimePicker.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold,
 				System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.computerTime_dateTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
 			this.computerTime_dateTimePicker.Location = new System.Drawing.Point(838, 142);
 			this.computerTime_dateTimePicker.Name = "computerTime_dateTimePicker";
 			this.computerTime_dateTimePicker.RightToLeft = System.Windows.Forms.RightToLeft.No;

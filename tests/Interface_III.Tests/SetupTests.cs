@@ -87,6 +87,7 @@ namespace Interface_III.Tests
                 Harness.GridShows(form, "P6", "20");
                 Harness.Get<Button>(form, "setAnalyzerTime_button").PerformClick();
                 Harness.GridShows(form, "P6", (DateTime.Now.Year % 100).ToString());
+                Assert.Matches(@"^\d\d:\d\d:\d\d$", Harness.Get<DateTimePicker>(form, "analyzerTime_dateTimePicker").Text);
                 Harness.Get<NumericUpDown>(form, "datalogInterval_numericUpDown").Value = 30;
                 Harness.GridShows(form, "P7", "30");
             });
