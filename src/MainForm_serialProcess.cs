@@ -593,6 +593,7 @@ public partial class MainForm : System.Windows.Forms.Form
         public void ValidateAllPasswordInputs()
         {
             int i = 0;
+            CommandConfig_dataGridView.Columns[1].ReadOnly = !MainForm_goodpassword;
             if (MainForm_goodpassword == true)
             {
                 i = 0;

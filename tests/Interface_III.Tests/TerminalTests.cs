@@ -74,11 +74,15 @@ namespace Interface_III.Tests
 
                 GivePassword(form, "GUESS");
                 Assert.True(input.ReadOnly);
-                Assert.True(grid.Rows[l2].Cells[1].ReadOnly);
+                grid.CurrentCell = grid.Rows[l2].Cells[1];
+                Assert.False(grid.BeginEdit(true));
 
                 GivePassword(form, "JALBEVIO");
-                Assert.True(Harness.PumpUntil(() => !input.ReadOnly && !grid.Rows[l2].Cells[1].ReadOnly, 10));
-                grid.Rows[l2].Cells[1].Value = "SITE9";
+                Assert.True(Harness.PumpUntil(() => !input.ReadOnly, 10));
+                // The value is typed into the cell, as a user edits it.
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "SITE9";
+                Assert.True(grid.EndEdit());
                 Harness.Call(form, "CommandConfig_dataGridView_CellClick", grid, new DataGridViewCellEventArgs(0, l2));
                 Harness.GridShows(form, "L2", "SITE9");
 
