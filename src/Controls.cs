@@ -74,4 +74,22 @@ namespace Interface_III
             }
         }
     }
+
+    /// <summary>Up-downs as Mono draws them.</summary>
+    public static class UpDowns
+    {
+        /// <summary>
+        /// Mono draws a right-aligned up-down's text under its own spin buttons, so the box looks
+        /// empty: when the program runs on Mono, the up-downs under parent align their text left.
+        /// </summary>
+        public static void ShowTextOnMono(Control parent)
+        {
+            if (System.Type.GetType("Mono.Runtime") == null) return;
+            foreach (Control control in parent.Controls)
+            {
+                if (control is UpDownBase) ((UpDownBase)control).TextAlign = HorizontalAlignment.Left;
+                ShowTextOnMono(control);
+            }
+        }
+    }
 }

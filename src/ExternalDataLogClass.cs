@@ -40,6 +40,7 @@ namespace Interface_III
         public ExternalDataLogClass(MainForm aMainForm)
         {
             InitializeComponent();
+            UpDowns.ShowTextOnMono(this);
 
             FileUtilities aFileUtilities = new FileUtilities();
             theMainForm = aMainForm;

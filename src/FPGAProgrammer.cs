@@ -119,6 +119,7 @@ namespace Interface_III
             FPGARegistersAddress = Address;
             
             InitializeComponent();
+            UpDowns.ShowTextOnMono(this);
             
             getFGPAVariables();
 

@@ -73,6 +73,7 @@ namespace Interface_III
         public MainForm()
         {
             InitializeComponent();
+            UpDowns.ShowTextOnMono(this);
             for (int i = 0; i < MainForm_ReceivedCommand.Length; i++)
             {
                 MainForm_ReceivedCommand[i] = "";
