@@ -829,9 +829,8 @@ namespace Interface_III
                     {
                         string[] pollingcommands = pollingstring.Split(',');
                         // Only consecutive duplicates are skipped. Skipped slots stay null at the
-                        // end of the array, and a single polled command leaves pollArray
-                        // unchanged.
-                        if (pollingcommands.Length > 1)
+                        // end of the array.
+                        if (pollingcommands.Length > 0)
                         {
                             pollArray = new string[pollingcommands.Length];
                             int i =0;
@@ -1045,8 +1044,8 @@ namespace Interface_III
 
         /// <summary>
         /// Loads the model file. An empty argument looks up the first J0-to-model row containing
-        /// AnalyzerName, which is then used only if that row has exactly two fields. An explicit
-        /// name is wrapped as a two-field pair. AnalyzerName must be non-empty in both cases.
+        /// AnalyzerName and loads the model file of its column 1. An explicit name is wrapped as a
+        /// two-field pair. AnalyzerName must be non-empty in both cases.
         /// </summary>
         public bool ReadAnalyzerConfig(string theFileName)
         {
@@ -1079,7 +1078,7 @@ namespace Interface_III
             }
 
             i = 0;
-            if (modelstring != null && AnalyzerName != "" && modelstring.Length == 2)
+            if (modelstring != null && AnalyzerName != "" && modelstring.Length >= 2)
             {
                 if (File.Exists(FileLocation + "\\" + modelstring[1]))
                 {
@@ -1305,7 +1304,7 @@ namespace Interface_III
 
         /// <summary>
         /// Removes the first entry equal to command, ignoring case. The command must include the ID
-        /// and "R" prefix, unlike addPollCommand. A null slot before the match throws.
+        /// and "R" prefix, unlike addPollCommand. Null slots are passed over.
         /// </summary>
         public bool deletePollCommand( string command)
         {
@@ -1328,7 +1327,7 @@ namespace Interface_III
                 i = 0;
                 while (i < pollArray.Length)
                 {
-                    if (pollArray[i].ToUpper() == command.ToUpper())
+                    if ((pollArray[i] != null) && (pollArray[i].ToUpper() == command.ToUpper()))
                     {
                         j = i;
                         break;

@@ -65,7 +65,7 @@ namespace Interface_III
                     if (theform.MainForm_JALBEVIOPort.Is232PortOpen)
                     {
 
-                        while(theCommandSetCounter < tmpmultiret[counter].Length)
+                        while((counter < AnalyzerNames.Length) && (theCommandSetCounter < tmpmultiret[counter].Length))
                         {
                             // EMPTY SETS, FROM A TRAILING OR DOUBLED '-', ARE SKIPPED.
                             if (tmpmultiret[counter][theCommandSetCounter].Length > 0)
@@ -349,10 +349,11 @@ namespace Interface_III
         private void ChooseAnalyzer_Load(object sender, EventArgs e)
         {
             this.Location = new Point(X, Y);
-            // A MODEL PRESELECTED BY THE PROBE IS CONFIRMED WITHOUT WAITING FOR THE USER.
+            // A MODEL PRESELECTED BY THE PROBE IS CONFIRMED WITHOUT WAITING FOR THE USER. THE
+            // HANDLER IS CALLED, AS A BUTTON DOES NOT CLICK BEFORE THE FORM IS VISIBLE.
             if (chooseAnalyzer_listBox.SelectedIndex != -1)
             {
-                select_button.PerformClick();
+                select_button_Click(select_button, EventArgs.Empty);
             }
         }
 

@@ -1,3 +1,7 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,6 +36,61 @@ namespace Interface_III.Tests
                 Assert.Equal("O2 Analyzer", form.AnalyzerName);
                 Assert.Equal("25 %", Harness.Get<TextBox>(form, "outputRange_ReadOnly_textBox").Text);
             });
+        }
+
+        [Fact]
+        public void APortLostWhileProbingLeavesTheChoiceToTheUser()
+        {
+            const string port = "/dev/ttyACM3";
+            Harness.NewDesktopWithData();
+            Process analyzer = Harness.StartAnalyzer(port, "22");
+            try
+            {
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    Harness.Get<Button>(form, "VT100_openCom_button").PerformClick();
+                    Assert.True(Harness.PumpUntil(() => form.AnalyzerName == "O2 Analyzer", 60));
+                    // The H2S row probes a set of two commands. The analyzer stops answering,
+                    // and goes away while the first command waits for its answer: the second
+                    // command finds the port failed.
+                    AnalyzerConfig config = form.MainForm_JALBEVIOAnalyzer;
+                    config.IDmultivars[0] = "C:V2.00&L0:SN10442";
+                    Process.Start("kill", "-STOP " + analyzer.Id).WaitForExit();
+                    new System.Threading.Thread(() => { System.Threading.Thread.Sleep(600); analyzer.Kill(); }).Start();
+                    using (var answer = Harness.AnswerMessageBoxes(1))
+                    using (ChooseAnalyzer chooser = new ChooseAnalyzer(form, config, "A0"))
+                    {
+                        answer.WaitForExit();
+                        Assert.Equal(-1, Harness.Get<ListBox>(chooser, "chooseAnalyzer_listBox").SelectedIndex);
+                    }
+                    form.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(port);
+                File.Delete(Harness.ModbusPort(port));
+            }
+        }
+
+        [Fact]
+        public void ThePollListHoldsTheCommandFilesPolledRows()
+        {
+            string dir = Harness.NewDesktop();
+            string header = "COMMAND,BITS,DESCRIPTION,CLASS,COMMENTS,POLLING";
+            AnalyzerConfig config = new AnalyzerConfig { CommandFileName = "Poll.csv" };
+
+            File.WriteAllLines(Path.Combine(dir, "Poll.csv"), new[] { header, "A,,Reading,,,TRUE", "B,,Range,,,FALSE" });
+            Assert.True(config.SetAnalyzerCommandPolling(dir));
+            Assert.Equal("A0RA", config.pollCommand(0));
+
+            // A repeated row leaves an empty slot at the end of the list.
+            File.WriteAllLines(Path.Combine(dir, "Poll.csv"), new[] { header, "A,,Reading,,,TRUE", "A,,Reading,,,TRUE", "B,,Range,,,TRUE" });
+            Assert.True(config.SetAnalyzerCommandPolling(dir));
+            Assert.False(config.deletePollCommand("A0RZ"));
+            Assert.True(config.deletePollCommand("a0ra"));
+            Assert.Equal("A0RB", config.pollCommand(0));
         }
     }
 }
