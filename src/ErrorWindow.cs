@@ -63,28 +63,24 @@ namespace Interface_III
 
          foreach(char ec in c)
          {
-            if(!ErrorBufferReady)
+            // A full buffer is shown at once, whether or not a tick is due, so no character is
+            // lost.
+            if(this.errorBufferIndex > this.errorBuffer.Length - 1)
             {
-               if(this.errorBufferIndex > this.errorBuffer.Length - 1)
+               this.ErrorBox_textBox.Text += new string(this.errorBuffer);
+               this.ErrorBox_textBox.SelectionStart = this.ErrorBox_textBox.Text.Length;
+               this.ErrorBox_textBox.ScrollToCaret();
+               this.errorBufferIndex = 0;
+               while(this.errorBufferIndex < this.errorBuffer.Length)
                {
-                  this.ErrorBox_textBox.Text += new string(this.errorBuffer);
-                  this.ErrorBox_textBox.SelectionStart = this.ErrorBox_textBox.Text.Length;
-                  this.ErrorBox_textBox.ScrollToCaret();
-                  this.errorBufferIndex = 0;
-                  while(this.errorBufferIndex < this.errorBuffer.Length)
-                  {
-                     this.errorBuffer[this.errorBufferIndex] = '\0';
-                     this.errorBufferIndex++;
-                  }
-                  this.errorBufferIndex = 0;            
+                  this.errorBuffer[this.errorBufferIndex] = '\0';
+                  this.errorBufferIndex++;
                }
+               this.errorBufferIndex = 0;            
             }
 
             this.errorBuffer[this.errorBufferIndex] = ec;
-            // The index never passes the last slot, so the write above always stays within the
-            // array.
-            if(this.errorBufferIndex < this.errorBuffer.Length - 1)
-               this.errorBufferIndex++;
+            this.errorBufferIndex++;
             
          }
          // Without TurnOnTimer the flag stays false and no tick runs, so buffered text is not

@@ -106,7 +106,7 @@ namespace Interface_III
                    if (RS232Port.BytesToRead > 0)
                    {
                        RS232BufferCount = RS232Port.BytesToRead;
-                       RS232Port.Read(RS232Buffer, 0, RS232BufferCount);
+                       RS232BufferCount = RS232Port.Read(RS232Buffer, 0, RS232BufferCount);
                    }
                }            
             }
@@ -493,6 +493,7 @@ namespace Interface_III
                 else
                 {
                     mbsuccess = false;
+                    modbuserror = themodbus.modbusStatus + "" + "\r\n";
                 }
 
                 try //we dont' really care if closetimed out or not?

@@ -129,7 +129,10 @@ public partial class MainForm : System.Windows.Forms.Form
                 }
             }
             catch
-            { DownLoadDataOn = false; }
+            {
+                DownLoadDataOn = false;
+                showError("ERROR Writing data Log\r\n");
+            }
         }
 
         /// <summary>
@@ -176,9 +179,10 @@ public partial class MainForm : System.Windows.Forms.Form
                         if (TwoFDownLoadByteIndex < TwoFDownLoadByte.Length)
                         {
                             TwoFDownLoadByte[TwoFDownLoadByteIndex] = MainForm_downloaddata[MainForm_downloaddataStartIndex];
-                            // The start index does not wrap at the array length here, unlike in
-                            // ProcessDownLoad.
+                            // The start index wraps to 0 at the array length, as the write index does.
                             MainForm_downloaddataStartIndex++;
+                            if (MainForm_downloaddataStartIndex == MainForm_downloaddata.Length)
+                            { MainForm_downloaddataStartIndex = 0; }
                             TwoFDownLoadByteIndex++;
                             ProcessTwoFDownLoadCount++;
                             // Logs progress every 2000 bytes and shows the current idle count.
@@ -237,6 +241,8 @@ public partial class MainForm : System.Windows.Forms.Form
                             }
                         }
                         MainForm_downloaddataStartIndex++;
+                        if (MainForm_downloaddataStartIndex == MainForm_downloaddata.Length)
+                        { MainForm_downloaddataStartIndex = 0; }
                         TwoFDownLoadTimeOutCount = 0;
                     }
                 }

@@ -356,21 +356,21 @@ namespace Interface_III
                 sp.DiscardInBuffer();
 
                 Byte[] message = new Byte[8];
-                // The function 3 reply is address, function, byte count, 2 bytes per register and
-                // CRC, so 5 + 2n.
-                if( function == 3 )
+                // The function 3 and 4 reply is address, function, byte count, 2 bytes per
+                // register and CRC, so 5 + 2n.
+                if( function == 3 || function == 4 )
                     messageOut = new Byte[5 + 2 * registers];
                 int j = 0;
-                // j is the coil count rounded up to whole bytes; 10 coils give 2 data bytes and a
-                // 7-byte reply.
+                // j is the coil or input count rounded up to whole bytes (functions 1 and 2); 10
+                // coils give 2 data bytes and a 7-byte reply.
                 while ((j*8) < registers)
                     j++;
-                if (function == 1)
+                if (function == 1 || function == 2)
                     messageOut = new Byte[5 + j];
                 Byte[] response = new Byte[5 + registers];
-                if (function == 3)
+                if (function == 3 || function == 4)
                     response = new Byte[messageOut.Length];
-                if (function == 1)
+                if (function == 1 || function == 2)
                     response = new Byte[messageOut.Length];
 
                 BuildMessage(address, function, start, registers, ref message);
@@ -390,8 +390,8 @@ namespace Interface_III
 
                 if (CheckResponse(response))
                 {
-                    // For function 1 the coil bits are only in messageOut, starting at byte 3.
-                    if (function == 3)
+                    // For functions 1 and 2 the bits are only in messageOut, starting at byte 3.
+                    if (function == 3 || function == 4)
                     {
                         // Registers start at byte 3, high byte first; 0x01 0x2C gives 300. values
                         // needs at least registers entries.

@@ -295,7 +295,14 @@ namespace comportclass
                 // next line goes out about 1.4 s after the previous one.
                 if (scriptreceivedflag || scriptreceivedtimeoutcount > 5)
                 {
-                    if (scriptIndex < scriptlines.Length)
+                    if (!openSerialPort.IsOpen)
+                    {
+                        // A script with no port open ends with the same notice a typed key gets.
+                        serialReceive += "-> Port Not Open\r\n";
+                        writeSerialText();
+                        scriptFlag = false;
+                    }
+                    else if (scriptIndex < scriptlines.Length)
                     {
                         // Drops any input the 10 ms poll has not yet read, so a late reply to the
                         // previous line cannot set the received flag for this one.

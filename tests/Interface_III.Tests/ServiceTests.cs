@@ -61,17 +61,24 @@ namespace Interface_III.Tests
                     TerminalTests.Type(form, "rawterminal");
                     Form raw = Harness.Get<Form>(form, "MainForm_comportInterface");
                     Assert.True(raw.Visible);
-                    ((ComboBox)raw.Controls.Find("port_comboBox", true)[0]).SelectedItem = "/dev/ttyACM3";
-                    Assert.True(Harness.Get<System.IO.Ports.SerialPort>(raw, "openSerialPort").IsOpen, Harness.Get<TextBox>(raw, "output_textBox").Text);
+                    TextBox output = Harness.Get<TextBox>(raw, "output_textBox");
                     string script = Path.Combine(desktop, "script.txt");
                     File.WriteAllLines(script, new[] { "A0RL0", "A0RT1" });
                     // The script button asks for the file in a dialog: type its path and Return.
-                    using (var typist = System.Diagnostics.Process.Start("sh", "-c 'sleep 2; xdotool type --delay 20 " + script + "; xdotool key Return'"))
+                    Action loadScript = () =>
                     {
-                        Click(raw, "script_button");
-                        typist.WaitForExit();
-                    }
-                    TextBox output = Harness.Get<TextBox>(raw, "output_textBox");
+                        using (var typist = System.Diagnostics.Process.Start("sh", "-c 'sleep 2; xdotool type --delay 20 " + script + "; xdotool key Return'"))
+                        {
+                            Click(raw, "script_button");
+                            typist.WaitForExit();
+                        }
+                    };
+                    // Before a port is chosen the script only gives the notice.
+                    loadScript();
+                    Assert.True(Harness.PumpUntil(() => output.Text.Contains("-> Port Not Open"), 5), output.Text);
+                    ((ComboBox)raw.Controls.Find("port_comboBox", true)[0]).SelectedItem = "/dev/ttyACM3";
+                    Assert.True(Harness.Get<System.IO.Ports.SerialPort>(raw, "openSerialPort").IsOpen, output.Text);
+                    loadScript();
                     Assert.True(Harness.PumpUntil(() => output.Text.Contains("A0RT1 72"), 20), output.Text);
                     Assert.Contains("->A0RL0\r\nA0RL0 SN10442", output.Text);
                     form.Close();

@@ -132,6 +132,9 @@ namespace Interface_III.Tests
                 Assert.True(hex.Visible);
                 TextBox hexText = hex.Controls.OfType<TextBox>().First();
                 Assert.Contains("[N: 78]", hexText.Text);
+                // More than the window's 400-character buffer between two ticks all shows.
+                hex.AddErrorText(new string('~', 450));
+                Assert.True(Harness.PumpUntil(() => hexText.Text.Count(ch => ch == '~') == 450, 5), hexText.Text);
                 Type(form, "saveoff");
                 Type(form, "hexoff");
                 Assert.False(Harness.Get<bool>(form, "MainForm_saveoutflag"));
