@@ -646,9 +646,9 @@ namespace Interface_III {
                 {
                     // NUL characters are stripped from the whole remaining string, which shortens
                     // it while the loop is still indexing it. Substring(index, 1) below then reads
-                    // the character that has moved into this position.
+                    // the character that has moved into this position, if any is left.
                     responseString = responseString.Replace(System.Convert.ToString(((char)(0))), "");
-                    if (responseString != "")
+                    if (index < responseString.Length)
                     {
                         MainForm_ReceivedCommand[MainForm_ReceivedCommandWriteIndex] += responseString.Substring(index, 1);
                     }

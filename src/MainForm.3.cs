@@ -1063,9 +1063,9 @@ namespace Interface_III
             int i;
             outputRangeSelection_domainUpDown.Items.Clear();
             outputRangeSelection_comboBox.Items.Clear();
-            // The data log range array is sized from the first range index plus one, so there are
-            // fewer slots than OutputRanges when that value is smaller.
-            MainForm_theDataLog.outputRangeData = new string[MainForm_JALBEVIOAnalyzer.OutputRangeIndexes[0] + 1];
+            // The data log range array is sized from the first range index plus one, and holds
+            // every one of OutputRanges when that value is smaller.
+            MainForm_theDataLog.outputRangeData = new string[Math.Max(MainForm_JALBEVIOAnalyzer.OutputRangeIndexes[0] + 1, MainForm_JALBEVIOAnalyzer.OutputRanges.Length)];
             for (i = 0; i < MainForm_JALBEVIOAnalyzer.OutputRanges.Length; i++)
             {
                 outputRangeSelection_domainUpDown.Items.Add(MainForm_JALBEVIOAnalyzer.OutputRanges[i]);

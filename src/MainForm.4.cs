@@ -188,10 +188,9 @@ namespace Interface_III
 					{
 						outputRangeSelection_domainUpDown.Items.Clear();
 						outputRangeSelection_comboBox.Items.Clear();
-						// The log array is sized from the first range index plus one, so the first
-						// index must be the largest, or at least not smaller than the range count
-						// minus one; e.g. a first index of 3 allows four ranges.
-						MainForm_theDataLog.outputRangeData = new string[MainForm_JALBEVIOAnalyzer.OutputRangeIndexes[0] + 1];
+						// The log array is sized from the first range index plus one, and is never
+						// shorter than the range list; e.g. a first index of 3 gives four slots.
+						MainForm_theDataLog.outputRangeData = new string[Math.Max(MainForm_JALBEVIOAnalyzer.OutputRangeIndexes[0] + 1, MainForm_JALBEVIOAnalyzer.OutputRanges.Length)];
 						for(int i = 0; i < MainForm_JALBEVIOAnalyzer.OutputRanges.Length; i++)					
 						{
 							outputRangeSelection_domainUpDown.Items.Add(MainForm_JALBEVIOAnalyzer.OutputRanges[i] );

@@ -575,10 +575,15 @@ namespace Interface_III
                     {
                         if (MainForm_JALBEVIOAnalyzer.ModelFromJ0(incomingStrings[1]).ToLower() != "multi")
                         {
-                            // This read is not wrapped in its own try, so a missing model file
-                            // jumps to the outer catch. AnalyzerVersion is then never set and the
-                            // output selection request is never sent.
-                            incomingCSVs = File.ReadAllLines(MainForm_JALBEVIOFileUtil.getDesktopPath() + "\\" + MainForm_analyzerDirectory + "\\" + MainForm_JALBEVIOAnalyzer.ModelFromJ0(incomingStrings[1]));
+                            // A missing model file leaves no lines, as in the named case below.
+                            try
+                            {
+                                incomingCSVs = File.ReadAllLines(MainForm_JALBEVIOFileUtil.getDesktopPath() + "\\" + MainForm_analyzerDirectory + "\\" + MainForm_JALBEVIOAnalyzer.ModelFromJ0(incomingStrings[1]));
+                            }
+                            catch
+                            {
+
+                            }
                         }
                     }
                     else

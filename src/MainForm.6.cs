@@ -231,11 +231,11 @@ namespace Interface_III
                 {
                     try
                     {
-                        // Write failures are swallowed, and no message is shown.
                         File.WriteAllText(exportVar_saveFileDialog.FileName, outputstring); 
                     }
                     catch
                     {
+                        MessageBox.Show("ERROR: Can not write " + exportVar_saveFileDialog.FileName);
                     }
                 }
             }
@@ -544,7 +544,8 @@ namespace Interface_III
         private void helpManual_button_Click(object sender, EventArgs e)
         {
             string desktopPath = MainForm_JALBEVIOFileUtil.getDesktopPath() + "\\JALBEVIO\\";
-            string[] tempFiles = Directory.GetFiles(desktopPath);
+            // A missing folder holds no manual either.
+            string[] tempFiles = Directory.Exists(desktopPath) ? Directory.GetFiles(desktopPath) : new string[0];
 
             int ii = 0;
             bool foundpdf = false;
@@ -668,8 +669,10 @@ namespace Interface_III
 
             string controllerhandle = getHandleFromControllerMessage(completemessage);
             // The message format is "<handle>command". For "<1234>A0RXYZ" the handle is 1234 and
-            // the command is "A0RXYZ".
-            MainForm_ControllerHandle = (IntPtr)Convert.ToInt32(controllerhandle);
+            // the command is "A0RXYZ". A handle that is not a number counts as zero.
+            int handle;
+            int.TryParse(controllerhandle, out handle);
+            MainForm_ControllerHandle = (IntPtr)handle;
 
             // A zero handle leaves the command empty, so the responder sends nothing back.
             if (MainForm_ControllerHandle != (IntPtr)0)
@@ -688,10 +691,10 @@ namespace Interface_III
             string handletoreturn = "0";
 
             // A message that does not start with '<' leaves index at 0. Message[0] is then not
-            // '>', so the handle returned is "0".
+            // '>', so the handle returned is "0". So is a message with no '>'.
             if (Message[0] == '<')
             {
-                while (Message[index] != '>' && Message[index] != 0)
+                while (index < Message.Length && Message[index] != '>' && Message[index] != 0)
                 {
                     index++;
                 }

@@ -179,7 +179,8 @@ namespace Interface_III {
 		private void AnalogSelect_comboBox_SelectedIndexChanged(object sender, EventArgs e) {
 			// Index 0 is 4-20 mA and index 1 is 1-5 V, matching the indexes the setters assign.
 			// This handler writes unconditionally, so the setters' index changes also send a
-			// command.
+			// command, once an analyzer is known.
+			if (MainForm_JALBEVIOAnalyzer == null) return;
 			bool i = AnalogSelect_comboBox.SelectedIndex > 0;
 
 			if (!i) {

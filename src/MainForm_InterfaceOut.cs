@@ -107,15 +107,14 @@ namespace Interface_III
                 _E6Number = (ushort)value;
 
                 // Holds off AnalogCalibrationInput_Click while the check boxes are set from the
-                // analyzer's value, so no write goes back out. The boxes are only ever checked
-                // here, never unchecked.
+                // analyzer's value, so no write goes back out. Each box follows its bit.
                 PreventAnalogOutputChange = true;
-                if ((value & MainForm_JALBEVIOAnalyzer.COM_OutputCalZeroBit) > 0)
-                { _AnalogOutputZero = true; AdjustZero_checkBox.Checked = true; }
-                if ((value & MainForm_JALBEVIOAnalyzer.COM_OutputCalMidScaleBit) > 0)
-                { _AnalogOutputMidScale = true; midrange_checkBox.Checked = true; }
-                if ((value & MainForm_JALBEVIOAnalyzer.COM_OutputCalSpanBit) > 0)
-                { _AnalogOutputSpan = true; fullscale_checkBox.Checked = true; }
+                _AnalogOutputZero = (value & MainForm_JALBEVIOAnalyzer.COM_OutputCalZeroBit) > 0;
+                AdjustZero_checkBox.Checked = _AnalogOutputZero;
+                _AnalogOutputMidScale = (value & MainForm_JALBEVIOAnalyzer.COM_OutputCalMidScaleBit) > 0;
+                midrange_checkBox.Checked = _AnalogOutputMidScale;
+                _AnalogOutputSpan = (value & MainForm_JALBEVIOAnalyzer.COM_OutputCalSpanBit) > 0;
+                fullscale_checkBox.Checked = _AnalogOutputSpan;
                 _E6Number = value;
                 PreventAnalogOutputChange = false;
             }
@@ -244,7 +243,11 @@ namespace Interface_III
                     {
                         aDisplayString = String.Format("{0:0.0}", a_ppm_100percent / 21);
                     }
-                    alarm1SetPoint_textBox.Text = aDisplayString;
+                    // A polled value waits until the countdown of the user's last edit has run out.
+                    if (CheckForTimeOutTag(alarm1SetPoint_textBox.Tag.ToString()))
+                    {
+                        alarm1SetPoint_textBox.Text = aDisplayString;
+                    }
                     if (alarm1SetPoint_textBox.Enabled)
                     { alarm1SetPoint_label.Enabled = true; }
                 }
@@ -403,10 +406,9 @@ namespace Interface_III
                 }
                 if (a_ppm_100percent > 0)
                 {
-                    // This tests o2H2SReading_textBox, while the Alarm2SetPoint setter tests
-                    // o2H2Sreading_ReadOnly_textBox. The factor of 21 is applied only when the
-                    // named box shows LBS.
-                    if (o2H2SReading_textBox.Text.IndexOf("LBS") > 0)
+                    // The same box as the Alarm2SetPoint setter tests, so the factor of 21 undoes
+                    // the display's.
+                    if (o2H2Sreading_ReadOnly_textBox.Text.IndexOf("LBS") > 0)
                     {
                         _Alarm2SetPoint = System.Convert.ToDouble(alarm2SetPoint__textBox.Text) * 21 * 1000 / a_ppm_100percent;
                     }
@@ -457,8 +459,12 @@ namespace Interface_III
                     try
                     {
                         // Values outside the control's Minimum and Maximum throw, and the inner
-                        // catch swallows this, so the control keeps its old value.
-                        alarm1Delay_numericUpDown.Value = (decimal)value;
+                        // catch swallows this, so the control keeps its old value. A polled value
+                        // waits until the countdown of the user's last change has run out.
+                        if (CheckForTimeOutTag(Convert.ToString(alarm1Delay_numericUpDown.Tag)))
+                        {
+                            alarm1Delay_numericUpDown.Value = (decimal)value;
+                        }
                         string unit = MainForm_JALBEVIOAnalyzer.GetControlUnits("alarm1Delay_numericUpDown");
                         if ((unit != null) && (unit.Replace(" ", "") != ""))
                         {

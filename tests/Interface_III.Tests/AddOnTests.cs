@@ -97,6 +97,12 @@ namespace Interface_III.Tests
             {
                 lock (CopyData.Sent) CopyData.Sent.Clear();
                 string prefix = "1234 1024 <" + form.Handle + ">";
+                // Requests whose handle cannot be read are passed over, and the link goes on.
+                foreach (string unreadable in new[] { "<1234", "<abc>A0RA" })
+                {
+                    ControllerSends(form, unreadable);
+                    Assert.True(Harness.PumpUntil(() => Harness.Get<string>(form, "MainForm_ControllerEntireMessage") == "", 60), unreadable);
+                }
                 ControllerSends(form, "<1234>A0RA");
                 Assert.True(Harness.PumpUntil(() => { lock (CopyData.Sent) return CopyData.Sent.Any(s => s.StartsWith(prefix + "A0RA ")); }, 60));
                 string reading;

@@ -92,5 +92,18 @@ namespace Interface_III.Tests
             Assert.True(config.deletePollCommand("a0ra"));
             Assert.Equal("A0RB", config.pollCommand(0));
         }
+
+        [Fact]
+        public void AModelWithMoreRangesThanItsFirstRangeIndexLoadsThemAll()
+        {
+            string desktop = Harness.NewDesktopWithData();
+            string model = Path.Combine(desktop, "JALBEVIO", "Analyzers", "O2Analyzer.txt");
+            File.WriteAllText(model, File.ReadAllText(model).Replace("VAR_B_ARR,str,2,1,0", "VAR_B_ARR,str,0,1,2"));
+            using (MainForm form = new MainForm())
+            {
+                form.getAnalyzer("21", true);
+                Assert.Equal(3, Harness.Get<ComboBox>(form, "outputRangeSelection_comboBox").Items.Count);
+            }
+        }
     }
 }

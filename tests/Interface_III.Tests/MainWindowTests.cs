@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -28,6 +29,24 @@ namespace Interface_III.Tests
                 TabPage home = tabs.TabPages[0];
                 Assert.All(home.Controls.Cast<Control>(), c => Assert.False(string.IsNullOrEmpty(c.Name)));
                 Assert.StartsWith("Build Date: 2", Harness.Get<Label>(form, "builddateTitle_label").Text);
+            }
+        }
+
+        [Fact]
+        public void TheManualButtonSaysSoWhenTheProgramFolderIsGone()
+        {
+            string desktop = Harness.NewDesktop();
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                Directory.Delete(Path.Combine(desktop, "JALBEVIO"), true);
+                // The "no manual" message, answered.
+                using (var answer = Harness.AnswerMessageBoxes(1))
+                {
+                    Harness.Get<Button>(form, "helpManual_button").PerformClick();
+                    answer.WaitForExit();
+                }
+                form.Close();
             }
         }
     }

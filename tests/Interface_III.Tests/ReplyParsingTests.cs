@@ -41,6 +41,12 @@ namespace Interface_III.Tests
                 Assert.Equal("12.5 V", Harness.Get<TextBox>(form, "power_ReadOnly_textBox").Text);
                 Assert.Equal("10 %", Harness.Get<TextBox>(form, "outputRange_ReadOnly_textBox").Text);
                 Assert.Equal("Span Only", Harness.Get<TextBox>(form, "security_ReadOnly_textBox").Text);
+
+                // A line end that comes in a chunk of its own, padded with NULs.
+                form.writeCommand("A0RL0 SN2\r");
+                form.writeCommand("\n\0\0");
+                form.pushAnalyzerValues();
+                Assert.Equal("SN2", Harness.Get<TextBox>(form, "analyzerSN_ReadOnly_textBox").Text);
             }
         }
 
