@@ -287,7 +287,7 @@ namespace Interface_III
                 try
                 {
                     double dvalue = value;
-                    dvalue = (value * 360) / 65536;
+                    dvalue = (value * 360.0) / 65536;
                     DemodulatorPhase_numericUpDown.Value = (decimal)Math.Round(dvalue);
                 }
                 catch
@@ -534,9 +534,9 @@ namespace Interface_III
                 SHT_VAL++;
             }
 
-            // Convert.ToUInt32 rounds to the nearest value. For 476837.16 this gives HI_VAL = 7
-            // and LO_VAL = 18085.
-            HI_VAL = Convert.ToUInt32(PROD1 / 65536);
+            // HI_VAL is the whole part of the quotient, so the rest LO_VAL stays positive; for
+            // 476837.16 this gives HI_VAL = 7 and LO_VAL = 18085 (rounded).
+            HI_VAL = (uint)(PROD1 / 65536);
             LO_VAL = Convert.ToUInt32(PROD1 - 65536 * HI_VAL);
 
             // Write fictitous decimation to get it locked
@@ -578,7 +578,7 @@ namespace Interface_III
                 SHT_VAL++;
             }
 
-            HI_VAL = Convert.ToUInt32(PROD1 / 65536);
+            HI_VAL = (uint)(PROD1 / 65536);
             LO_VAL = Convert.ToUInt32(PROD1) - 65536 * HI_VAL;
 
             tempstring = "FP N24V" + SHT_VAL + "\r";
@@ -724,6 +724,12 @@ namespace Interface_III
                         if ((C3 < -1000) || (C3 > 1000))
                         {
                             MessageBox.Show("Error: C3 should be greater then -1000 or less than 1000");
+                        }
+                        else
+                        if (C1 + C2 + C3 > 10000)
+                        {
+                            // The ramp would end above full scale.
+                            MessageBox.Show("Error: C1 + C2 + C3 should be less than 10000");
                         }
                         else
                         {
@@ -1096,6 +1102,11 @@ namespace Interface_III
             
 
             updateWaveForm_PrepareData();
+            // A waveform the prepare step refused queues nothing: polling comes back at once.
+            if (theString_pushindex == 0)
+            {
+                postWaveFormUpload();
+            }
             changeFlag = true; // Changes have been made, variables need to be saved
             return abort;
         }

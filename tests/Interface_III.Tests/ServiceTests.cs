@@ -121,19 +121,44 @@ namespace Interface_III.Tests
             Harness.Connected("L1", form =>
             {
                 Assert.True(Harness.PumpUntil(() => form.getCommandConfig_dataGridViewValue("N23", 0) == "1032", 90));
+                TerminalTests.Type(form, "A0WN02 9284");
+                Harness.GridShows(form, "N02", "9284");
                 TerminalTests.Type(form, "fpga");
                 Form programmer = form.theFPGAProgrammer;
                 Assert.True(programmer.Visible);
-                // Register N01 = 1000 shows as 1000 x 250000 / 32768 Hz; the controls unlock with
-                // the programmer's password.
+                // Register N01 = 1000 shows as 1000 x 250000 / 32768 Hz, N02 = 9284 as 51
+                // degrees; the controls unlock with the programmer's password.
                 TextBox frequency = Harness.Get<TextBox>(programmer, "OneFFrequency_textBox");
                 Assert.Equal("7629", frequency.Text);
+                Assert.Equal(51, Harness.Get<NumericUpDown>(programmer, "DemodulatorPhase_numericUpDown").Value);
                 Assert.False(frequency.Enabled);
                 Harness.Get<TextBox>(programmer, "Password_textBox").Text = "PASSWORD";
                 Assert.True(frequency.Enabled);
                 frequency.Text = "31380";
                 Click(programmer, "OneFFrequency_button");
                 Assert.True(Harness.PumpUntil(() => form.getCommandConfig_dataGridViewValue("N01", 0) == "4113", 60));
+                // 2500 Hz is decimation code 20.
+                Harness.Get<TextBox>(programmer, "Bandwidth_textBox").Text = "2500";
+                Click(programmer, "Bandwidth_button");
+                Assert.True(Harness.PumpUntil(() => form.getCommandConfig_dataGridViewValue("N03", 0) == "20", 60));
+
+                // A ramp the programmer refuses (too many null points, or past full scale) sends
+                // nothing, and polling comes back.
+                Assert.True(form.getPollAnalyzer());
+                foreach (string[] ramp in new[] { new[] { "300", "2000", "4000" }, new[] { "100", "9000", "5000" } })
+                {
+                    Harness.Get<TextBox>(programmer, "NullPoints_textBox").Text = ramp[0];
+                    Harness.Get<TextBox>(programmer, "C1_textBox").Text = ramp[1];
+                    Harness.Get<TextBox>(programmer, "C2_textBox").Text = ramp[2];
+                    using (var answer = System.Diagnostics.Process.Start("sh", "-c 'sleep 4; xdotool key Return'"))
+                    {
+                        Click(programmer, "updateWaveForm_button");
+                        answer.WaitForExit();
+                    }
+                    Assert.True(form.getPollAnalyzer(), string.Join(",", ramp));
+                }
+                Harness.Get<TextBox>(programmer, "C1_textBox").Text = "2000";
+                Harness.Get<TextBox>(programmer, "C2_textBox").Text = "4000";
                 // The ramp goes out as 4100 + 2 x N11 (100) frames, each checked by the stand-in.
                 Click(programmer, "updateWaveForm_button");
                 Assert.True(Harness.PumpUntil(() => Harness.Get<Button>(programmer, "StoreToMemory_button").Enabled, 30));
