@@ -55,9 +55,8 @@ namespace Interface_III
         {
             if (this.dataLog_dataGridView.Rows.Count < RowCount)
             {
-                // This adds RowCount new rows on top of the existing ones. For example, 3 rows and
-                // a RowCount of 5 give 8.
-                this.dataLog_dataGridView.Rows.Add(RowCount);
+                // Only the missing rows are added. For example, 3 rows and a RowCount of 5 give 5.
+                this.dataLog_dataGridView.Rows.Add(RowCount - this.dataLog_dataGridView.Rows.Count);
             }            
         }
 
@@ -380,10 +379,12 @@ namespace Interface_III
             {
                 DialogResult response = MessageBox.Show("Do you want to save the data file ?", "Save Data ?", MessageBoxButtons.YesNoCancel);
 
-                // Cancel keeps the form open. No lets the close go ahead without saving.
+                // Cancel keeps the form open, and brought to front again. No lets the close go
+                // ahead without saving.
                 if (response == DialogResult.Cancel)
                 {
                     e.Cancel = true;
+                    bringToFront_timer.Start();
                 }
                 // The close is cancelled so the save dialog runs after this handler returns. The
                 // timer tick closes the form again with closeFormOn set, which skips this prompt.
@@ -445,11 +446,16 @@ namespace Interface_III
             saveData_timer.Stop();
             DialogResult result = DialogResult.Cancel;
             result = SaveCSVData();
-            // The form closes only on Yes. A cancelled or failed save leaves it open.
+            // The form closes only on Yes. A cancelled or failed save leaves it open, and brought
+            // to front again.
             if (result == DialogResult.Yes)
             {
                 closeFormOn = true;
                 this.Close();
+            }
+            else
+            {
+                bringToFront_timer.Start();
             }
         }
 

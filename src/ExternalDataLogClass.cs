@@ -238,9 +238,8 @@ namespace Interface_III
                 recordingData_progressBar.Value = 0;
 
                 TimeSpan timeRange = this.endtime_dateTimePicker.Value.Subtract(this.starttime_dateTimePicker.Value);
-                // TimeSpan.Minutes is only the minutes component (0 to 59), so a span of 2 h 10
-                // min gives 10 here.
-                int Minutes = timeRange.Minutes;
+                // The whole span in minutes: 2 h 10 min gives 130.
+                int Minutes = (int)timeRange.TotalMinutes;
 
                 DateTime differencetime = starttime_dateTimePicker.Value.AddMinutes(1);
 
@@ -312,7 +311,7 @@ namespace Interface_III
                 {
                     this.changetime = true;
                     this.endtime_dateTimePicker.Value = starttime_dateTimePicker.Value;
-                    this.endtime_dateTimePicker.Value.AddMinutes(Interval);                    
+                    this.endtime_dateTimePicker.Value = this.endtime_dateTimePicker.Value.AddMinutes(Interval);
                     this.changetime = false;
                 }
             }

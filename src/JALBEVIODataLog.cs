@@ -241,10 +241,10 @@ namespace Interface_III
 
       bool ospassed = true;
       // ExportFilename is set only for the length of ReadFile; a non-empty value is what makes
-      // ReadFile write a CSV. The return value is always true.
+      // ReadFile write a CSV. The return value is ReadFile's.
       this.ExportFilename = exportFilename;
 
-      ReadFile(readFilename);
+      ospassed = ReadFile(readFilename);
 
       this.ExportFilename = "";
 
@@ -253,12 +253,12 @@ namespace Interface_III
     public bool GraphData(string readFilename)
     {
 
-      // The flag keeps ReadFile from showing the table or exporting. It is left set if ReadFile
-      // fails.
+      // The flag keeps ReadFile from showing the table or exporting.
       this.dataLogGraphFormOn = true;
 
       if (ReadFile(readFilename) == false)
       {
+        this.dataLogGraphFormOn = false;
         return false;
       }
       this.dataLogGraphFormOn = false;
@@ -991,8 +991,9 @@ namespace Interface_III
             // END OF READ ALL FILE DATA
             try
             {
-                // Appends whatever raw text is left after the last periodic flush.
+                // Appends whatever raw and debug text is left after the last periodic flush.
                 File.AppendAllText(MyFile.getDesktopPath() + "\\AMIRAWDataLogFile.txt", readstring);
+                File.AppendAllText(debugfilename, debugInfo);
             }
             catch
             {
@@ -1048,8 +1049,8 @@ namespace Interface_III
 
 
     /// <summary>
-    /// Loads a CSV file saved earlier into the table and then graphs it. Returns false on any
-    /// format error found.
+    /// Loads a CSV file saved earlier into the table and then graphs it. Returns false for a
+    /// missing file, a name without ".csv" and on any format error found.
     /// </summary>
     public bool readCSVData(string cvsfilename)
     {
@@ -1204,6 +1205,14 @@ namespace Interface_III
                     error = true;
                 }
             }
+            else
+            {
+                error = true;
+            }
+        }
+        else
+        {
+            error = true;
         }
         if (error == false)
         {

@@ -149,6 +149,35 @@ namespace Interface_III.Tests
                     Assert.False(log.readCSVData(other));
                     answer.WaitForExit();
                 }
+                // A file that is not there, or not named .csv, is not read.
+                File.Copy(other, Path.Combine(desktop, "JALBEVIO", "Export", "upper.CSV"));
+                Assert.False(log.readCSVData(Path.Combine(desktop, "JALBEVIO", "Export", "missing.csv")));
+                Assert.False(log.readCSVData(Path.Combine(desktop, "JALBEVIO", "Export", "upper.CSV")));
+            }
+        }
+
+        [Fact]
+        public void AFailedGraphOrExportIsReportedAndTheNextExportWorks()
+        {
+            string desktop = Harness.NewDesktopWithData();
+            using (MainForm form = new MainForm())
+            {
+                JALBEVIODataLog log = LogWithRanges(form);
+                string missing = Path.Combine(desktop, "JALBEVIO", "Download", "missing.dat");
+                string csv = Path.Combine(desktop, "JALBEVIO", "Export", "saved.csv");
+                // "No Data Found" for each.
+                using (var answer = Harness.AnswerMessageBoxes(2))
+                {
+                    Assert.False(log.GraphData(missing));
+                    Assert.False(log.ExportFile(missing, csv));
+                    answer.WaitForExit();
+                }
+                Assert.False(File.Exists(csv));
+
+                string file = Path.Combine(desktop, "JALBEVIO", "Download", "O2Analyzer_DataLog_test.dat");
+                File.WriteAllBytes(file, Header(75, 240 - 255, 235, new DateTime(2026, 12, 14, 8, 0, 0), 1, 15).Concat(new byte[] { 0x12, 70 }).ToArray());
+                Assert.True(log.ExportFile(file, csv));
+                Assert.True(File.Exists(csv));
             }
         }
     }
