@@ -121,7 +121,7 @@ namespace Interface_III
             InitializeComponent();
             UpDowns.ShowTextOnMono(this);
             
-            getFGPAVariables();
+            getFPGAVariables();
 
             getRampCurrent();
 
@@ -161,10 +161,7 @@ namespace Interface_III
         {
             get
             {
-                int Freq;
-                Freq = Convert.ToInt32(OneFFrequency_textBox.Text);
-                Freq = (Freq * 32768) / 250000;
-                return Freq;
+                return (Convert.ToInt32(OneFFrequency_textBox.Text) * 32768) / 250000;
             }
 
             set
@@ -184,11 +181,7 @@ namespace Interface_III
 
             get
             {
-                int Ampl;
-                Ampl = Convert.ToInt32(OneFAmplitude_textBox.Text);
-                Ampl = (Ampl * 32768) / 100;
-                return Ampl;
-
+                return (Convert.ToInt32(OneFAmplitude_textBox.Text) * 32768) / 100;
             }
 
             set
@@ -208,9 +201,7 @@ namespace Interface_III
         {
             get
             {
-                uint BWS;
-                BWS = 50000 / Convert.ToUInt32(Bandwidth_textBox.Text);
-                return BWS;
+                return 50000 / Convert.ToUInt32(Bandwidth_textBox.Text);
             }
 
             set
@@ -229,10 +220,7 @@ namespace Interface_III
         {
             get
             {
-                int ScanP;
-                ScanP = Convert.ToInt32(ScanPeriod_textBox.Text);
-                ScanP = (ScanP * 500) / 2048;
-                return ScanP;
+                return (Convert.ToInt32(ScanPeriod_textBox.Text) * 500) / 2048;
             }
 
             set
@@ -251,16 +239,13 @@ namespace Interface_III
         {
             get
             {
-                int Offset;
-                Offset = Convert.ToInt32(TwoFOffset_textBox.Text);
-                Offset = (Offset * 32768) / 100;
-                return Offset;
+                return (Convert.ToInt32(TwoFOffset_textBox.Text) * 32768) / 100;
             }
 
             set
             {
                 double dvalue = value;
-                dvalue = ((double)value * 100) / 32768;
+                dvalue = (dvalue * 100) / 32768;
              
                 TwoFOffset_textBox.Text = Math.Round(dvalue).ToString();
             }
@@ -275,10 +260,7 @@ namespace Interface_III
         {
             get
             {
-                int Phase;
-                Phase = Convert.ToInt32(DemodulatorPhase_numericUpDown.Value);
-                Phase = (Phase * 65536) / 360;
-                return Phase;
+                return (Convert.ToInt32(DemodulatorPhase_numericUpDown.Value) * 65536) / 360;
             }
             set
             {
@@ -286,8 +268,7 @@ namespace Interface_III
                 // swallowed, so the previous value stays.
                 try
                 {
-                    double dvalue = value;
-                    dvalue = (value * 360.0) / 65536;
+                    double dvalue = (value * 360.0) / 65536;
                     DemodulatorPhase_numericUpDown.Value = (decimal)Math.Round(dvalue);
                 }
                 catch
@@ -301,9 +282,7 @@ namespace Interface_III
         {
             get
             {
-                int Gain;
-                Gain = (int)TwoFGain_numericUpDown.Value;
-                return Gain;
+                return (int)TwoFGain_numericUpDown.Value;
             }
             set
             {
@@ -311,18 +290,10 @@ namespace Interface_III
                 // swallowed, so the previous value stays.
                 try
                 {
-                    try
-                    {
-                     TwoFGain_numericUpDown.Value = value;
-                    }
-                    catch
-                    {
-                    }
-                    
+                    TwoFGain_numericUpDown.Value = value;
                 }
                 catch
                 {
-                    
                 }
             }
         }
@@ -359,9 +330,7 @@ namespace Interface_III
         {
             get
             {
-                double C_1;
-                C_1 = Convert.ToDouble(C1_textBox.Text);
-                return C_1;
+                return Convert.ToDouble(C1_textBox.Text);
             }
             set
             {
@@ -380,9 +349,7 @@ namespace Interface_III
         {
             get
             {
-                double C_2;
-                C_2 = Convert.ToDouble(C2_textBox.Text);
-                return C_2;
+                return Convert.ToDouble(C2_textBox.Text);
             }
             set
             {
@@ -403,9 +370,7 @@ namespace Interface_III
         {
             get
             {
-                double C_3;
-                C_3 = Convert.ToDouble(C3_textBox.Text);
-                return C_3;
+                return Convert.ToDouble(C3_textBox.Text);
             }
             set
             {
@@ -421,9 +386,7 @@ namespace Interface_III
         {
             get
             {
-                int np;
-                np = Convert.ToInt32(NullPoints_textBox.Text);
-                return np;
+                return Convert.ToInt32(NullPoints_textBox.Text);
             }
             set
             {
@@ -438,7 +401,7 @@ namespace Interface_III
         }
  
 
-        public void getFGPAVariables()
+        public void getFPGAVariables()
         {
             OneFFrequency = FPGARegisters[0];
             DemodulatorPhase = FPGARegisters[1];
@@ -455,9 +418,9 @@ namespace Interface_III
             TwoFOffset = FPGARegisters[5];
             OneFAmplitude = FPGARegisters[6];
             NullPoints = FPGARegisters[7];
-            C1 = (float)FPGARegisters[8];
-            C2 = (float)FPGARegisters[9];
-            C3 = (float)FPGARegisters[10];
+            C1 = FPGARegisters[8];
+            C2 = FPGARegisters[9];
+            C3 = FPGARegisters[10];
 
             // 2F gain, needs to reconstruct it first
             float tempF;
@@ -467,7 +430,7 @@ namespace Interface_III
             tempI = FPGARegisters[11] << 16;
             tempI = tempI + FPGARegisters[12];
             tempF = tempI ;
-            // The reverse of button2_Click: gain = (raw - 8) * 100 / 1024. A raw value of 1032
+            // The reverse of TwoFGainWrite_button2_Click: gain = (raw - 8) * 100 / 1024. A raw value of 1032
             // gives 100.
             tempF = ((tempF - 8) * 100) / 1024;
             TwoFGain = (int)tempF;
@@ -512,14 +475,13 @@ namespace Interface_III
             double BWCLK1;
             double PROD1;
 
-            uint DESIRED_RATE = Rate;
             LO_VAL = 1;
             HI_VAL = 1;
 
             SHT_VAL = 0;
 
             // Stage 1 - for BW 
-            BWCLK1 = 2000 / DESIRED_RATE;
+            BWCLK1 = 2000 / Rate;
 
             // BWCLK1 is computed with uint division, so its fraction is dropped before the double
             // is stored. A Rate of 0 throws DivideByZeroException before anything is sent. A Rate
@@ -564,7 +526,7 @@ namespace Interface_III
 
             // Stage 2 - for 2F
 
-            BWCLK1 = 2000 / DESIRED_RATE;
+            BWCLK1 = 2000 / Rate;
             SHT_VAL = 0;
 
             PROD1 = 524288;
@@ -635,7 +597,7 @@ namespace Interface_III
 
         }
 
-        private void button1_Click(object sender, System.EventArgs e)
+        private void DemoPhaseWrite_button_Click(object sender, System.EventArgs e)
         {
             String tempstring;
             tempstring = "FP N02V" + DemodulatorPhase + "\r";
@@ -644,7 +606,7 @@ namespace Interface_III
             changeFlag = true;
         }
 
-        private void button2_Click(object sender, System.EventArgs e)
+        private void TwoFGainWrite_button2_Click(object sender, System.EventArgs e)
         {
             String tempstring;
             float f = TwoFGain;
@@ -656,8 +618,8 @@ namespace Interface_III
             UInt32 value = (UInt32)f;
             // The value is split into 16-bit halves, sent as N22 (high) and N23 (low). Gain 100
             // sends 0 and 1032.
-            uint MSB = ((0xFFFF) & (UInt32)(value >> 16));
-            uint LSB = (0xFFFF) & ((UInt32)(value));
+            uint MSB = 0xFFFF & (value >> 16);
+            uint LSB = 0xFFFF & value;
 
             tempstring = "FP N22V" + MSB + "\r";
             theMainForm.writeOutputQueue(tempstring);
@@ -670,7 +632,7 @@ namespace Interface_III
             changeFlag = true;
         }
 
-        private void button3_Click(object sender, System.EventArgs e)
+        private void StoreToMemory_button_Click(object sender, System.EventArgs e)
         {
             storeVariables();
         }
@@ -1119,7 +1081,7 @@ namespace Interface_III
 
         /// <summary>
         /// C1 and C2 are in hundredths of a percent of a 200 mA full scale. C1 = 2000 gives 40 mA.
-        /// Parse failures while typing leave currentsand labels unchanged.
+        /// Parse failures while typing leave currents and labels unchanged.
         /// </summary>
         private void getRampCurrent()
         {
@@ -1179,7 +1141,6 @@ namespace Interface_III
         private void FPGAWaveFormUpload_timer_Tick(object sender, System.EventArgs e)
         {
             int iii = 0;
-            int lim = 100;
 
             int x = 1;
 
@@ -1833,7 +1794,7 @@ namespace Interface_III
             this.StoreToMemory_button.TabIndex = 9;
             this.StoreToMemory_button.Text = "Save Variables \r\nto Laser Memory";
             this.StoreToMemory_button.UseVisualStyleBackColor = true;
-            this.StoreToMemory_button.Click += new System.EventHandler(this.button3_Click);
+            this.StoreToMemory_button.Click += new System.EventHandler(this.StoreToMemory_button_Click);
             // 
             // groupBox1
             // 
@@ -1925,7 +1886,7 @@ namespace Interface_III
             this.DemoPhaseWrite_button.TabIndex = 0;
             this.DemoPhaseWrite_button.Text = "Write";
             this.DemoPhaseWrite_button.UseVisualStyleBackColor = true;
-            this.DemoPhaseWrite_button.Click += new System.EventHandler(this.button1_Click);
+            this.DemoPhaseWrite_button.Click += new System.EventHandler(this.DemoPhaseWrite_button_Click);
             // 
             // DemodulatorPhase_numericUpDown
             // 
@@ -1965,7 +1926,7 @@ namespace Interface_III
             this.TwoFGainWrite_button2.TabIndex = 0;
             this.TwoFGainWrite_button2.Text = "Write";
             this.TwoFGainWrite_button2.UseVisualStyleBackColor = true;
-            this.TwoFGainWrite_button2.Click += new System.EventHandler(this.button2_Click);
+            this.TwoFGainWrite_button2.Click += new System.EventHandler(this.TwoFGainWrite_button2_Click);
             // 
             // TwoFGain_numericUpDown
             // 
