@@ -181,9 +181,9 @@ namespace Interface_III {
 			// This handler writes unconditionally, so the setters' index changes also send a
 			// command, once an analyzer is known.
 			if (MainForm_JALBEVIOAnalyzer == null) return;
-			bool i = AnalogSelect_comboBox.SelectedIndex > 0;
+			bool voltageOutput = AnalogSelect_comboBox.SelectedIndex > 0;
 
-			if (!i) {
+			if (!voltageOutput) {
 				if (getCommandConfig_dataGridViewValue(MainForm_JALBEVIOAnalyzer.COM_AnalyzerType, 0) == "W") {
 					writeOutputQueueUSER(MainForm_currentAnalyzerID + "WP7 42");
 				}
@@ -544,7 +544,7 @@ namespace Interface_III {
 
 		public void getAnalyzerErrors() {
 			int inc = 0;
-			bool b = false;
+			bool errorFound = false;
 			if(CommandConfig_dataGridView == null)
 			{
 
@@ -582,7 +582,7 @@ namespace Interface_III {
 									Error_listBox.Items.Add("ERR0" + inc + " = " + CommandConfig_dataGridView.Rows[getAnalyzerErrors_StartIndex + inc].Cells[3].Value.ToString());
 								else
 									Error_listBox.Items.Add("ERR" + inc + " = " + CommandConfig_dataGridView.Rows[getAnalyzerErrors_StartIndex + inc].Cells[3].Value.ToString());
-								b = true;
+								errorFound = true;
 							}
 						}
 						catch { }
@@ -594,7 +594,7 @@ namespace Interface_III {
 				}
 				}
 				getAnalyzerErrors_Counter = 0;
-				if (!b) {
+				if (!errorFound) {
 					Error_listBox.Items.Add("NO ERRORS");
 				}
 			}
@@ -603,7 +603,7 @@ namespace Interface_III {
 
 		public double SpanFactor {
 			get {
-				return (double)(double)spanFactor_numericUpDown.Value;
+				return (double)spanFactor_numericUpDown.Value;
 			}
 			set {
 				try {

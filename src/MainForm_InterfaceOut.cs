@@ -6,7 +6,7 @@ namespace Interface_III
 {
     public partial class MainForm : Form
     {
-        #region U0
+        #region Security and units
 
         private void securitySelection_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -97,14 +97,14 @@ namespace Interface_III
 
         #endregion
 
-        #region U1
+        #region Analog output calibration
 
         public ushort AnalogOutput
         {
             get { return _E6Number; }
             set
             {
-                _E6Number = (ushort)value;
+                _E6Number = value;
 
                 // Holds off AnalogCalibrationInput_Click while the check boxes are set from the
                 // analyzer's value, so no write goes back out. Each box follows its bit.
@@ -164,7 +164,7 @@ namespace Interface_III
                 }
                 // Sets the check boxes through the property, which has its guard raised, so no
                 // extra write is sent.
-                AnalogOutput = (ushort)(_E6Number);
+                AnalogOutput = _E6Number;
             }
             writeOutputQueueUSER(
             MainForm_currentAnalyzerID + "W" + MainForm_JALBEVIOAnalyzer.COM_OutputCalibration + " " + _E6Number);
@@ -179,7 +179,7 @@ namespace Interface_III
         }
         #endregion
 
-        #region U5
+        #region Alarm 1 set point
 
         public double Alarm1SetPoint
         {
@@ -333,11 +333,11 @@ namespace Interface_III
         }
         #endregion
 
-        #region U6
+        #region Alarm 2 set point
 
         public double Alarm2SetPoint
         {
-            get { return (double)_Alarm2SetPoint; }
+            get { return _Alarm2SetPoint; }
             set
             {
                 preventAlarm2SetPtChange = true;
@@ -446,7 +446,7 @@ namespace Interface_III
         }
         #endregion
 
-        #region UA
+        #region Alarm 1 delay
 
         public int Alarm1Delay
         {
@@ -463,7 +463,7 @@ namespace Interface_III
                         // waits until the countdown of the user's last change has run out.
                         if (CheckForTimeOutTag(Convert.ToString(alarm1Delay_numericUpDown.Tag)))
                         {
-                            alarm1Delay_numericUpDown.Value = (decimal)value;
+                            alarm1Delay_numericUpDown.Value = value;
                         }
                         string unit = MainForm_JALBEVIOAnalyzer.GetControlUnits("alarm1Delay_numericUpDown");
                         if ((unit != null) && (unit.Replace(" ", "") != ""))
@@ -493,7 +493,7 @@ namespace Interface_III
 
         #endregion
 
-        #region UB
+        #region Alarm 2 delay
         public int Alarm2Delay
         {
             get { return (int)alarm2Delay_numericUpDown.Value; }
@@ -513,7 +513,7 @@ namespace Interface_III
                         // user just made.
                         if (CheckForTimeOutTag(alarm2Delay_numericUpDown.Tag.ToString()))
                         {
-                            alarm2Delay_numericUpDown.Value = (decimal)value;
+                            alarm2Delay_numericUpDown.Value = value;
                         }
                     }
                     catch { }
@@ -536,7 +536,7 @@ namespace Interface_III
         }
         #endregion
 
-        #region UC
+        #region Alarm settings
 
         public ushort AlarmSettings
         {
@@ -551,7 +551,7 @@ namespace Interface_III
                     // writing back. The open/close handlers still update _AlarmSettings and the
                     // pictures before their guard check, which is why the word is stored again at
                     // the end.
-                    _AlarmSettings = (ushort)value;
+                    _AlarmSettings = value;
                     if ((value & MainForm_JALBEVIOAnalyzer.COM_Alarm1OnBit) > 0)
                     {
                         _Alarm1On = true;
@@ -625,7 +625,7 @@ namespace Interface_III
                         alarm2OpenClose_comboBox.SelectedIndex = 0;
                     }
 
-                    _AlarmSettings = (ushort)value;
+                    _AlarmSettings = value;
                 }
                 catch { }
                 PreventAlarmSettingChange = false;
@@ -640,7 +640,7 @@ namespace Interface_III
                 Alarm1Relay_pictureBox.Image = Interface_III.Properties.Resources._switch;
                 if (MainForm_JALBEVIOAnalyzer != null)
                 {
-                    _AlarmSettings = (ushort)(_AlarmSettings & (ushort)~MainForm_JALBEVIOAnalyzer.COM_Alarm1CloseBit);
+                    _AlarmSettings = (ushort)(_AlarmSettings & ~MainForm_JALBEVIOAnalyzer.COM_Alarm1CloseBit);
                 }
             }
             else
@@ -650,7 +650,7 @@ namespace Interface_III
                     Alarm1Relay_pictureBox.Image = Interface_III.Properties.Resources.switchclose;
                     if (MainForm_JALBEVIOAnalyzer != null)
                     {
-                        _AlarmSettings = (ushort)(_AlarmSettings | (ushort)MainForm_JALBEVIOAnalyzer.COM_Alarm1CloseBit);
+                        _AlarmSettings = (ushort)(_AlarmSettings | MainForm_JALBEVIOAnalyzer.COM_Alarm1CloseBit);
                     }
 
                 }
@@ -659,10 +659,10 @@ namespace Interface_III
                     Alarm1Relay_pictureBox.Visible = false;
                     if (MainForm_JALBEVIOAnalyzer != null)
                     {
-                        _AlarmSettings = (ushort)(_AlarmSettings & (ushort)~MainForm_JALBEVIOAnalyzer.COM_Alarm1CloseBit);
+                        _AlarmSettings = (ushort)(_AlarmSettings & ~MainForm_JALBEVIOAnalyzer.COM_Alarm1CloseBit);
                         if (alarm1OpenClose_comboBox.SelectedIndex == 1)
                         {
-                            _AlarmSettings = (ushort)(_AlarmSettings | (ushort)MainForm_JALBEVIOAnalyzer.COM_Alarm1CloseBit);
+                            _AlarmSettings = (ushort)(_AlarmSettings | MainForm_JALBEVIOAnalyzer.COM_Alarm1CloseBit);
                         }
                     }
                 }
@@ -685,7 +685,7 @@ namespace Interface_III
                 Alarm2Relay_pictureBox.Image = Interface_III.Properties.Resources._switch;
                 if (MainForm_JALBEVIOAnalyzer != null)
                 {
-                    _AlarmSettings = (ushort)(_AlarmSettings & (ushort)~MainForm_JALBEVIOAnalyzer.COM_Alarm2CloseBit);
+                    _AlarmSettings = (ushort)(_AlarmSettings & ~MainForm_JALBEVIOAnalyzer.COM_Alarm2CloseBit);
                 }
             }
             else
@@ -695,7 +695,7 @@ namespace Interface_III
                     Alarm2Relay_pictureBox.Image = Interface_III.Properties.Resources.switchclose;
                     if (MainForm_JALBEVIOAnalyzer != null)
                     {
-                        _AlarmSettings = (ushort)(_AlarmSettings | (ushort)MainForm_JALBEVIOAnalyzer.COM_Alarm2CloseBit);
+                        _AlarmSettings = (ushort)(_AlarmSettings | MainForm_JALBEVIOAnalyzer.COM_Alarm2CloseBit);
                     }
 
                 }
@@ -704,10 +704,10 @@ namespace Interface_III
                     if (MainForm_JALBEVIOAnalyzer != null)
                     {
                         Alarm2Relay_pictureBox.Visible = false;
-                        _AlarmSettings = (ushort)(_AlarmSettings & (ushort)~MainForm_JALBEVIOAnalyzer.COM_Alarm2CloseBit);
+                        _AlarmSettings = (ushort)(_AlarmSettings & ~MainForm_JALBEVIOAnalyzer.COM_Alarm2CloseBit);
                         if (alarm2OpenClose_comboBox.SelectedIndex == 1)
                         {
-                            _AlarmSettings = (ushort)(_AlarmSettings | (ushort)MainForm_JALBEVIOAnalyzer.COM_Alarm2CloseBit);
+                            _AlarmSettings = (ushort)(_AlarmSettings | MainForm_JALBEVIOAnalyzer.COM_Alarm2CloseBit);
                         }
                     }
                 }
@@ -760,7 +760,7 @@ namespace Interface_III
                     alarm1AboveBelowSetpoint_comboBox.SelectedIndex = 0;
                     if (MainForm_JALBEVIOAnalyzer != null)
                     {
-                        _AlarmSettings = (ushort)(_AlarmSettings | (ushort)MainForm_JALBEVIOAnalyzer.COM_Alarm1AboveBit);
+                        _AlarmSettings = (ushort)(_AlarmSettings | MainForm_JALBEVIOAnalyzer.COM_Alarm1AboveBit);
                     }
                 }
                 else
@@ -770,17 +770,17 @@ namespace Interface_III
                         alarm1AboveBelowSetpoint_comboBox.SelectedIndex = 1;
                         if (MainForm_JALBEVIOAnalyzer != null)
                         {
-                            _AlarmSettings = (ushort)(_AlarmSettings & (ushort)~MainForm_JALBEVIOAnalyzer.COM_Alarm1AboveBit);
+                            _AlarmSettings = (ushort)(_AlarmSettings & ~MainForm_JALBEVIOAnalyzer.COM_Alarm1AboveBit);
                         }
                     }
                     else
                     {
                         if (MainForm_JALBEVIOAnalyzer != null)
                         {
-                            _AlarmSettings = (ushort)(_AlarmSettings & (ushort)~MainForm_JALBEVIOAnalyzer.COM_Alarm1AboveBit);
+                            _AlarmSettings = (ushort)(_AlarmSettings & ~MainForm_JALBEVIOAnalyzer.COM_Alarm1AboveBit);
                             if (alarm1AboveBelowSetpoint_comboBox.SelectedIndex == 0)
                             {
-                                _AlarmSettings = (ushort)(_AlarmSettings | (ushort)MainForm_JALBEVIOAnalyzer.COM_Alarm1AboveBit);
+                                _AlarmSettings = (ushort)(_AlarmSettings | MainForm_JALBEVIOAnalyzer.COM_Alarm1AboveBit);
                             }
                         }
                     }
@@ -793,7 +793,7 @@ namespace Interface_III
                     alarm2AboveBelowSetpoint_comboBox.SelectedIndex = 0;
                     if (MainForm_JALBEVIOAnalyzer != null)
                     {
-                        _AlarmSettings = (ushort)(_AlarmSettings | (ushort)MainForm_JALBEVIOAnalyzer.COM_Alarm2AboveBit);
+                        _AlarmSettings = (ushort)(_AlarmSettings | MainForm_JALBEVIOAnalyzer.COM_Alarm2AboveBit);
                     }
                 }
                 else
@@ -803,19 +803,19 @@ namespace Interface_III
                         alarm2AboveBelowSetpoint_comboBox.SelectedIndex = 1;
                         if (MainForm_JALBEVIOAnalyzer != null)
                         {
-                            _AlarmSettings = (ushort)(_AlarmSettings & (ushort)~MainForm_JALBEVIOAnalyzer.COM_Alarm2AboveBit);
+                            _AlarmSettings = (ushort)(_AlarmSettings & ~MainForm_JALBEVIOAnalyzer.COM_Alarm2AboveBit);
                         }
                     }
                     else
                     {
                         // This branch uses MainForm_JALBEVIOAnalyzer before its null check, so a null
                         // analyzer throws here.
-                        _AlarmSettings = (ushort)(_AlarmSettings & (ushort)~MainForm_JALBEVIOAnalyzer.COM_Alarm2AboveBit);
+                        _AlarmSettings = (ushort)(_AlarmSettings & ~MainForm_JALBEVIOAnalyzer.COM_Alarm2AboveBit);
                         if (MainForm_JALBEVIOAnalyzer != null)
                         {
                             if (alarm2AboveBelowSetpoint_comboBox.SelectedIndex == 0)
                             {
-                                _AlarmSettings = (ushort)(_AlarmSettings | (ushort)MainForm_JALBEVIOAnalyzer.COM_Alarm2AboveBit);
+                                _AlarmSettings = (ushort)(_AlarmSettings | MainForm_JALBEVIOAnalyzer.COM_Alarm2AboveBit);
                             }
                         }
                     }
@@ -830,7 +830,7 @@ namespace Interface_III
         }
         #endregion
 
-        #region UD
+        #region Alarm bypass
         public int AlarmBypass
         {
             get { return (int)alarmBypass_numericUpDown.Value; }
@@ -853,7 +853,7 @@ namespace Interface_III
                     //Not doing so will send erroneous value to the analyzer and thus causing havoc
                     if (CheckForTimeOutTag(alarmBypass_numericUpDown.Tag.ToString()))
                     {
-                        alarmBypass_numericUpDown.Value = (decimal)value;
+                        alarmBypass_numericUpDown.Value = value;
                     }
 
                 }
@@ -875,11 +875,11 @@ namespace Interface_III
         }
         #endregion
 
-        #region UE
+        #region Alarm failsafe and latching
 
         public int AlarmFailsafe
         {
-            get { return (int)_AlarmSettings; }
+            get { return _AlarmSettings; }
             set
             {
                 PreventAlarmFailSafeChange = true;
@@ -907,11 +907,11 @@ namespace Interface_III
             if (PreventAlarmFailSafeChange) return;
             // Clears the failsafe bit, then sets it only for index 1. The word is then run through
             // the guarded setter, so the combo box does not send it twice.
-            _AlarmSettings = (ushort)(_AlarmSettings & (ushort)~MainForm_JALBEVIOAnalyzer.COM_AlarmFailSafeBit);
+            _AlarmSettings = (ushort)(_AlarmSettings & ~MainForm_JALBEVIOAnalyzer.COM_AlarmFailSafeBit);
             genericShiftFocus();
             if (alarmFailsafe_comboBox.SelectedIndex == 1)
             {
-                _AlarmSettings = (ushort)(_AlarmSettings | (ushort)MainForm_JALBEVIOAnalyzer.COM_AlarmFailSafeBit);
+                _AlarmSettings = (ushort)(_AlarmSettings | MainForm_JALBEVIOAnalyzer.COM_AlarmFailSafeBit);
             }
             AlarmFailsafe = _AlarmSettings;
             writeOutputQueueUSER(MainForm_currentAnalyzerID + "W" + MainForm_JALBEVIOAnalyzer.COM_AlarmSettings + " " + _AlarmSettings);
@@ -930,18 +930,18 @@ namespace Interface_III
             // alarm setting handlers.
             if (alarmLatching_comboBox.SelectedIndex == 1)
             {
-                _AlarmSettings = (ushort)(_AlarmSettings | (ushort)MainForm_JALBEVIOAnalyzer.COM_AlarmLatchBit);
+                _AlarmSettings = (ushort)(_AlarmSettings | MainForm_JALBEVIOAnalyzer.COM_AlarmLatchBit);
             }
             else
             {
-                _AlarmSettings = (ushort)(_AlarmSettings & (ushort)~MainForm_JALBEVIOAnalyzer.COM_AlarmLatchBit);
+                _AlarmSettings = (ushort)(_AlarmSettings & ~MainForm_JALBEVIOAnalyzer.COM_AlarmLatchBit);
             }
             genericShiftFocus();
             writeOutputQueueUSER(MainForm_currentAnalyzerID + "W" + MainForm_JALBEVIOAnalyzer.COM_AlarmSettings + " " + _AlarmSettings);
         }
         #endregion
 
-        #region UF
+        #region Power supply voltage
 
         public double PowerSupplyVoltage
         {
@@ -951,14 +951,13 @@ namespace Interface_III
                 _PowerSupplyVoltage = value;
                 double myDivisor = MainForm_JALBEVIOAnalyzer.GetControlScaleFactor(power_ReadOnly_textBox.Name);
 
-                double myValue = (double)value;
                 // The default scaling is hundredths of a volt, for example 1240 / 100 = "12.4". A
                 // scale factor above 1 replaces the divisor of 100, and a factor of 1 or less
                 // keeps it.
                 string theString = String.Format("{0:0.0}", value / 100);
                 if (myDivisor > 1)
                 {
-                    theString = String.Format("{0:0.0}", (double)myValue / myDivisor);
+                    theString = String.Format("{0:0.0}", value / myDivisor);
                 }
                 power_ReadOnly_textBox.Text = theString + " V";
             }
