@@ -142,7 +142,7 @@ namespace Interface_III
         /// <summary>
         /// 0x1f covers five channel-enable bits, 0 to 4.
         /// </summary>
-        public ushort COM_channelEnableBits = (ushort)(0x1f);
+        public ushort COM_channelEnableBits = 0x1f;
         public string COM_channelSequenceTime = "J6";
         public string COM_channelCurrent = "J7";
 
@@ -352,7 +352,6 @@ namespace Interface_III
         public double GetControlScaleFactor(string ControlName)
         {
             int i = 0;
-            string returnstring = "";
             double returnvalue = 1.0;
             try
             {
@@ -365,8 +364,7 @@ namespace Interface_III
                         {
                             if (columns[4].ToUpper() == "TRUE")
                             {
-                                returnstring = columns[5];
-                                returnvalue = Convert.ToDouble(returnstring);
+                                returnvalue = Convert.ToDouble(columns[5]);
                                 break;
                             }
                         }
@@ -388,7 +386,6 @@ namespace Interface_III
            
             string returnvalue = "";
             int i = 0;
-            string returnstring = "";
             
             try
             {
@@ -401,8 +398,7 @@ namespace Interface_III
                         {
                             if (columns[4].ToUpper() == "TRUE")
                             {
-                                returnstring = columns[5];
-                                returnvalue = returnstring;
+                                returnvalue = columns[5];
                                 break;
                             }
                         }
@@ -516,17 +512,17 @@ namespace Interface_III
             string multicomments = "";
             string multiE6 = "";
             string multiMulti = "";
-            int commacount = 0;
+            int matchCount = 0;
             // The exception column is gathered only while J0SensorException starts empty. This
             // keeps a second call from adding the same entries again.
-            bool justDebug = true;
+            bool collectSensorExceptions = true;
 
             if (J0SensorException != "")
             {
-                justDebug = false;
+                collectSensorExceptions = false;
             }
                 
-            // Multi detection runs only when no analyzer name is set. With a name set, commacount
+            // Multi detection runs only when no analyzer name is set. With a name set, matchCount
             // stays 0 and the single-match path below runs.
             if (AnalyzerName == "")
             {
@@ -542,7 +538,7 @@ namespace Interface_III
                             
                             if (J0number.ToUpper().Replace(" ", "") == columns[0].ToUpper().Replace(" ", ""))
                             {
-                                commacount++;
+                                matchCount++;
                             
                                 if (multiFilename.Length > 0)
                                 {
@@ -583,7 +579,7 @@ namespace Interface_III
                                 }
                                 multiIDname += columns[2]; //main ID name  
 
-                                if (justDebug)
+                                if (collectSensorExceptions)
                                 {
                                     if (columns[3]!=null)
                                     {
@@ -608,9 +604,9 @@ namespace Interface_III
                 }
             }
 
-            // A single exact row still gives commacount 1 and falls to the single-model path. That
+            // A single exact row still gives matchCount 1 and falls to the single-model path. That
             // path scans the file again.
-            if (commacount > 1) //multiple entries found
+            if (matchCount > 1) //multiple entries found
             {
                 IDname =multiIDname.Split(',');
                 IDfilename = multiFilename.Split(',');
@@ -1052,7 +1048,7 @@ namespace Interface_III
             bool returnvalue = false;
             int i = 0;
             int j = 0;
-            string[] APLine;
+            string[] pollLine;
             String[] modelstring = new string[1];
 
             if ((theFileName == null) || (theFileName.Length < 1))
@@ -1101,11 +1097,11 @@ namespace Interface_III
 
                         if (i < AnalyzerFileLines.Length)
                         {
-                            APLine = AnalyzerFileLines[i].Split(',');
+                            pollLine = AnalyzerFileLines[i].Split(',');
                             i = 0;
-                            while (i < APLine.Length)
+                            while (i < pollLine.Length)
                             {
-                                if (APLine[i].IndexOf("str") == 0)
+                                if (pollLine[i].IndexOf("str") == 0)
                                 {
                                     i++;
                                     break;
@@ -1113,15 +1109,15 @@ namespace Interface_III
                                 i++;
                             }
                             j = 0;
-                            pollArray = new string[APLine.Length];
+                            pollArray = new string[pollLine.Length];
 
-                            while (i < APLine.Length)
+                            while (i < pollLine.Length)
                             {
 
                                 // Each poll entry is the analyzer ID, then "R", then the command.
                                 // The next slot is blanked so the end of the list reads as "" for
                                 // addPollCommand.
-                                pollArray[j] = currentAnalyzerID + "R" + APLine[i];
+                                pollArray[j] = currentAnalyzerID + "R" + pollLine[i];
                                 j++;
                                 if (j < pollArray.Length)
                                 {

@@ -46,10 +46,10 @@ namespace Interface_III
             // COMMAND IS "CMD:EXPECTED" OR "CMD_BIT:EXPECTED". ANY ONE SET MATCHING IN FULL
             // SELECTS THE MODEL. NONE OF THESE FOUR CHARACTERS CAN APPEAR INSIDE A COMMAND OR
             // VALUE, SO AN EXPECTED VALUE CANNOT BE NEGATIVE.
-            List<string[]> tmpmultiret = new List<string[]>();
+            List<string[]> probeSets = new List<string[]>();
             while (counter < AnalyzerNames.Length)
             {
-                tmpmultiret.Add((theConfig.IDmultivars[counter].Split('-')));
+                probeSets.Add((theConfig.IDmultivars[counter].Split('-')));
                 counter ++;
             }
             // LET THE LINE SETTLE AND DROP STALE BYTES SO THEY ARE NOT TAKEN AS THE FIRST REPLY.
@@ -65,22 +65,22 @@ namespace Interface_III
                     if (theform.MainForm_JALBEVIOPort.Is232PortOpen)
                     {
 
-                        while((counter < AnalyzerNames.Length) && (theCommandSetCounter < tmpmultiret[counter].Length))
+                        while((counter < AnalyzerNames.Length) && (theCommandSetCounter < probeSets[counter].Length))
                         {
                             // EMPTY SETS, FROM A TRAILING OR DOUBLED '-', ARE SKIPPED.
-                            if (tmpmultiret[counter][theCommandSetCounter].Length > 0)
+                            if (probeSets[counter][theCommandSetCounter].Length > 0)
                             {
-                                string[] TempMulti;
+                                string[] probeCommands;
                                 int inner = 0;
                                 int innerfoundvalue = 0;
                                 string[] DelCom;
                                 string expectedResult="";
                                 string theCommandToSend;
 
-                                TempMulti = tmpmultiret[counter][theCommandSetCounter].Split('&');
-                                while(inner < TempMulti.Length)
+                                probeCommands = probeSets[counter][theCommandSetCounter].Split('&');
+                                while(inner < probeCommands.Length)
                                 {
-                                    DelCom = TempMulti[inner].Split(':');
+                                    DelCom = probeCommands[inner].Split(':');
                                     theCommandToSend = DelCom[0];
                                     // EXACTLY ONE ':' IS REQUIRED. OTHERWISE THE REST OF THIS SET
                                     // IS ABANDONED AND THE SET CANNOT MATCH.
@@ -91,7 +91,7 @@ namespace Interface_III
                                     else
                                     {
                                         expectedResult = "";
-                                        MessageBox.Show("BAD VALUE AT" + TempMulti[inner]);
+                                        MessageBox.Show("BAD VALUE AT" + probeCommands[inner]);
                                         break;
                                     }
 
@@ -273,7 +273,7 @@ namespace Interface_III
 
                                 }
                                 // THE SET MATCHES ONLY IF EVERY COMMAND IN IT MATCHED.
-                                if (innerfoundvalue == TempMulti.Length)
+                                if (innerfoundvalue == probeCommands.Length)
                                 {
                                     theFoundValue = counter;
                                 }
@@ -340,8 +340,8 @@ namespace Interface_III
                 parentForm.MainForm_JALBEVIOAnalyzer.AnalyzerName = FileNames[chooseAnalyzer_listBox.SelectedIndex];
                 // J0SENSOREXCEPTION MUST HOLD ONE COMMA-SEPARATED ENTRY PER CONFIGURED MODEL, IN
                 // CONFIG ORDER. AFTER THIS STEP IT HOLDS ONLY THE CHOSEN ENTRY.
-                string[] SepJ0Python = parentForm.MainForm_JALBEVIOAnalyzer.J0SensorException.Split(',');
-                parentForm.MainForm_JALBEVIOAnalyzer.J0SensorException = SepJ0Python[chooseAnalyzer_listBox.SelectedIndex];
+                string[] sensorExceptions = parentForm.MainForm_JALBEVIOAnalyzer.J0SensorException.Split(',');
+                parentForm.MainForm_JALBEVIOAnalyzer.J0SensorException = sensorExceptions[chooseAnalyzer_listBox.SelectedIndex];
                 Close();
             }
         }
