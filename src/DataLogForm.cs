@@ -132,18 +132,18 @@ namespace Interface_III
             // The shown value is range * reading / 100, and the decimals shrink as it grows. For
             // example, range 50 and reading 70 give 35, shown as "35.0 %". Negative results fall
             // into the two-decimal branch.
-            if (Convert.ToDouble(range * Convert.ToDouble(outputReading) / 100.0) >= 100)
+            if ((range * outputReading / 100.0) >= 100)
             {
-                this.dataLog_dataGridView.Rows[RowIndex].Cells[4].Value = string.Format("{0:0} {1}", range * Convert.ToDouble(outputReading) / 100.0, unit);
+                this.dataLog_dataGridView.Rows[RowIndex].Cells[4].Value = string.Format("{0:0} {1}", range * outputReading / 100.0, unit);
             }
-            if (Convert.ToDouble(range * Convert.ToDouble(outputReading) / 100.0) < 100 &&
-                Convert.ToDouble(range * Convert.ToDouble(outputReading) / 100.0) >= 10.0)
+            if ((range * outputReading / 100.0) < 100 &&
+                (range * outputReading / 100.0) >= 10.0)
             {
-                this.dataLog_dataGridView.Rows[RowIndex].Cells[4].Value = string.Format("{0:0.0} {1}", range * Convert.ToDouble(outputReading) / 100.0, unit);
+                this.dataLog_dataGridView.Rows[RowIndex].Cells[4].Value = string.Format("{0:0.0} {1}", range * outputReading / 100.0, unit);
             }
-            if (Convert.ToDouble(range * Convert.ToDouble(outputReading) / 100.0) < 10.0 )
+            if ((range * outputReading / 100.0) < 10.0 )
             {
-                this.dataLog_dataGridView.Rows[RowIndex].Cells[4].Value = string.Format("{0:0.00} {1}", range * Convert.ToDouble(outputReading) / 100.0, unit);
+                this.dataLog_dataGridView.Rows[RowIndex].Cells[4].Value = string.Format("{0:0.00} {1}", range * outputReading / 100.0, unit);
             }
 
             this.dataLog_dataGridView.Rows[RowIndex].Cells[5].Value = AvgVoltage;
@@ -167,22 +167,22 @@ namespace Interface_III
 
         public string dataLogCellValue(int rowindex, int colindex)
         {
-            string header = "";
+            string cellvalue = "";
             if (colindex < this.dataLog_dataGridView.ColumnCount)
             {
                 if (rowindex < this.dataLog_dataGridView.Rows.Count)
                 {
                     if (this.dataLog_dataGridView.Rows[rowindex].Cells[colindex].Value != null)
                     {
-                        header = this.dataLog_dataGridView.Rows[rowindex].Cells[colindex].Value.ToString();
+                        cellvalue = this.dataLog_dataGridView.Rows[rowindex].Cells[colindex].Value.ToString();
                     }
                 }
             }
 
-            return header;
+            return cellvalue;
         }
 
-        public string dataLogCellValue(int rowindex, string colindex)
+        public string dataLogCellValue(int rowindex, string columnName)
         {
             string cellvalue = "";
             try
@@ -190,9 +190,9 @@ namespace Interface_III
                 // An unknown column name throws inside the try and yields "".
                 if (rowindex < this.dataLog_dataGridView.Rows.Count)
                 {
-                    if (this.dataLog_dataGridView.Rows[rowindex].Cells[colindex].Value != null)
+                    if (this.dataLog_dataGridView.Rows[rowindex].Cells[columnName].Value != null)
                     {
-                        cellvalue = this.dataLog_dataGridView.Rows[rowindex].Cells[colindex].Value.ToString();
+                        cellvalue = this.dataLog_dataGridView.Rows[rowindex].Cells[columnName].Value.ToString();
                     }
                 }
             }
@@ -240,7 +240,7 @@ namespace Interface_III
             for (j = 0; j < dataLog_dataGridView.ColumnCount; )
             {
                 outString += this.dataLog_dataGridView.Columns[j].HeaderText;
-                if (this.dataLog_dataGridView.Columns[j].HeaderText.ToString().ToUpper() == "OUTPUT READING")
+                if (this.dataLog_dataGridView.Columns[j].HeaderText.ToUpper() == "OUTPUT READING")
                 {
                     OutputReadingColumn = j;
                 }
@@ -444,8 +444,7 @@ namespace Interface_III
         private void saveData_timer_Tick(object sender, EventArgs e)
         {
             saveData_timer.Stop();
-            DialogResult result = DialogResult.Cancel;
-            result = SaveCSVData();
+            DialogResult result = SaveCSVData();
             // The form closes only on Yes. A cancelled or failed save leaves it open, and brought
             // to front again.
             if (result == DialogResult.Yes)

@@ -87,11 +87,11 @@ namespace Interface_III
 
                        // Seconds are truncated so that interval and start comparisons work in
                        // whole seconds, even though the timer ticks every 500 ms.
-                       DateTime temp = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day,
+                       DateTime now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day,
                                               DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
                        // The start picker's full DateTime, including its date part, is compared
                        // against now. With no time limit, logging begins on the first tick.
-                       if (starttime_dateTimePicker.Value.CompareTo(temp) <= 0 || this.NoTimeLimit_checkBox.Checked == true)
+                       if (starttime_dateTimePicker.Value.CompareTo(now) <= 0 || this.NoTimeLimit_checkBox.Checked == true)
                        {
                            DataLogStarted = true;
                            String analyzerName = theMainForm.AnalyzerName;
@@ -128,15 +128,15 @@ namespace Interface_III
                            System.IO.File.WriteAllText(ExternalDataLogDirectory + "\\" + FileName, filecontent);
 
                            this.WriteExternalDataLog();
-                           lastdatetime = temp;
+                           lastdatetime = now;
                        }
                    }
                    else
                    {
-                       DateTime temp = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day,
+                       DateTime now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day,
                                                    DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
 
-                       if ((temp.Subtract(lastdatetime)).TotalMinutes >= Interval)
+                       if ((now.Subtract(lastdatetime)).TotalMinutes >= Interval)
                        {
                            intervalcount++;
                            // Once the count passes the bar maximum it restarts at 0, but the bar
@@ -304,7 +304,6 @@ namespace Interface_III
 
         private void checkstarttime()
         {
-            TimeSpan timeRange = starttime_dateTimePicker.Value.Subtract(this.endtime_dateTimePicker.Value);
             if (starttime_dateTimePicker.Value.CompareTo(this.endtime_dateTimePicker.Value) > 0)
             {
                 if (this.changetime == false)
@@ -373,7 +372,7 @@ namespace Interface_III
         public bool writeDebugLog(String Line)
         {
             String filepath = getDesktopPath() + "\\JALBEVIO\\Debug\\DebugLog.txt";
-            bool returnState = false;
+            bool failed = false;
 
             try
             {
@@ -383,17 +382,17 @@ namespace Interface_III
                 }
 
                 DebugStream = System.IO.File.AppendText(filepath);
-                String C = DateTime.Now.Year + "/" + DateTime.Now.Month + "/" +
+                String timeStamp = DateTime.Now.Year + "/" + DateTime.Now.Month + "/" +
                 DateTime.Now.Day + "-" + DateTime.Now.Hour + ":" + DateTime.Now.Minute + ":" + DateTime.Now.Second;
                 // WriteLine adds its own line break, so entries end up separated by a blank line.
-                DebugStream.WriteLine(C + "::" + Line + "\r\n");
+                DebugStream.WriteLine(timeStamp + "::" + Line + "\r\n");
                 DebugStream.Close();
             }
             catch
             {
-                returnState = true;
+                failed = true;
             }
-            return !returnState;
+            return !failed;
         }
     }
 }

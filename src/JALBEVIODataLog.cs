@@ -21,9 +21,9 @@ namespace Interface_III
     private int logYear = 0;
     private int logOutputRange = 0;
     private int logPeriod = 0;
-    private bool flag17 = false;
-    private int flag17Count = 0;
-    private bool flag18 = false;
+    private bool inHeader = false;
+    private int headerByteCount = 0;
+    private bool inReadings = false;
     private FileUtilities MyFile = new FileUtilities();
     public string Filename;
     public int OutputRangeValue = 0;
@@ -33,7 +33,7 @@ namespace Interface_III
     public byte[] readBytes;
     public int DCOffset = 0;
     private bool dataLogGraphFormOn = false;
-    private int byte18index = 0;
+    private int readingIndex = 0;
     public string analyzerName = "";
     public string debugInfo;
     public string debugfilename = "";
@@ -94,7 +94,7 @@ namespace Interface_III
     /// so 20 is taken off here. For example a data byte of 35 in the minutes position gives
     /// logMinutes 15.
     /// </summary>
-    private String getLog17Info(Byte data, int bytecount)
+    private String getHeaderInfo(Byte data, int bytecount)
     {
       String info = "";
 
@@ -216,7 +216,7 @@ namespace Interface_III
       logPeriod = 0;
       logByteCount = 0;
 
-      byte18index = 0;
+      readingIndex = 0;
 
     }
     /// <summary>
@@ -283,7 +283,7 @@ namespace Interface_III
       String[] splitday;
       String[] splitday2;
 
-      String lday, lday2, ltime, lo3, dew;
+      String lday, ltime, range, avgVoltage, minVoltage, avgTemp;
       DateTime time1, time2;
       Boolean rep = false;
       Boolean firstData = false;
@@ -405,33 +405,33 @@ namespace Interface_III
           {
             lday = CurrentDataLogForm.dataLogCellValue(gridRowcount, 0);
             ltime = CurrentDataLogForm.dataLogCellValue(gridRowcount, 1);
-            lo3 = CurrentDataLogForm.dataLogCellValue(gridRowcount, 2);
-            dew = CurrentDataLogForm.dataLogCellValue(gridRowcount, "AvgVoltage");
-            lday2 = CurrentDataLogForm.dataLogCellValue(gridRowcount, "MinimumVoltage");
-            lastday = CurrentDataLogForm.dataLogCellValue(gridRowcount, "AverageTemp");
+            range = CurrentDataLogForm.dataLogCellValue(gridRowcount, 2);
+            avgVoltage = CurrentDataLogForm.dataLogCellValue(gridRowcount, "AvgVoltage");
+            minVoltage = CurrentDataLogForm.dataLogCellValue(gridRowcount, "MinimumVoltage");
+            avgTemp = CurrentDataLogForm.dataLogCellValue(gridRowcount, "AverageTemp");
 
-            string[] datetime = lday.Split('/');
-            string[] datetime2 = ltime.Split(':');
-            string[] datetime3 = lo3.Split(' ');
-            string[] datetime4 = dew.Split(' ');
+            string[] dateParts = lday.Split('/');
+            string[] timeParts = ltime.Split(':');
+            string[] rangeParts = range.Split(' ');
+            string[] avgVoltageParts = avgVoltage.Split(' ');
 
-            string[] datetime5 = lday2.Split(' ');
-            string[] datetime6 = lastday.Split(' ');
+            string[] minVoltageParts = minVoltage.Split(' ');
+            string[] avgTempParts = avgTemp.Split(' ');
 
-            if (datetime.Length < 3) return false;
-            if (datetime2.Length < 3) return false;
+            if (dateParts.Length < 3) return false;
+            if (timeParts.Length < 3) return false;
             try
             {
-              this.GraphDataForm.XData[i] = new System.DateTime(Convert.ToInt16(datetime[2]), Convert.ToInt16(datetime[0]), Convert.ToInt16(datetime[1]), Convert.ToInt16(datetime2[0]), Convert.ToInt16(datetime2[1]), Convert.ToInt16(datetime2[2]));
+              this.GraphDataForm.XData[i] = new System.DateTime(Convert.ToInt16(dateParts[2]), Convert.ToInt16(dateParts[0]), Convert.ToInt16(dateParts[1]), Convert.ToInt16(timeParts[0]), Convert.ToInt16(timeParts[1]), Convert.ToInt16(timeParts[2]));
 
               //Assumes ppm is unless %
 
-              string[] tmp10 = CurrentDataLogForm.dataLogCellValue(gridRowcount, 4).ToString().Split(' ');
+              string[] readingParts = CurrentDataLogForm.dataLogCellValue(gridRowcount, 4).Split(' ');
 
               String Yunit = "PPM";
-              if (tmp10.Length > 1)
+              if (readingParts.Length > 1)
               {
-                if (tmp10[1].IndexOf("%") >= 0)
+                if (readingParts[1].IndexOf("%") >= 0)
                 {
                   Yunit = "%";
                 }
@@ -441,37 +441,34 @@ namespace Interface_III
               // A reading in percent is turned into PPM: 1% equals 10^6 / 100 = 10000 PPM, so 2.5
               // % gives 25000.
               if (Yunit == "%")
-                this.GraphDataForm.YData[i] = Math.Pow(10.0, 6.0) * Convert.ToDouble(tmp10[0]) / 100;//set YData value to PPM since module returns % value
+                this.GraphDataForm.YData[i] = Math.Pow(10.0, 6.0) * Convert.ToDouble(readingParts[0]) / 100;//set YData value to PPM since module returns % value
               else
-                this.GraphDataForm.YData[i] = Convert.ToDouble(tmp10[0]);
+                this.GraphDataForm.YData[i] = Convert.ToDouble(readingParts[0]);
 
-              Int32 tmp20 = 0;
+              Int32 rangeValue = 0;
               this.GraphDataForm.OutputRangeUnits[i] = "PPM";
-              if (datetime3.Length > 1)
+              if (rangeParts.Length > 1)
               {
-                if (datetime3[1] == "%")
+                if (rangeParts[1] == "%")
                 {
-                  tmp20 = (Int32)(Math.Pow(10.0, 6.0) * (Convert.ToDouble(datetime3[0]) / 100));
+                  rangeValue = (Int32)(Math.Pow(10.0, 6.0) * (Convert.ToDouble(rangeParts[0]) / 100));
 
                   this.GraphDataForm.OutputRangeUnits[i] = "%";
                 }
                 else
                 {
-                  tmp20 = (Int32)Convert.ToDouble(datetime3[0]);
+                  rangeValue = (Int32)Convert.ToDouble(rangeParts[0]);
 
                 }
               }
-              this.GraphDataForm.OutputRangeData[i] = tmp20;
+              this.GraphDataForm.OutputRangeData[i] = rangeValue;
 
-              double tmp = Convert.ToDouble(datetime4[0]);
-              this.GraphDataForm.VoltsData[i] = tmp;
+              this.GraphDataForm.VoltsData[i] = Convert.ToDouble(avgVoltageParts[0]);
 
-              double tmp60 = Convert.ToDouble(datetime5[0]);
-              this.GraphDataForm.VoltsMinData[i] = tmp60;
-              if (datetime6[0] != "N/A")
+              this.GraphDataForm.VoltsMinData[i] = Convert.ToDouble(minVoltageParts[0]);
+              if (avgTempParts[0] != "N/A")
               {
-                double tmp80 = Convert.ToDouble(datetime6[0]);
-                this.GraphDataForm.TempData[i] = tmp80;
+                this.GraphDataForm.TempData[i] = Convert.ToDouble(avgTempParts[0]);
               }
               else
               {
@@ -590,14 +587,14 @@ namespace Interface_III
     {
       String readstring = "";
       int newlinecount = 0;
-      bool debugpropersize = true;
+      bool fileFound = true;
       int bytecount = 0;
-      int twentychanger = 0;
-      bool flag = false;
+      int debugValueCount = 0;
+      bool controlByteSeen = false;
 
       string logDay = "";
       string logTime = "";
-      string logTemperature = "";
+      string logRange = "";
 
      int writecounter = 0;
      int debugcounter = 0;
@@ -611,20 +608,20 @@ namespace Interface_III
       if (CountDataFlag == true)
         Log_dataCount = 0;
 
-      flag17 = false;
-      flag17Count = 0;
-      flag18 = false;
+      inHeader = false;
+      headerByteCount = 0;
+      inReadings = false;
 
       // FIND SIZE OF THE DATA GRIDVIEW
 
       if (File.Exists(thefile) == false)
       {
         ErrorMessage = "File Does not Exist\r\n";
-        debugpropersize = false;
+        fileFound = false;
       }
 
 
-      if (debugpropersize == true)
+      if (fileFound == true)
       {
 
         try
@@ -671,8 +668,8 @@ namespace Interface_III
           if (readBytes[bytecount] == (Byte)17)
           {
 
-            flag17 = true;
-            flag17Count = 0;
+            inHeader = true;
+            headerByteCount = 0;
             resetLogInfo();
 
             if (CountDataFlag == false)
@@ -700,10 +697,10 @@ namespace Interface_III
         bytecount++;
 
 
-        // flag17Count is 1 on the first header byte; a 13 there sets it to 100, so the third-byte
+        // headerByteCount is 1 on the first header byte; a 13 there sets it to 100, so the third-byte
         // rule in the value test can no longer match for that header.
-        flag17Count++;
-        twentychanger = 0; //Start New Line
+        headerByteCount++;
+        debugValueCount = 0; //Start New Line
         errorcounter = 0;
 
         // PROCESS ALL OTHER FLAGS
@@ -722,13 +719,13 @@ namespace Interface_III
             }
             readstring += String.Format("{0,3:d} ", readBytes[bytecount]);
           }
-          if (flag17 == true)
+          if (inHeader == true)
           {
-            if (flag17Count == 1)
+            if (headerByteCount == 1)
             {
               if (readBytes[bytecount] == (Byte)13)
               {
-                flag17Count = 100;
+                headerByteCount = 100;
               }
             }
           }
@@ -736,26 +733,26 @@ namespace Interface_III
           // A byte is treated as a value when it is 20 or more and no control byte has been seen
           // since the last 17 or 18, or when in a header any byte other than 10, 13, 17 or 18 is
           // seen, or at the third header byte whatever its value.
-          if ((((readBytes[bytecount] - 20 >= 0) && (!(flag)))
-            || (((flag17 == true) &&
+          if ((((readBytes[bytecount] - 20 >= 0) && (!(controlByteSeen)))
+            || (((inHeader == true) &&
             (readBytes[bytecount] != (Byte)10) &&
             (readBytes[bytecount] != (Byte)13) &&
             (readBytes[bytecount] != (Byte)18) &&
             (readBytes[bytecount] != (Byte)17))
-            || ((flag17 == true) && (flag17Count == 3)))))
+            || ((inHeader == true) && (headerByteCount == 3)))))
           {
-            if (flag17 == true)
+            if (inHeader == true)
             {
               if (CountDataFlag == false)
               {
                 // logByteCount selects the header field. It starts at 0 after resetLogInfo, so the
                 // first header value falls to the default case, and temperature is the second
                 // value.
-                debugInfo += getLog17Info(readBytes[bytecount], logByteCount) + "\r\n";
+                debugInfo += getHeaderInfo(readBytes[bytecount], logByteCount) + "\r\n";
               }
               else
               {
-                getLog17Info(readBytes[bytecount], logByteCount);
+                getHeaderInfo(readBytes[bytecount], logByteCount);
               }
 
               logByteCount++;
@@ -766,7 +763,7 @@ namespace Interface_III
               {
                 logDay = "";
                 logTime = "";
-                logTemperature = "";
+                logRange = "";
 
               // This placeholder time is used when no year was decoded. Its year of 2000 fails the
               // later year test, so such readings are never counted or added.
@@ -777,7 +774,7 @@ namespace Interface_III
                   // already seen. For example, with a period of 5, the fourth reading (index 3)
                   // falls 15 minutes after the header time.
                   outputdatetime = new System.DateTime(logYear + 2000, logMonth, logDOM, logHours, logMinutes, logSeconds);
-                outputdatetime = outputdatetime.AddMinutes((double)(logPeriod * byte18index));
+                outputdatetime = outputdatetime.AddMinutes((double)(logPeriod * readingIndex));
               }
 
               logDay = String.Format("{0}/{1:00}/{2:00}", outputdatetime.Month, outputdatetime.Day, outputdatetime.Year);
@@ -796,11 +793,11 @@ namespace Interface_III
 
                 // The output range list is read from its last entry backwards: a range code of 0
                 // picks the last entry. A code out of range lands in the catch and gives "-1".
-                logTemperature = outputRangeData[outputRangeData.Length - 1 - logOutputRange].ToString();
+                logRange = outputRangeData[outputRangeData.Length - 1 - logOutputRange].ToString();
               }
               catch
               {
-                logTemperature = "-1";
+                logRange = "-1";
               }
               // Append reading
               if (outputdatetime.Year > 2011)
@@ -818,7 +815,7 @@ namespace Interface_III
                  }
                  if (CountDataFlag == false)
                 {
-                CurrentDataLogForm.AddtoSpreadSheet(logDay, logTime, logTemperature, (logPeriod).ToString() + " min", (readBytes[bytecount] - 20).ToString(),
+                CurrentDataLogForm.AddtoSpreadSheet(logDay, logTime, logRange, (logPeriod).ToString() + " min", (readBytes[bytecount] - 20).ToString(),
                                           ((Single)logAverageVoltage / 10f).ToString() + " V", ((Single)logMinimumVoltage / 10f).ToString() + " V", LogTempString);
                 }
                  else
@@ -828,7 +825,7 @@ namespace Interface_III
               }
               // The index still goes up for readings that are skipped by the year test, so the
               // time of later readings still moves forward.
-              byte18index++;
+              readingIndex++;
             }
             catch
             {
@@ -851,15 +848,15 @@ namespace Interface_III
             }
           }
 
-            // twentychanger only groups the debug text into lines of four values.
-            twentychanger++;
-            if (twentychanger == 4)
+            // debugValueCount only groups the debug text into lines of four values.
+            debugValueCount++;
+            if (debugValueCount == 4)
             {
-              if (CountDataFlag == false && flag17 == false && flag18 == false)
+              if (CountDataFlag == false && inHeader == false && inReadings == false)
               {
                 debugInfo += "\r\n";
               }
-              twentychanger = 0;
+              debugValueCount = 0;
             }
           }
           else
@@ -868,13 +865,13 @@ namespace Interface_III
             // next 17 or 18.
             if (readBytes[bytecount] - 20 < 0)
             {
-               flag = true;
+               controlByteSeen = true;
             }
-            if (twentychanger != 0)
+            if (debugValueCount != 0)
             {
               if (CountDataFlag == false)
               { 
-              if (flag17 == false)
+              if (inHeader == false)
               {
                 debugInfo += "\r\n";
               }
@@ -883,15 +880,15 @@ namespace Interface_III
 
 
             // 17 starts a new header and clears every decoded header field; 18 ends the header and
-            // starts the reading records. Either one clears the below-20 flag so values are
+            // starts the reading records. Either one clears controlByteSeen so values are
             // accepted again.
             if (readBytes[bytecount] == (Byte)17 || readBytes[bytecount] == (Byte)18)
             {
 
               if (readBytes[bytecount] == (Byte)17)
               {
-                flag17 = true;
-                flag17Count = 0;
+                inHeader = true;
+                headerByteCount = 0;
                 resetLogInfo();
 
                 if (CountDataFlag == false)
@@ -909,8 +906,8 @@ namespace Interface_III
               }
               else
               {
-                this.flag18 = true;
-                flag17 = false;
+                this.inReadings = true;
+                inHeader = false;
               }
 
               if (readBytes[bytecount] == (Byte)18)
@@ -926,17 +923,17 @@ namespace Interface_III
                   debugInfo += "DATA------------------" + "\r\n";
                 }
               }
-              flag = false;
+              controlByteSeen = false;
             }
 
 
-            twentychanger = 0;
+            debugValueCount = 0;
           }
           bytecount++;
 
-          if (flag17 == true)
+          if (inHeader == true)
           {
-            flag17Count++;
+            headerByteCount++;
           }
 
           // Write to file periodically
@@ -1003,7 +1000,7 @@ namespace Interface_III
             if (this.ExportFilename == "" && this.dataLogGraphFormOn == false)
             {
                 //Show the table log form
-                if (debugpropersize == true)
+                if (fileFound == true)
                 {
                     CurrentDataLogForm.Show();
                     CurrentDataLogForm.BringToFront();
@@ -1044,7 +1041,7 @@ namespace Interface_III
 
           }
 
-      return debugpropersize;
+      return fileFound;
     }
 
 
@@ -1052,21 +1049,21 @@ namespace Interface_III
     /// Loads a CSV file saved earlier into the table and then graphs it. Returns false for a
     /// missing file, a name without ".csv" and on any format error found.
     /// </summary>
-    public bool readCSVData(string cvsfilename)
+    public bool readCSVData(string csvFileName)
     {
       bool error = false;
       String[] readstring;
       int iline;
       int ipoint;
       String[] tmpsplit;
-      int tmpoint;
+      int rangeColumn;
       String Yunit = "";
 
-        if (File.Exists(cvsfilename) == true)
+        if (File.Exists(csvFileName) == true)
         {
-            if (cvsfilename.IndexOf(".csv") > 0)
+            if (csvFileName.IndexOf(".csv") > 0)
             {
-                readstring = File.ReadAllLines(cvsfilename);
+                readstring = File.ReadAllLines(csvFileName);
 
                 if (readstring.Length > 1)
                 {
@@ -1106,7 +1103,7 @@ namespace Interface_III
                             }
                             ipoint++;
                         }
-                        tmpoint = ipoint;
+                        rangeColumn = ipoint;
 
 
                         //ipoint now equals last in loop
@@ -1125,7 +1122,7 @@ namespace Interface_III
                                 tmpsplit = readstring[1].Split(',');
                                 // The output ranges are read from the first data line, in the same
                                 // column, split on "-".
-                                tmpsplit = tmpsplit[tmpoint].Split('-');
+                                tmpsplit = tmpsplit[rangeColumn].Split('-');
                                 ipoint = 0;
                                 if (tmpsplit.Length == 0)
                                 {
@@ -1216,7 +1213,7 @@ namespace Interface_III
         }
         if (error == false)
         {
-            this.Filename = cvsfilename;
+            this.Filename = csvFileName;
 
             // Turn Off Save Button
             CurrentDataLogForm.TurnSaveButtonOff();
