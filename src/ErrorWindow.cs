@@ -59,9 +59,7 @@ namespace Interface_III
       }
       public void AddErrorText(string errorText)
       {
-         char[] c = errorText.ToCharArray();
-
-         foreach(char ec in c)
+         foreach(char ec in errorText)
          {
             // A full buffer is shown at once, whether or not a tick is due, so no character is
             // lost.

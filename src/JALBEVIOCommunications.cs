@@ -88,8 +88,7 @@ namespace Interface_III
                     break;
                 }
             }
-            reps = 0;
-            string data = ReadRS232(1000); //get any leftover junk characters
+            ReadRS232(1000); //get any leftover junk characters
         }
         /// <summary>
         /// Returns the number of bytes read into RS232Buffer starting at index 0. The count is
@@ -185,9 +184,7 @@ namespace Interface_III
                 {
                     if (ch >= 97 && ch <= 122)
                     {                          
-                        ushort sc=32;                        
-                        sc = (ushort)(ch-sc);
-                        ch = (char)sc;
+                        ch = (char)(ch - 32);
                     }
                 }
 
@@ -251,7 +248,7 @@ namespace Interface_III
         {
             get
             {
-                bool port0pen = false;
+                bool portOpen = false;
 
                 try
                 {
@@ -259,7 +256,7 @@ namespace Interface_III
                     {
                         if (RS232Port != null)
                         {
-                            port0pen = RS232Port.IsOpen;
+                            portOpen = RS232Port.IsOpen;
                         }
                     }
                 }
@@ -269,7 +266,7 @@ namespace Interface_III
                     RS232PortFailure = true;
                 }
 
-                return port0pen;
+                return portOpen;
             }
         }
 
@@ -374,7 +371,7 @@ namespace Interface_III
             modbuserror = "";
             themodbus.reseterror();
 
-            mbsuccess = themodbus.Open(port, Convert.ToInt32(Baudrate.ToString()), 8, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One);            
+            mbsuccess = themodbus.Open(port, Baudrate, 8, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One);            
             // Gives the port time to settle after opening and before the first request.
             Thread.Sleep(100);
 
@@ -421,7 +418,7 @@ namespace Interface_III
                 else
                 {
                     mbsuccess = false;
-                    modbuserror = themodbus.modbusStatus + "" + "\r\n";
+                    modbuserror = themodbus.modbusStatus + "\r\n";
                 }
 
                 try  //we dont' really care if closetimed out or not?
@@ -436,7 +433,7 @@ namespace Interface_III
             // On failure this replaces any exception text gathered above with the modbus status.
             if (!mbsuccess)
             {
-                modbuserror = themodbus.modbusStatus + "" + "\r\n";
+                modbuserror = themodbus.modbusStatus + "\r\n";
             }
             
             return mbsuccess;
@@ -452,7 +449,7 @@ namespace Interface_III
             modbuserror = "";
             themodbus.reseterror();
             
-            mbsuccess = themodbus.Open(port, Convert.ToInt32(Baudrate.ToString()), 8, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One);
+            mbsuccess = themodbus.Open(port, Baudrate, 8, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One);
             Thread.Sleep(100);
 
             if (mbsuccess)
@@ -493,7 +490,7 @@ namespace Interface_III
                 else
                 {
                     mbsuccess = false;
-                    modbuserror = themodbus.modbusStatus + "" + "\r\n";
+                    modbuserror = themodbus.modbusStatus + "\r\n";
                 }
 
                 try //we dont' really care if closetimed out or not?
@@ -521,7 +518,7 @@ namespace Interface_III
             modbuserror = "";
             themodbus.reseterror();
 
-            mbsuccess = themodbus.Open(port, Convert.ToInt32(Baudrate.ToString()), 8, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One);
+            mbsuccess = themodbus.Open(port, Baudrate, 8, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One);
             Thread.Sleep(100);
             
             if (mbsuccess)
@@ -534,7 +531,7 @@ namespace Interface_III
                         {
                             // The status is captured before leaving the loop, so modbuserror
                             // describes the error that stopped the retries.
-                            modbuserror = themodbus.modbusStatus + "" + "\r\n";
+                            modbuserror = themodbus.modbusStatus + "\r\n";
                             break;
                         }
                     }
@@ -567,7 +564,7 @@ namespace Interface_III
                 else
                 {
                     mbsuccess = false;
-                    modbuserror = themodbus.modbusStatus + "" + "\r\n";
+                    modbuserror = themodbus.modbusStatus + "\r\n";
                 }
 
                 // Close errors are ignored, so the return value reflects only the open and the

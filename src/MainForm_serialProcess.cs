@@ -811,8 +811,7 @@ public partial class MainForm : System.Windows.Forms.Form
         private void UpdateComportList(System.Boolean MessageOn)
         {
             int z;
-            string n = "NO PORTS";
-            string[] ni = n.Split(',');
+            string[] noPorts = "NO PORTS".Split(',');
 
             List<string> PreLoad = new List<String>();
             List<string> PostLoad = new List<String>();
@@ -929,7 +928,7 @@ public partial class MainForm : System.Windows.Forms.Form
             }
             else
             {
-                foreach (String s in ni)
+                foreach (String s in noPorts)
                 {
                    comportList_comboBox.Items.Add(s);
                 }
@@ -1028,38 +1027,38 @@ public partial class MainForm : System.Windows.Forms.Form
         /// </summary>
         private void spreadsheetButtonProcess()
         {
-            int i = outputRangeSelection_comboBox.SelectedIndex;
+            int rangeIndex = outputRangeSelection_comboBox.SelectedIndex;
             string DataFilePath = MainForm_JALBEVIOFileUtil.getDesktopPath() + "\\" + MainForm_downloadDirectory;
             string[] files = Directory.GetFiles(DataFilePath);
             int z = 1;
-            string df = "";
+            string dataFileName = "";
             if (files.Length == 0)
             {
-                df = "";
+                dataFileName = "";
             }
             else
             {
-                df = files[0];
+                dataFileName = files[0];
                 z = 1;
 
                 while (z < files.Length)
                 {
                     // A file replaces the current pick only when its creation time is earlier, so
                     // the oldest file is chosen.
-                    if(File.GetCreationTime(df).CompareTo(File.GetCreationTime(files[z])) > 0)
+                    if(File.GetCreationTime(dataFileName).CompareTo(File.GetCreationTime(files[z])) > 0)
                     {
-                        df = files[z];
+                        dataFileName = files[z];
                     }
                     z++;
                 }
             }
-            if (df != "")
+            if (dataFileName != "")
             {
                 // The ranges are cleared so that the checks below always reload the analyzer
                 // definition for this file.
                 MainForm_theDataLog.outputRangeData = null;
                 
-                String[] download_data_filename = df.Split('\\', '/');
+                String[] download_data_filename = dataFileName.Split('\\', '/');
                 String fn = download_data_filename[download_data_filename.Length - 1];
                 download_data_filename = fn.Split('_');
 
@@ -1100,13 +1099,13 @@ public partial class MainForm : System.Windows.Forms.Form
                             {
                                 if (File.Exists(MainForm_JALBEVIOFileUtil.getDesktopPath() + "\\" + MainForm_configDirectory + "\\AnalyzerInfo.txt"))
                                 {
-                                    string[] Buffer = File.ReadAllLines(MainForm_JALBEVIOFileUtil.getDesktopPath()
+                                    string[] infoLines = File.ReadAllLines(MainForm_JALBEVIOFileUtil.getDesktopPath()
                                         + "\\" + MainForm_configDirectory + "\\AnalyzerInfo.txt");
                                     // The third line of AnalyzerInfo.txt holds the analyzer file
                                     // to load.
-                                    if (Buffer.Length > 2)
+                                    if (infoLines.Length > 2)
                                     {
-                                        initializeJALBEVIOAnalyzer(Buffer[2]);
+                                        initializeJALBEVIOAnalyzer(infoLines[2]);
                                     }
                                 }
                             }
@@ -1129,15 +1128,15 @@ public partial class MainForm : System.Windows.Forms.Form
                    MessageBox.Show("NO ANALYZER ENABLED. CAN NOT SELECT DATALOG OUTPUT RANGES");
                    return;
                 }
-                if (df != "")
+                if (dataFileName != "")
                 {
                     // Only .dat files are read. For any other file the current data-log form is
                     // shown unchanged.
-                    if (df.IndexOf(".dat", 0) > 0)
+                    if (dataFileName.IndexOf(".dat", 0) > 0)
                     {
                         MainForm_theDataLog.ClearAllForms();
-                        MainForm_theDataLog.Filename = df;
-                        MainForm_theDataLog.ReadFile(df);
+                        MainForm_theDataLog.Filename = dataFileName;
+                        MainForm_theDataLog.ReadFile(dataFileName);
                     }
                 }
                 MainForm_theDataLog.CurrentDataLogForm.setLocation(this.Location.X + 10, this.Location.Y + 70);
@@ -1153,7 +1152,7 @@ public partial class MainForm : System.Windows.Forms.Form
             }
 
             // The range selection that was made before reinitialization is put back.
-            outputRangeSelection_comboBox.SelectedIndex = i;
+            outputRangeSelection_comboBox.SelectedIndex = rangeIndex;
             MainForm_theDataLog.CurrentDataLogForm.BringToFront();
         }
 

@@ -107,8 +107,7 @@ namespace Interface_III
         /// </summary>
         private void GetCRC(Byte[] message, ref Byte[] CRC)
         {
-            UInt16 CRCFull = (UInt16)0xFFFF;
-            Byte CRCHigh = (Byte)0xFF, CRCLow = (Byte)0xFF;
+            UInt16 CRCFull = 0xFFFF;
             char CRCLSB;
 
             for (int i = 0; i < (message.Length) - 2; i++)
@@ -126,8 +125,8 @@ namespace Interface_III
                 }
             }
             // The low byte goes in CRC[0] because RTU sends the CRC low byte first.
-            CRC[1] = CRCHigh = (Byte)((CRCFull >> 8) & 0xFF);
-            CRC[0] = CRCLow = (Byte)(CRCFull & 0xFF);
+            CRC[1] = (Byte)((CRCFull >> 8) & 0xFF);
+            CRC[0] = (Byte)(CRCFull & 0xFF);
         }
 
         /// <summary>
@@ -150,7 +149,7 @@ namespace Interface_III
             message[message.Length - 1] = CRC[1];
         }
 
-        private void BuildMessage2(Byte address, Byte type, UInt16 start, Int16 value, ref Byte[] message)
+        private void BuildValueMessage(Byte address, Byte type, UInt16 start, Int16 value, ref Byte[] message)
         {
             Byte[] CRC = new Byte[2];
 
@@ -225,7 +224,7 @@ namespace Interface_III
                 // Function 6 replies with an 8-byte echo of the request.
                 Byte[] response = new Byte[8];
 
-                BuildMessage2(address, 6, start, value, ref message);
+                BuildValueMessage(address, 6, start, value, ref message);
 
                 try
                 {

@@ -101,9 +101,9 @@ namespace comportclass
         }
 
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void pollreceive_timer_Tick(object sender, EventArgs e)
         {
-            char recChar = (char)' ';
+            char recChar = ' ';
 
             try
             {
@@ -122,7 +122,7 @@ namespace comportclass
 
                                 // A CR gets an LF added so the multiline box breaks the line, and
                                 // it marks the script reply as complete.
-                                if (recChar == (char) '\r')
+                                if (recChar == '\r')
                                 {
                                     serialReceive += "\n";
                                     scriptreceivedflag = true;
@@ -176,30 +176,30 @@ namespace comportclass
             {
                 if (openSerialPort.IsOpen == true)
                 {
-                    char killme = e.KeyChar;
+                    char key = e.KeyChar;
                     if (upperCase_checkBox.Checked)
                     {
-                        if ((killme >= 'a') && (killme <= 'z'))
+                        if ((key >= 'a') && (key <= 'z'))
                         {
                             // 'a' (97) minus 32 gives 'A' (65); only a to z are changed.
-                            killme = (char)(killme - ((char)32));
+                            key = (char)(key - 32);
                         }
                     }
-                    openSerialPort.Write(killme + "");
+                    openSerialPort.Write(key + "");
 
                     // The box is read-only, so typed characters appear only through this echo,
                     // filtered the same way as received text.
                     if (echo_checkBox.Checked)
                     {
-                        char recChar = killme;
+                        char recChar = key;
                         if (recChar >= (char) 8)
                         {
                             serialReceive += (string.Format("{0:c}", recChar));
                         }
 
-                        if (recChar == (char) '\r')
+                        if (recChar == '\r')
                         {
-                            serialReceive += (string.Format("\n","")); 
+                            serialReceive += "\n"; 
                         }
                         writeSerialText();
 
@@ -392,7 +392,7 @@ namespace comportclass
             // 
             // pollreceive_timer
             // 
-            this.pollreceive_timer.Tick += new System.EventHandler(this.timer1_Tick);
+            this.pollreceive_timer.Tick += new System.EventHandler(this.pollreceive_timer_Tick);
             // 
             // reset_button
             // 
