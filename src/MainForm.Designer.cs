@@ -862,11 +862,11 @@ namespace Interface_III
             // 
             this.outputRangeSelection_comboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.outputRangeSelection_comboBox.Enabled = false;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
-            InitializeComponentPart6();
+            InitializeHomeTabValues();
+            InitializeHomeTabLabelsAndHelp();
+            InitializeHomeTabSetup();
+            InitializeVariablesAndAddOnTabs();
+            InitializeAddOnTabEndAndForm();
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Interface_III
         /// Resumes layout and ends initialization for all containers, so call it after all other
         /// control setup.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeAddOnTabEndAndForm()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             // 

@@ -226,10 +226,10 @@ namespace Interface_III
         private int VT100BufferIndex = 0;
         private byte[] MainForm_downloaddata = new byte[1 << 20];
         private int MainForm_downloaddataStartIndex = 0;
-        private int MainForm_downLoaddataEndIndex = 0;
+        private int MainForm_downloaddataEndIndex = 0;
         private int MainForm_downloaddataTotalCount = 0;
         private int MainForm_downloadWaitCount = 0;
-        private bool MainForm__downloaddataOn = false;
+        private bool MainForm_downloaddataOn = false;
         private bool MainForm_downloadPollingStoreOn = false;
         public int MainForm_downloadProgressCount = 0;
         private int MainForm_DataLogThreadTick = 0;

@@ -21,7 +21,7 @@ public partial class MainForm : System.Windows.Forms.Form
             try
             {
                 int readCount = 0;
-                if (MainForm_downLoaddataEndIndex == MainForm_downloaddataStartIndex)
+                if (MainForm_downloaddataEndIndex == MainForm_downloaddataStartIndex)
                 {
                     // The download is treated as finished only after the ring buffer has stayed
                     // empty for MainForm_WaitThreshold worth of timer ticks; e.g. a threshold of
@@ -80,7 +80,7 @@ public partial class MainForm : System.Windows.Forms.Form
                     int readBufferIndex = 0;
                     // The ring buffer is empty when the start and end indices are equal; the start
                     // index wraps to 0 at the array length.
-                    while (MainForm_downLoaddataEndIndex != MainForm_downloaddataStartIndex)
+                    while (MainForm_downloaddataEndIndex != MainForm_downloaddataStartIndex)
                     {
                         try
                         {
@@ -148,7 +148,7 @@ public partial class MainForm : System.Windows.Forms.Form
             TwoFDownLoadByteIndex = 0;
             TwoFDownloadStringIndex = 0;
             MainForm_downloaddataStartIndex = 0;
-            MainForm_downLoaddataEndIndex = 0;
+            MainForm_downloaddataEndIndex = 0;
             ProcessTwoFDownLoadCount = 0;
         }
 
@@ -167,11 +167,11 @@ public partial class MainForm : System.Windows.Forms.Form
             int max_temp = 0;
             int min_temp = 0;
             bool Error = false;
-            if ((MainForm_downloaddataStartIndex != MainForm_downLoaddataEndIndex) && TwoFDownLoadOn)
+            if ((MainForm_downloaddataStartIndex != MainForm_downloaddataEndIndex) && TwoFDownLoadOn)
             {
                 if (TwoFDownLoadBinary)
                 {
-                    while (MainForm_downloaddataStartIndex != MainForm_downLoaddataEndIndex)
+                    while (MainForm_downloaddataStartIndex != MainForm_downloaddataEndIndex)
                     {
                         // While bytes are still arriving, the idle threshold is 200; it goes back
                         // to 500 once the download completes.
@@ -205,7 +205,7 @@ public partial class MainForm : System.Windows.Forms.Form
                 }
                 else
                 {
-                    while (MainForm_downloaddataStartIndex != MainForm_downLoaddataEndIndex)
+                    while (MainForm_downloaddataStartIndex != MainForm_downloaddataEndIndex)
                     {
                         if (MainForm_downloaddata[MainForm_downloaddataStartIndex] == 0x0D)
                         {
@@ -742,19 +742,19 @@ public partial class MainForm : System.Windows.Forms.Form
         /// </summary>
         public bool DownLoadDataOn
         {
-            get { return MainForm__downloaddataOn; }
+            get { return MainForm_downloaddataOn; }
             set 
             {
-                if (MainForm__downloaddataOn == false)
+                if (MainForm_downloaddataOn == false)
                 {
                     MainForm_downloadWaitCount = 0;
-                    MainForm_downLoaddataEndIndex = 0;
+                    MainForm_downloaddataEndIndex = 0;
                     MainForm_downloaddataStartIndex = 0;
                     MainForm_downloaddataTotalCount = 0;
                 }
                 if (value == false)
                 {
-                    MainForm__downloaddataOn = value;
+                    MainForm_downloaddataOn = value;
                     // The flag is cleared first, then the UI thread waits three serial-timer
                     // intervals so the serial handler stops filling the buffer before the file is
                     // closed.
@@ -785,10 +785,10 @@ public partial class MainForm : System.Windows.Forms.Form
                 {
                     // Only the transition from off to on starts a download; setting true again
                     // while already on does nothing.
-                    if (MainForm__downloaddataOn == false)
+                    if (MainForm_downloaddataOn == false)
                     {
                         polling_enabled_checkBox.Checked = MainForm_downloadPollingStoreOn;
-                        MainForm__downloaddataOn = value;
+                        MainForm_downloaddataOn = value;
                         downloadData_button.Text = "Downloading..";
                         downloadData_button.Enabled = false;
                         DownLoadData_progressBar.Visible = true;

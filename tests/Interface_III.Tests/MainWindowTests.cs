@@ -16,8 +16,8 @@ namespace Interface_III.Tests
                 TabControl tabs = Harness.Get<TabControl>(form, "main_tabControl");
                 Assert.Equal(new[] { "HOME", "VARIABLES", "ADD-ONS" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text).Take(3).ToArray());
 
-                // Part3: the alarm combo boxes hold the two choices the code selects by index,
-                // and the calibration grid has its three columns.
+                // InitializeHomeTabLabelsAndHelp: the alarm combo boxes hold the two choices the code
+                // selects by index, and the calibration grid has its three columns.
                 Assert.Equal(2, Harness.Get<ComboBox>(form, "alarmFailsafe_comboBox").Items.Count);
                 Assert.Equal(2, Harness.Get<ComboBox>(form, "alarmLatching_comboBox").Items.Count);
                 Assert.Equal(3, Harness.Get<DataGridView>(form, "calibrationHistory_dataGridView").Columns.Count);

@@ -79,7 +79,7 @@ namespace Interface_III
 				chooseAnalyzer.Dispose();
 				versionfile = MainForm_JALBEVIOAnalyzer.AnalyzerName;
 			
-				string AnalyzerVersion = "";
+				string modelAnalyzerName = "";
 				string analyzerFile ="";
 
 				if(MainForm_JALBEVIOAnalyzer.AnalyzerName.IndexOf(".txt") >= 0)
@@ -91,7 +91,7 @@ namespace Interface_III
 						string[] analyzerLines = File.ReadAllLines(MainForm_JALBEVIOFileUtil.getDesktopPath()  + @"\" + MainForm_analyzerDirectory + @"\" + MainForm_JALBEVIOAnalyzer.AnalyzerName);
 						int parseindex = 0;
 						// Takes the second comma field of the first line containing "ANALYZER" in
-						// any case; with no such line or no comma, AnalyzerVersion stays empty.
+						// any case; with no such line or no comma, modelAnalyzerName stays empty.
 						for(parseindex = 0; parseindex < analyzerLines.Length; parseindex++)
 						{
 							if(analyzerLines[parseindex].ToUpper().IndexOf("ANALYZER") >= 0)
@@ -104,7 +104,7 @@ namespace Interface_III
 							string[] versparse = analyzerLines[parseindex].Split(',');
 							if(versparse.Length > 1)
 							{
-								AnalyzerVersion = versparse[1];
+								modelAnalyzerName = versparse[1];
 							}
 						}
 					}
@@ -115,7 +115,7 @@ namespace Interface_III
 				}
 				        
 				versionfile = MainForm_JALBEVIOAnalyzer.AnalyzerName;																			
-				MainForm_JALBEVIOAnalyzer.CommandFileFromJ0(MainForm_J0Received, AnalyzerVersion);
+				MainForm_JALBEVIOAnalyzer.CommandFileFromJ0(MainForm_J0Received, modelAnalyzerName);
 				
 				// Switching analyzers clears the password state so protected inputs are locked
 				// again until a new password is given.

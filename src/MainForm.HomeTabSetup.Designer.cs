@@ -9,7 +9,7 @@ namespace Interface_III
 {
 	public partial class MainForm : System.Windows.Forms.Form
 	{
-		private void InitializeComponentPart4()
+		private void InitializeHomeTabSetup()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 			this.alarmLatching_label.BackColor = System.Drawing.Color.Transparent;
@@ -19,7 +19,7 @@ namespace Interface_III
 			this.alarmLatching_label.Location = new System.Drawing.Point(355, 493);
 			this.alarmLatching_label.Name = "alarmLatching_label";
 			this.alarmLatching_label.Size = new System.Drawing.Size(112, 18);
-			this.alarmLatching_label.TabIndex = 0x0A1;
+			this.alarmLatching_label.TabIndex = 161;
 			this.alarmLatching_label.Tag = "configurable";
             this.alarmLatching_label.Text = "Alarm Latching";
 			this.alarmLatching_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -57,7 +57,7 @@ namespace Interface_III
 			this.AlarmAboveBelowSetPt_label.Location = new System.Drawing.Point(184, 399);
 			this.AlarmAboveBelowSetPt_label.Name = "AlarmAboveBelowSetPt_label";
 			this.AlarmAboveBelowSetPt_label.Size = new System.Drawing.Size(118, 36);
-			this.AlarmAboveBelowSetPt_label.TabIndex = 0x9D;
+			this.AlarmAboveBelowSetPt_label.TabIndex = 157;
 			this.AlarmAboveBelowSetPt_label.Tag = "configurable";
             this.AlarmAboveBelowSetPt_label.Text = "Alarm Above or \r\nBelow Setpoint";
             this.AlarmAboveBelowSetPt_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -72,7 +72,7 @@ namespace Interface_III
 			this.controlsBothAlarms_label.Location = new System.Drawing.Point(177, 469);
 			this.controlsBothAlarms_label.Name = "controlsBothAlarms_label";
 			this.controlsBothAlarms_label.Size = new System.Drawing.Size(193, 21);
-			this.controlsBothAlarms_label.TabIndex = 0x9B;
+			this.controlsBothAlarms_label.TabIndex = 155;
 			this.controlsBothAlarms_label.Tag = "configurable";
             this.controlsBothAlarms_label.Text = "CONTROLS BOTH ALARMS";
             this.controlsBothAlarms_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -112,7 +112,7 @@ namespace Interface_III
 			this.analyzerSN_ReadOnly_textBox.Name = "analyzerSN_ReadOnly_textBox";
 			this.analyzerSN_ReadOnly_textBox.ReadOnly = true;
 			this.analyzerSN_ReadOnly_textBox.Size = new System.Drawing.Size(151, 26);
-			this.analyzerSN_ReadOnly_textBox.TabIndex = 0x97;
+			this.analyzerSN_ReadOnly_textBox.TabIndex = 151;
 			this.analyzerSN_ReadOnly_textBox.TabStop = false;
 			this.analyzerSN_ReadOnly_textBox.Tag = "configurable";
             this.analyzerSN_ReadOnly_textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
@@ -145,7 +145,7 @@ namespace Interface_III
 			this.outputRange_ReadOnly_textBox.Name = "outputRange_ReadOnly_textBox";
 			this.outputRange_ReadOnly_textBox.ReadOnly = true;
 			this.outputRange_ReadOnly_textBox.Size = new System.Drawing.Size(150, 26);
-			this.outputRange_ReadOnly_textBox.TabIndex = 0x95;
+			this.outputRange_ReadOnly_textBox.TabIndex = 149;
 			this.outputRange_ReadOnly_textBox.TabStop = false;
             this.outputRange_ReadOnly_textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -161,7 +161,7 @@ namespace Interface_III
 			this.analogOutput_ReadOnly_textBox.Name = "analogOutput_ReadOnly_textBox";
 			this.analogOutput_ReadOnly_textBox.ReadOnly = true;
 			this.analogOutput_ReadOnly_textBox.Size = new System.Drawing.Size(150, 26);
-			this.analogOutput_ReadOnly_textBox.TabIndex = 0x94;
+			this.analogOutput_ReadOnly_textBox.TabIndex = 148;
 			this.analogOutput_ReadOnly_textBox.TabStop = false;
 			this.analogOutput_ReadOnly_textBox.Tag = "configurable";
             this.analogOutput_ReadOnly_textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
@@ -178,7 +178,7 @@ namespace Interface_III
 			this.power_ReadOnly_textBox.Name = "power_ReadOnly_textBox";
 			this.power_ReadOnly_textBox.ReadOnly = true;
 			this.power_ReadOnly_textBox.Size = new System.Drawing.Size(150, 26);
-			this.power_ReadOnly_textBox.TabIndex = 0x93;
+			this.power_ReadOnly_textBox.TabIndex = 147;
 			this.power_ReadOnly_textBox.TabStop = false;
 			this.power_ReadOnly_textBox.Tag = "configurable";
             this.power_ReadOnly_textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
@@ -195,7 +195,7 @@ namespace Interface_III
 			this.ambientTemp_ReadOnly_textBox.Name = "ambientTemp_ReadOnly_textBox";
 			this.ambientTemp_ReadOnly_textBox.ReadOnly = true;
 			this.ambientTemp_ReadOnly_textBox.Size = new System.Drawing.Size(150, 26);
-			this.ambientTemp_ReadOnly_textBox.TabIndex = 0x92;
+			this.ambientTemp_ReadOnly_textBox.TabIndex = 146;
 			this.ambientTemp_ReadOnly_textBox.TabStop = false;
 			this.ambientTemp_ReadOnly_textBox.Tag = "configurable";
             this.ambientTemp_ReadOnly_textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
@@ -213,7 +213,7 @@ namespace Interface_III
 			this.cellBlockTemp_textBox.Name = "cellBlockTemp_textBox";
 			this.cellBlockTemp_textBox.ReadOnly = true;
 			this.cellBlockTemp_textBox.Size = new System.Drawing.Size(150, 26);
-			this.cellBlockTemp_textBox.TabIndex = 0x91;
+			this.cellBlockTemp_textBox.TabIndex = 145;
 			this.cellBlockTemp_textBox.TabStop = false;
 			this.cellBlockTemp_textBox.Tag = "configurable";
             this.cellBlockTemp_textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
@@ -229,7 +229,7 @@ namespace Interface_III
 			this.o2H2Sreading_ReadOnly_textBox.Name = "o2H2Sreading_ReadOnly_textBox";
 			this.o2H2Sreading_ReadOnly_textBox.ReadOnly = true;
 			this.o2H2Sreading_ReadOnly_textBox.Size = new System.Drawing.Size(150, 26);
-			this.o2H2Sreading_ReadOnly_textBox.TabIndex = 0x8F;
+			this.o2H2Sreading_ReadOnly_textBox.TabIndex = 143;
 			this.o2H2Sreading_ReadOnly_textBox.TabStop = false;
             this.o2H2Sreading_ReadOnly_textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.o2H2Sreading_ReadOnly_textBox.WordWrap = false;
@@ -242,7 +242,7 @@ namespace Interface_III
 			this.computerTime_radioButton.Location = new System.Drawing.Point(842, 123);
 			this.computerTime_radioButton.Name = "computerTime_radioButton";
 			this.computerTime_radioButton.Size = new System.Drawing.Size(14, 13);
-			this.computerTime_radioButton.TabIndex = 0x8D;
+			this.computerTime_radioButton.TabIndex = 141;
 			this.computerTime_radioButton.TabStop = true;
 			this.computerTime_radioButton.UseVisualStyleBackColor = false;
             this.computerTime_radioButton.CheckedChanged += new System.EventHandler(this.computerTime_radioButton_CheckedChanged);
@@ -255,10 +255,10 @@ namespace Interface_III
 			this.analyzerTime_radioButton.Location = new System.Drawing.Point(840, 44);
 			this.analyzerTime_radioButton.Name = "analyzerTime_radioButton";
 			this.analyzerTime_radioButton.Size = new System.Drawing.Size(14, 13);
-			this.analyzerTime_radioButton.TabIndex = 0x8C;
+			this.analyzerTime_radioButton.TabIndex = 140;
 			this.analyzerTime_radioButton.Tag = "configurable";
 			this.analyzerTime_radioButton.UseVisualStyleBackColor = false;
-            this.analyzerTime_radioButton.CheckedChanged += new System.EventHandler(this.Analyzer_Time_radioButton_CheckedChanged);
+            this.analyzerTime_radioButton.CheckedChanged += new System.EventHandler(this.analyzerTime_radioButton_CheckedChanged);
 			// 
 			// brownOut_button
 			// 
@@ -271,7 +271,7 @@ namespace Interface_III
 			this.brownOut_button.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.brownOut_button.Name = "brownOut_button";
 			this.brownOut_button.Size = new System.Drawing.Size(127, 29);
-			this.brownOut_button.TabIndex = 0x8B;
+			this.brownOut_button.TabIndex = 139;
 			this.brownOut_button.TabStop = false;
 			this.brownOut_button.Tag = "configurable";
             this.brownOut_button.Text = "Brown Out History";
@@ -289,7 +289,7 @@ namespace Interface_III
 			this.powerhistorybutton.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.powerhistorybutton.Name = "powerhistorybutton";
 			this.powerhistorybutton.Size = new System.Drawing.Size(127, 29);
-			this.powerhistorybutton.TabIndex = 0x8A;
+			this.powerhistorybutton.TabIndex = 138;
 			this.powerhistorybutton.TabStop = false;
 			this.powerhistorybutton.Tag = "configurable";
             this.powerhistorybutton.Text = "Power History";
@@ -308,7 +308,7 @@ namespace Interface_III
 			this.clearData_button.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.clearData_button.Name = "clearData_button";
 			this.clearData_button.Size = new System.Drawing.Size(127, 29);
-			this.clearData_button.TabIndex = 0x89;
+			this.clearData_button.TabIndex = 137;
 			this.clearData_button.TabStop = false;
             this.clearData_button.Text = "Clear Datalog";
             this.clearData_button.UseVisualStyleBackColor = false;
@@ -321,7 +321,7 @@ namespace Interface_III
 			this.expand_calHistory_button.Location = new System.Drawing.Point(742, 492);
 			this.expand_calHistory_button.Name = "expand_calHistory_button";
 			this.expand_calHistory_button.Size = new System.Drawing.Size(74, 26);
-			this.expand_calHistory_button.TabIndex = 0x88;
+			this.expand_calHistory_button.TabIndex = 136;
 			this.expand_calHistory_button.TabStop = false;
 			this.expand_calHistory_button.Tag = "configurable";
             this.expand_calHistory_button.Text = "Expand";
@@ -341,7 +341,7 @@ namespace Interface_III
 			this.analyzerDate_dateTimePicker.Location = new System.Drawing.Point(838, 92);
 			this.analyzerDate_dateTimePicker.Name = "analyzerDate_dateTimePicker";
 			this.analyzerDate_dateTimePicker.Size = new System.Drawing.Size(215, 21);
-			this.analyzerDate_dateTimePicker.TabIndex = 0x84;
+			this.analyzerDate_dateTimePicker.TabIndex = 132;
 			this.analyzerDate_dateTimePicker.TabStop = false;
 			this.analyzerDate_dateTimePicker.Tag = "configurable";
 			this.analyzerDate_dateTimePicker.Value = new System.DateTime(1776, 7, 4, 0, 0, 0, 0);
@@ -364,7 +364,7 @@ namespace Interface_III
 			this.analyzerTime_dateTimePicker.RightToLeftLayout = true;
 			this.analyzerTime_dateTimePicker.ShowUpDown = true;
 			this.analyzerTime_dateTimePicker.Size = new System.Drawing.Size(73, 22);
-			this.analyzerTime_dateTimePicker.TabIndex = 0x83;
+			this.analyzerTime_dateTimePicker.TabIndex = 131;
 			this.analyzerTime_dateTimePicker.TabStop = false;
 			this.analyzerTime_dateTimePicker.Tag = "configurable";
 			this.analyzerTime_dateTimePicker.Value = new System.DateTime(1776, 1, 1, 0, 0, 0, 0);
@@ -403,7 +403,7 @@ namespace Interface_III
 			this.computerTime_dateTimePicker.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.computerTime_dateTimePicker.RightToLeftLayout = true;
 			this.computerTime_dateTimePicker.Size = new System.Drawing.Size(73, 22);
-			this.computerTime_dateTimePicker.TabIndex = 0x81;
+			this.computerTime_dateTimePicker.TabIndex = 129;
 			this.computerTime_dateTimePicker.TabStop = false;
 			this.computerTime_dateTimePicker.Value = new System.DateTime(1776, 1, 1, 0, 0, 0, 0);
 			// 
@@ -416,7 +416,7 @@ namespace Interface_III
 			this.computerTime_label.Location = new System.Drawing.Point(855, 120);
 			this.computerTime_label.Name = "computerTime_label";
 			this.computerTime_label.Size = new System.Drawing.Size(117, 18);
-			this.computerTime_label.TabIndex = 0x7E;
+			this.computerTime_label.TabIndex = 126;
             this.computerTime_label.Text = "Computer Time";
             this.computerTime_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
@@ -430,7 +430,7 @@ namespace Interface_III
 			this.analyzerTime_label.Location = new System.Drawing.Point(855, 42);
 			this.analyzerTime_label.Name = "analyzerTime_label";
 			this.analyzerTime_label.Size = new System.Drawing.Size(107, 18);
-			this.analyzerTime_label.TabIndex = 0x7D;
+			this.analyzerTime_label.TabIndex = 125;
 			this.analyzerTime_label.Tag = "configurable";
             this.analyzerTime_label.Text = "Analyzer Time";
             this.analyzerTime_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -446,7 +446,7 @@ namespace Interface_III
 			this.calibrationHistory_label.Location = new System.Drawing.Point(510, 489);
 			this.calibrationHistory_label.Name = "calibrationHistory_label";
 			this.calibrationHistory_label.Size = new System.Drawing.Size(131, 20);
-			this.calibrationHistory_label.TabIndex = 0x75;
+			this.calibrationHistory_label.TabIndex = 117;
 			this.calibrationHistory_label.Tag = "configurable";
             this.calibrationHistory_label.Text = "Calibration History";
             this.calibrationHistory_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -463,7 +463,7 @@ namespace Interface_III
 			this.hoursTurnedOff_textBox.Name = "hoursTurnedOff_textBox";
 			this.hoursTurnedOff_textBox.ReadOnly = true;
 			this.hoursTurnedOff_textBox.Size = new System.Drawing.Size(93, 21);
-			this.hoursTurnedOff_textBox.TabIndex = 0x1A;
+			this.hoursTurnedOff_textBox.TabIndex = 26;
 			this.hoursTurnedOff_textBox.TabStop = false;
 			this.hoursTurnedOff_textBox.Tag = "configurable";
             this.hoursTurnedOff_textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -480,7 +480,7 @@ namespace Interface_III
 			this.hoursTurnedOff_label.Location = new System.Drawing.Point(509, 353);
 			this.hoursTurnedOff_label.Name = "hoursTurnedOff_label";
 			this.hoursTurnedOff_label.Size = new System.Drawing.Size(132, 18);
-			this.hoursTurnedOff_label.TabIndex = 0x73;
+			this.hoursTurnedOff_label.TabIndex = 115;
 			this.hoursTurnedOff_label.Tag = "configurable";
             this.hoursTurnedOff_label.Text = "Hours Turned Off";
             this.hoursTurnedOff_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -497,7 +497,7 @@ namespace Interface_III
 			this.hoursBelowTemp_textBox.Name = "hoursBelowTemp_textBox";
 			this.hoursBelowTemp_textBox.ReadOnly = true;
 			this.hoursBelowTemp_textBox.Size = new System.Drawing.Size(93, 21);
-			this.hoursBelowTemp_textBox.TabIndex = 0x19;
+			this.hoursBelowTemp_textBox.TabIndex = 25;
 			this.hoursBelowTemp_textBox.TabStop = false;
 			this.hoursBelowTemp_textBox.Tag = "configurable";
             this.hoursBelowTemp_textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -514,7 +514,7 @@ namespace Interface_III
 			this.hoursBelowTemp_label.Location = new System.Drawing.Point(509, 329);
 			this.hoursBelowTemp_label.Name = "hoursBelowTemp_label";
 			this.hoursBelowTemp_label.Size = new System.Drawing.Size(138, 18);
-			this.hoursBelowTemp_label.TabIndex = 0x71;
+			this.hoursBelowTemp_label.TabIndex = 113;
 			this.hoursBelowTemp_label.Tag = "configurable";
             this.hoursBelowTemp_label.Text = "Hours Below 32° F";
             this.hoursBelowTemp_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -531,7 +531,7 @@ namespace Interface_III
 			this.hoursAboveTemp_textBox.Name = "hoursAboveTemp_textBox";
 			this.hoursAboveTemp_textBox.ReadOnly = true;
 			this.hoursAboveTemp_textBox.Size = new System.Drawing.Size(93, 21);
-			this.hoursAboveTemp_textBox.TabIndex = 0x18;
+			this.hoursAboveTemp_textBox.TabIndex = 24;
 			this.hoursAboveTemp_textBox.TabStop = false;
 			this.hoursAboveTemp_textBox.Tag = "configurable";
             this.hoursAboveTemp_textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -549,7 +549,7 @@ namespace Interface_III
 			this.hoursAboveTemp_label.Location = new System.Drawing.Point(509, 305);
 			this.hoursAboveTemp_label.Name = "hoursAboveTemp_label";
 			this.hoursAboveTemp_label.Size = new System.Drawing.Size(145, 18);
-			this.hoursAboveTemp_label.TabIndex = 0x6F;
+			this.hoursAboveTemp_label.TabIndex = 111;
 			this.hoursAboveTemp_label.Tag = "configurable";
             this.hoursAboveTemp_label.Text = "Hours Above 115° F";
             this.hoursAboveTemp_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -561,7 +561,7 @@ namespace Interface_III
 			this.spanFactor_progressBar.Minimum = 300;
 			this.spanFactor_progressBar.Name = "spanFactor_progressBar";
 			this.spanFactor_progressBar.Size = new System.Drawing.Size(93, 11);
-			this.spanFactor_progressBar.TabIndex = 0x6D;
+			this.spanFactor_progressBar.TabIndex = 109;
 			this.spanFactor_progressBar.Value = 400;
 			this.spanFactor_progressBar.Visible = false;
 			// 
@@ -575,7 +575,7 @@ namespace Interface_III
 			this.sensorType_label.Location = new System.Drawing.Point(1223, 318);
 			this.sensorType_label.Name = "sensorType_label";
 			this.sensorType_label.Size = new System.Drawing.Size(97, 18);
-			this.sensorType_label.TabIndex = 0x69;
+			this.sensorType_label.TabIndex = 105;
 			this.sensorType_label.Tag = "";
             this.sensorType_label.Text = "Sensor Type";
             this.sensorType_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -593,7 +593,7 @@ namespace Interface_III
 			this.sensorSN_textBox.Name = "sensorSN_textBox";
 			this.sensorSN_textBox.ReadOnly = true;
 			this.sensorSN_textBox.Size = new System.Drawing.Size(93, 20);
-			this.sensorSN_textBox.TabIndex = 0x16;
+			this.sensorSN_textBox.TabIndex = 22;
 			this.sensorSN_textBox.TabStop = false;
 			this.sensorSN_textBox.Tag = "configurable";
             this.sensorSN_textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -613,7 +613,7 @@ namespace Interface_III
 			this.spanFactor_numericUpDown.Name = "spanFactor_numericUpDown";
 			this.spanFactor_numericUpDown.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.spanFactor_numericUpDown.Size = new System.Drawing.Size(93, 21);
-			this.spanFactor_numericUpDown.TabIndex = 0x15;
+			this.spanFactor_numericUpDown.TabIndex = 21;
 			this.spanFactor_numericUpDown.TabStop = false;
 			this.spanFactor_numericUpDown.Tag = "";
 			this.spanFactor_numericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -630,7 +630,7 @@ namespace Interface_III
 			this.spanFactor_label.Location = new System.Drawing.Point(506, 223);
 			this.spanFactor_label.Name = "spanFactor_label";
 			this.spanFactor_label.Size = new System.Drawing.Size(144, 18);
-			this.spanFactor_label.TabIndex = 0x66;
+			this.spanFactor_label.TabIndex = 102;
 			this.spanFactor_label.Tag = "";
             this.spanFactor_label.Text = "Span Factor";
             this.spanFactor_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -675,7 +675,7 @@ namespace Interface_III
 			this.SolenoidValvePulseTime_numericUpDown.Name = "SolenoidValvePulseTime_numericUpDown";
 			this.SolenoidValvePulseTime_numericUpDown.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.SolenoidValvePulseTime_numericUpDown.Size = new System.Drawing.Size(79, 21);
-			this.SolenoidValvePulseTime_numericUpDown.TabIndex = 0x12;
+			this.SolenoidValvePulseTime_numericUpDown.TabIndex = 18;
 			this.SolenoidValvePulseTime_numericUpDown.TabStop = false;
 			this.SolenoidValvePulseTime_numericUpDown.Tag = "configurable";
 			this.SolenoidValvePulseTime_numericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -694,7 +694,7 @@ namespace Interface_III
 			this.solenoidValvePulseTime_label.Location = new System.Drawing.Point(369, 552);
 			this.solenoidValvePulseTime_label.Name = "solenoidValvePulseTime_label";
 			this.solenoidValvePulseTime_label.Size = new System.Drawing.Size(87, 18);
-			this.solenoidValvePulseTime_label.TabIndex = 0x61;
+			this.solenoidValvePulseTime_label.TabIndex = 97;
 			this.solenoidValvePulseTime_label.Tag = "configurable";
             this.solenoidValvePulseTime_label.Text = "Pulse Time";
             this.solenoidValvePulseTime_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -708,7 +708,7 @@ namespace Interface_III
 			this.alarm0to120minutes_label.Location = new System.Drawing.Point(212, 536);
 			this.alarm0to120minutes_label.Name = "alarm0to120minutes_label";
 			this.alarm0to120minutes_label.Size = new System.Drawing.Size(92, 13);
-			this.alarm0to120minutes_label.TabIndex = 0x60;
+			this.alarm0to120minutes_label.TabIndex = 96;
 			this.alarm0to120minutes_label.Tag = "configurable";
             this.alarm0to120minutes_label.Text = "(0-120 minutes)";
             this.alarm0to120minutes_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -728,7 +728,7 @@ namespace Interface_III
 			this.alarmBypass_numericUpDown.Name = "alarmBypass_numericUpDown";
 			this.alarmBypass_numericUpDown.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.alarmBypass_numericUpDown.Size = new System.Drawing.Size(79, 21);
-			this.alarmBypass_numericUpDown.TabIndex = 0x10;
+			this.alarmBypass_numericUpDown.TabIndex = 16;
 			this.alarmBypass_numericUpDown.TabStop = false;
 			this.alarmBypass_numericUpDown.Tag = "configurable";
 			this.alarmBypass_numericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -747,7 +747,7 @@ namespace Interface_III
 			this.alarmBypass_label.Location = new System.Drawing.Point(210, 493);
 			this.alarmBypass_label.Name = "alarmBypass_label";
 			this.alarmBypass_label.Size = new System.Drawing.Size(102, 18);
-			this.alarmBypass_label.TabIndex = 0x5E;
+			this.alarmBypass_label.TabIndex = 94;
 			this.alarmBypass_label.Tag = "configurable";
             this.alarmBypass_label.Text = "Alarm Bypass";
             this.alarmBypass_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -762,7 +762,7 @@ namespace Interface_III
 			this.openCloseOnAlarm_label.Location = new System.Drawing.Point(184, 350);
 			this.openCloseOnAlarm_label.Name = "openCloseOnAlarm_label";
 			this.openCloseOnAlarm_label.Size = new System.Drawing.Size(96, 36);
-			this.openCloseOnAlarm_label.TabIndex = 0x5C;
+			this.openCloseOnAlarm_label.TabIndex = 92;
 			this.openCloseOnAlarm_label.Tag = "configurable";
             this.openCloseOnAlarm_label.Text = "Open/Close \r\nOn Alarm";
             this.openCloseOnAlarm_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -776,7 +776,7 @@ namespace Interface_III
 			this.analogOutputCalibration_label.Location = new System.Drawing.Point(185, 129);
 			this.analogOutputCalibration_label.Name = "analogOutputCalibration_label";
 			this.analogOutputCalibration_label.Size = new System.Drawing.Size(190, 17);
-			this.analogOutputCalibration_label.TabIndex = 0x5B;
+			this.analogOutputCalibration_label.TabIndex = 91;
 			this.analogOutputCalibration_label.Tag = "configurable";
             this.analogOutputCalibration_label.Text = "Analog Output Calibration";
             this.analogOutputCalibration_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -790,7 +790,7 @@ namespace Interface_III
 			this.minutesAlarm1_label.Location = new System.Drawing.Point(293, 338);
 			this.minutesAlarm1_label.Name = "minutesAlarm1_label";
 			this.minutesAlarm1_label.Size = new System.Drawing.Size(92, 14);
-			this.minutesAlarm1_label.TabIndex = 0x59;
+			this.minutesAlarm1_label.TabIndex = 89;
 			this.minutesAlarm1_label.Tag = "configurable";
             this.minutesAlarm1_label.Text = "(0-300 minutes)";
             this.minutesAlarm1_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -805,7 +805,7 @@ namespace Interface_III
 			this.alarmDelay_label.Location = new System.Drawing.Point(184, 318);
 			this.alarmDelay_label.Name = "alarmDelay_label";
 			this.alarmDelay_label.Size = new System.Drawing.Size(90, 18);
-			this.alarmDelay_label.TabIndex = 0x57;
+			this.alarmDelay_label.TabIndex = 87;
 			this.alarmDelay_label.Tag = "configurable";
             this.alarmDelay_label.Text = "Alarm Delay";
             this.alarmDelay_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -845,7 +845,7 @@ namespace Interface_III
 			this.alarmSetPoint_label.Location = new System.Drawing.Point(184, 289);
 			this.alarmSetPoint_label.Name = "alarmSetPoint_label";
 			this.alarmSetPoint_label.Size = new System.Drawing.Size(111, 18);
-			this.alarmSetPoint_label.TabIndex = 0x54;
+			this.alarmSetPoint_label.TabIndex = 84;
 			this.alarmSetPoint_label.Tag = "configurable";
             this.alarmSetPoint_label.Text = "Alarm Setpoint";
             this.alarmSetPoint_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -858,7 +858,7 @@ namespace Interface_III
 			this.alarm2_label.Location = new System.Drawing.Point(393, 274);
 			this.alarm2_label.Name = "alarm2_label";
 			this.alarm2_label.Size = new System.Drawing.Size(61, 14);
-			this.alarm2_label.TabIndex = 0x53;
+			this.alarm2_label.TabIndex = 83;
 			this.alarm2_label.Tag = "configurable";
             this.alarm2_label.Text = "ALARM2";
             this.alarm2_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -871,7 +871,7 @@ namespace Interface_III
 			this.alarm1_label.Location = new System.Drawing.Point(301, 274);
 			this.alarm1_label.Name = "alarm1_label";
 			this.alarm1_label.Size = new System.Drawing.Size(61, 14);
-			this.alarm1_label.TabIndex = 0x52;
+			this.alarm1_label.TabIndex = 82;
 			this.alarm1_label.Tag = "configurable";
             this.alarm1_label.Text = "ALARM1";
             this.alarm1_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -899,7 +899,7 @@ namespace Interface_III
 			this.alarm2SetPoint_numericUpDown.Name = "alarm2SetPoint_numericUpDown";
 			this.alarm2SetPoint_numericUpDown.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.alarm2SetPoint_numericUpDown.Size = new System.Drawing.Size(78, 20);
-			this.alarm2SetPoint_numericUpDown.TabIndex = 0x0C;
+			this.alarm2SetPoint_numericUpDown.TabIndex = 12;
 			this.alarm2SetPoint_numericUpDown.TabStop = false;
 			this.alarm2SetPoint_numericUpDown.Tag = "configurable";
 			this.alarm2SetPoint_numericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -919,7 +919,7 @@ namespace Interface_III
 			this.alarmSetup_title_label.Location = new System.Drawing.Point(177, 246);
 			this.alarmSetup_title_label.Name = "alarmSetup_title_label";
 			this.alarmSetup_title_label.Size = new System.Drawing.Size(109, 21);
-			this.alarmSetup_title_label.TabIndex = 0x4F;
+			this.alarmSetup_title_label.TabIndex = 79;
 			this.alarmSetup_title_label.Tag = "configurable";
             this.alarmSetup_title_label.Text = "ALARM SETUP";
             this.alarmSetup_title_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -934,7 +934,7 @@ namespace Interface_III
 			this.securitySettings_label.Location = new System.Drawing.Point(185, 219);
 			this.securitySettings_label.Name = "securitySettings_label";
 			this.securitySettings_label.Size = new System.Drawing.Size(129, 18);
-			this.securitySettings_label.TabIndex = 0x4C;
+			this.securitySettings_label.TabIndex = 76;
 			this.securitySettings_label.Tag = "configurable";
             this.securitySettings_label.Text = "Security Settings";
             this.securitySettings_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -948,7 +948,7 @@ namespace Interface_III
 			this.setup_col2_label.Location = new System.Drawing.Point(177, 42);
 			this.setup_col2_label.Name = "setup_col2_label";
 			this.setup_col2_label.Size = new System.Drawing.Size(75, 21);
-			this.setup_col2_label.TabIndex = 0x49;
+			this.setup_col2_label.TabIndex = 73;
             this.setup_col2_label.Text = "SETUP";
             this.setup_col2_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -962,7 +962,7 @@ namespace Interface_III
 			this.sensorSN_label.Location = new System.Drawing.Point(506, 257);
 			this.sensorSN_label.Name = "sensorSN_label";
 			this.sensorSN_label.Size = new System.Drawing.Size(182, 18);
-			this.sensorSN_label.TabIndex = 0x36;
+			this.sensorSN_label.TabIndex = 54;
 			this.sensorSN_label.Tag = "configurable";
             this.sensorSN_label.Text = "Sensor S/N";
             this.sensorSN_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -978,7 +978,7 @@ namespace Interface_III
 			this.downloadData_button.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.downloadData_button.Name = "downloadData_button";
 			this.downloadData_button.Size = new System.Drawing.Size(127, 29);
-			this.downloadData_button.TabIndex = 0x2D;
+			this.downloadData_button.TabIndex = 45;
 			this.downloadData_button.TabStop = false;
 			this.downloadData_button.Tag = "configurable";
             this.downloadData_button.Text = "Download Data";
@@ -1028,7 +1028,7 @@ namespace Interface_III
 			this.sensorCalibrationTitle_label.Name = "sensorCalibrationTitle_label";
 			this.sensorCalibrationTitle_label.Padding = new System.Windows.Forms.Padding(4);
 			this.sensorCalibrationTitle_label.Size = new System.Drawing.Size(310, 36);
-			this.sensorCalibrationTitle_label.TabIndex = 0x25;
+			this.sensorCalibrationTitle_label.TabIndex = 37;
             this.sensorCalibrationTitle_label.Text = "OPERATIONAL STATUS";
             this.sensorCalibrationTitle_label.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
@@ -1043,7 +1043,7 @@ namespace Interface_III
 			this.analyzerSetupTitle_label.Name = "analyzerSetupTitle_label";
 			this.analyzerSetupTitle_label.Padding = new System.Windows.Forms.Padding(4);
 			this.analyzerSetupTitle_label.Size = new System.Drawing.Size(315, 36);
-			this.analyzerSetupTitle_label.TabIndex = 0x18;
+			this.analyzerSetupTitle_label.TabIndex = 24;
             this.analyzerSetupTitle_label.Text = "ANALYZER SETUP";
             this.analyzerSetupTitle_label.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
@@ -1074,7 +1074,7 @@ namespace Interface_III
 			this.Alarm1Relay_pictureBox.Name = "Alarm1Relay_pictureBox";
 			this.Alarm1Relay_pictureBox.Size = new System.Drawing.Size(69, 27);
 			this.Alarm1Relay_pictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-			this.Alarm1Relay_pictureBox.TabIndex = 0x17;
+			this.Alarm1Relay_pictureBox.TabIndex = 23;
 			this.Alarm1Relay_pictureBox.TabStop = false;
 			this.Alarm1Relay_pictureBox.Tag = "configurable";
 
@@ -1090,7 +1090,7 @@ namespace Interface_III
 			this.Alarm2Relay_pictureBox.Name = "Alarm2Relay_pictureBox";
 			this.Alarm2Relay_pictureBox.Size = new System.Drawing.Size(69, 27);
 			this.Alarm2Relay_pictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-			this.Alarm2Relay_pictureBox.TabIndex = 0x5D;
+			this.Alarm2Relay_pictureBox.TabIndex = 93;
 			this.Alarm2Relay_pictureBox.TabStop = false;
 			this.Alarm2Relay_pictureBox.Tag = "configurable";
 			// 
@@ -1101,7 +1101,7 @@ namespace Interface_III
 			this.submitNewSensor_button.Location = new System.Drawing.Point(514, 573);
 			this.submitNewSensor_button.Name = "submitNewSensor_button";
 			this.submitNewSensor_button.Size = new System.Drawing.Size(111, 26);
-			this.submitNewSensor_button.TabIndex = 0xA7;
+			this.submitNewSensor_button.TabIndex = 167;
 			this.submitNewSensor_button.TabStop = false;
 			this.submitNewSensor_button.Tag = "configurable";
             this.submitNewSensor_button.Text = "New Sensor";

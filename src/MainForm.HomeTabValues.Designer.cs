@@ -10,7 +10,7 @@ namespace Interface_III
     public partial class MainForm : Form
     {
         #region Windows Form Designer generated code
-        private void InitializeComponentPart2()
+        private void InitializeHomeTabValues()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 
@@ -23,7 +23,7 @@ namespace Interface_III
             this.outputRangeSelection_comboBox.Size = new System.Drawing.Size(115, 23);
             this.outputRangeSelection_comboBox.TabIndex = 363;
             this.outputRangeSelection_comboBox.Tag = "configurable";
-            this.outputRangeSelection_comboBox.SelectedIndexChanged += new System.EventHandler(this.outputRangeSelection_comboBox_SelectedIndexChanged_1);
+            this.outputRangeSelection_comboBox.SelectedIndexChanged += new System.EventHandler(this.outputRangeSelection_comboBox_SelectedIndexChanged);
             // 
             // OutputRange_pictureBox
             // 
@@ -770,7 +770,7 @@ namespace Interface_III
             1,
             0,
             0,
-            0x10000});
+            65536});
             this.alarm1SetPoint_numericUpDown.Location = new System.Drawing.Point(1105, 424);
             this.alarm1SetPoint_numericUpDown.Maximum = new decimal(new int[] {
             1000000,

@@ -156,7 +156,7 @@ namespace Interface_III {
             set { if (value < 0 ) return; _lastPPMHours = value; }
         }
 
-        void Analyzer_Time_radioButton_CheckedChanged(object sender, EventArgs e)
+        void analyzerTime_radioButton_CheckedChanged(object sender, EventArgs e)
         {
             if (MainForm_JALBEVIOAnalyzer == null) return;
             if (analyzerTime_radioButton.Checked)
@@ -384,7 +384,7 @@ namespace Interface_III {
             // Tick Clock function called on an interval.  Sets the displayed time to the current time
             //  and rescans the ports when no analyzer is connected.
             string HourString = "";
-            string  MinutString = "";
+            string  MinuteString = "";
             string SecondsString = "";
 
             try
@@ -412,10 +412,10 @@ namespace Interface_III {
                 HourString = "0" + System.DateTime.Now.Hour;
             }
 
-            MinutString = System.Convert.ToString(System.DateTime.Now.Minute);
+            MinuteString = System.Convert.ToString(System.DateTime.Now.Minute);
             if (System.DateTime.Now.Minute < 10)
             {
-                MinutString = "0" + System.DateTime.Now.Minute;
+                MinuteString = "0" + System.DateTime.Now.Minute;
             }
 
             SecondsString = System.Convert.ToString(System.DateTime.Now.Second);
@@ -424,7 +424,7 @@ namespace Interface_III {
                 SecondsString = "0" + System.DateTime.Now.Second;
             }
             
-            clock_label.Text = string.Format("{0}/{1}/{2}", System.DateTime.Today.Month, System.DateTime.Today.Day,System.DateTime.Today.Year) + " - " + string.Format("{0}:{1}:{2}", HourString, MinutString, SecondsString);
+            clock_label.Text = string.Format("{0}/{1}/{2}", System.DateTime.Today.Month, System.DateTime.Today.Day,System.DateTime.Today.Year) + " - " + string.Format("{0}:{1}:{2}", HourString, MinuteString, SecondsString);
             if (!polling_enabled_checkBox.Checked)
             {
                 clock_label.Text += "\nPolling Disabled";
@@ -489,10 +489,10 @@ namespace Interface_III {
                     {
                         // has an analyzer been found??  Power or Serial Cord plugged in recently? Regular heartbeat of the ports.
                         // REGULAR HEARTBEAT
-                        if (System.Convert.ToBoolean(MainForm_JALBEVIOPort.ComPortNames.Length)) 
+                        if (MainForm_JALBEVIOPort.ComPortNames.Length != 0)
                         {
                             // the port count no longer matches the comportlist combobox, rebuild it.
-                            if (!System.Convert.ToBoolean(MainForm_JALBEVIOPort.ComPortNames.Length + 1 == comportList_comboBox.Items.Count))
+                            if (MainForm_JALBEVIOPort.ComPortNames.Length + 1 != comportList_comboBox.Items.Count)
                             {
                                 MainForm_comPortCount = MainForm_JALBEVIOPort.ComPortNames.Length;
                                 comportList_comboBox.SelectedIndex = -1;
@@ -501,12 +501,12 @@ namespace Interface_III {
                         }
                         else
                         {
-                            if (System.Convert.ToBoolean(MainForm_JALBEVIOPort.ComPortNames.Length == 0))
+                            if (MainForm_JALBEVIOPort.ComPortNames.Length == 0)
                             {
                                 MainForm_comPortCount = MainForm_JALBEVIOPort.ComPortNames.Length;
                                 // With no ports, only the single extra entry should be left, so
                                 // the list is rebuilt only when more than one item is there.
-                                if (!System.Convert.ToBoolean(comportList_comboBox.Items.Count == 1))
+                                if (comportList_comboBox.Items.Count != 1)
                                 {
                                     UpdateComportList(false);
                                 }
@@ -624,7 +624,7 @@ namespace Interface_III {
             {
                 // A CR or LF ends the current reply. A CRLF pair ends it once only, because the
                 // second character finds the new slot empty and neither test below passes.
-                if (responseString.Substring(index, 1) == System.Convert.ToString(((char)(10))) || responseString.Substring(index, 1) == System.Convert.ToString(((char)(13))))
+                if (responseString.Substring(index, 1) == "\n" || responseString.Substring(index, 1) == "\r")
                 {
                     // Only replies longer than two characters are kept as a finished entry; a one
                     // or two character fragment stays in the slot and the next characters are
@@ -636,7 +636,7 @@ namespace Interface_III {
                     // A lone "?" is the one short reply that is still kept as its own entry.
                     if (MainForm_ReceivedCommand[MainForm_ReceivedCommandWriteIndex].Length == 1)
                     {
-                        if (System.Convert.ToString(MainForm_ReceivedCommand[MainForm_ReceivedCommandWriteIndex]) == "?")
+                        if (MainForm_ReceivedCommand[MainForm_ReceivedCommandWriteIndex] == "?")
                         {
                             incrReceivedCommandWriteIndex();
                         }
@@ -647,7 +647,7 @@ namespace Interface_III {
                     // NUL characters are stripped from the whole remaining string, which shortens
                     // it while the loop is still indexing it. Substring(index, 1) below then reads
                     // the character that has moved into this position, if any is left.
-                    responseString = responseString.Replace(System.Convert.ToString(((char)(0))), "");
+                    responseString = responseString.Replace("\0", "");
                     if (index < responseString.Length)
                     {
                         MainForm_ReceivedCommand[MainForm_ReceivedCommandWriteIndex] += responseString.Substring(index, 1);
@@ -721,7 +721,7 @@ namespace Interface_III {
             int index;
             for (index = 0; index < responseString.Length; index++)
             {
-                if (responseString.Substring(index, 1) == System.Convert.ToString(((char)(10))) || responseString.Substring(index, 1) == System.Convert.ToString(((char)(13))))
+                if (responseString.Substring(index, 1) == "\n" || responseString.Substring(index, 1) == "\r")
                 {
                     // The first CR or LF after some text closes the command and stops the loop, so
                     // anything after the first line break is dropped. A break before any text is
@@ -750,7 +750,7 @@ namespace Interface_III {
             int index;
             for (index = 0; index < responseString.Length; index++)
             {
-                if (responseString.Substring(index, 1) == System.Convert.ToString(((char)(10))) || responseString.Substring(index, 1) == System.Convert.ToString(((char)(13))))
+                if (responseString.Substring(index, 1) == "\n" || responseString.Substring(index, 1) == "\r")
                 {
                     if (MainForm_OutputQueueUSER[MainForm_OutputQueueUSERWriteIndex].Length > 0)
                     {

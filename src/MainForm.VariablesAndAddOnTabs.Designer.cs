@@ -4,7 +4,7 @@ namespace Interface_III {
 
         //Standard Windows Form designer code starts here
         #region Windows Form Designer generated code
-        private void InitializeComponentPart5() {
+        private void InitializeVariablesAndAddOnTabs() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();

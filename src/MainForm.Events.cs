@@ -60,17 +60,17 @@ namespace Interface_III
             
             MainForm_BrownOutHistoryForm.Text = "BROWN OUT HISTORY";
 
-            int ff = 0;
+            int gridRow = 0;
             string[] time;
             int row_index = 0;
             int col_index = 0;
 
-            while (ff < CommandConfig_dataGridView.Rows.Count)
+            while (gridRow < CommandConfig_dataGridView.Rows.Count)
             {
                 // Entries are matched in grid order: row_index only advances on a match, so "O0",
                 // "O1", ... must appear in that order, and every matching row takes the next
                 // history row even when its value fails to parse.
-                if (CommandConfig_dataGridView.Rows[ff].Cells[0].Value.ToString().IndexOf("O" + row_index) == 0)
+                if (CommandConfig_dataGridView.Rows[gridRow].Cells[0].Value.ToString().IndexOf("O" + row_index) == 0)
                 {
                     
                     try
@@ -79,7 +79,7 @@ namespace Interface_III
                         // gets "A", the date is "D/E/20F" and the time is "C:B", with field 2
                         // before field 1. Any error is swallowed, and cells written before the
                         // failing field stay as written.
-                        time = CommandConfig_dataGridView.Rows[ff].Cells[1].Value.ToString().Split(':');
+                        time = CommandConfig_dataGridView.Rows[gridRow].Cells[1].Value.ToString().Split(':');
                         col_index = 0;
                         MainForm_BrownOutHistoryForm.WriteCell(col_index, row_index, "-");
                         MainForm_BrownOutHistoryForm.WriteCell(0, row_index, time[0]);
@@ -91,7 +91,7 @@ namespace Interface_III
                     }
                     row_index++;
                 }
-                ff++;
+                gridRow++;
             }
             
             MainForm_BrownOutHistoryForm.Show();
@@ -104,39 +104,39 @@ namespace Interface_III
             if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 string message = "";
-                int tt = 0;
+                int groupRow = 0;
                 if (CommandConfig_dataGridView.Rows.Count > 0)
                 {
                     if (CommandConfig_dataGridView.Rows[e.RowIndex].Cells[2].Value.ToString().Replace(" ", "") != "")
                     {
-                        while (tt < CommandConfig_dataGridView.Rows.Count)
+                        while (groupRow < CommandConfig_dataGridView.Rows.Count)
                         {
                             // Finds the first row with the same name, ignoring spaces. A bit-field
                             // variable is spread over consecutive rows that share one name.
-                            if (CommandConfig_dataGridView.Rows[e.RowIndex].Cells[0].Value.ToString().Replace(" ", "") == CommandConfig_dataGridView.Rows[tt].Cells[0].Value.ToString().Replace(" ", ""))
+                            if (CommandConfig_dataGridView.Rows[e.RowIndex].Cells[0].Value.ToString().Replace(" ", "") == CommandConfig_dataGridView.Rows[groupRow].Cells[0].Value.ToString().Replace(" ", ""))
                             {
                                 break;
                             }
-                            tt++;
+                            groupRow++;
                         }
 
-                        if (tt < CommandConfig_dataGridView.Rows.Count)
+                        if (groupRow < CommandConfig_dataGridView.Rows.Count)
                         {
                             int digit_value = 0;
                             // Adds the group's bits until the name changes, so its rows must be
                             // contiguous. Cell 1 is the bit (0 or 1) and cell 2 is its position.
                             // For bits 1 at position 0 and 1 at position 3, the value is 1 + 8 =
                             // 9. Rows with a null cell 1 are skipped.
-                            while (tt < CommandConfig_dataGridView.Rows.Count && CommandConfig_dataGridView.Rows[tt].Cells[0].Value.ToString().Replace(" ", "") == CommandConfig_dataGridView.Rows[e.RowIndex].Cells[0].Value.ToString().Replace(" ", ""))
+                            while (groupRow < CommandConfig_dataGridView.Rows.Count && CommandConfig_dataGridView.Rows[groupRow].Cells[0].Value.ToString().Replace(" ", "") == CommandConfig_dataGridView.Rows[e.RowIndex].Cells[0].Value.ToString().Replace(" ", ""))
                             {
 
-                                if (CommandConfig_dataGridView.Rows[tt].Cells[1].Value != null)
+                                if (CommandConfig_dataGridView.Rows[groupRow].Cells[1].Value != null)
                                 {
-                                    if (CommandConfig_dataGridView.Rows[tt].Cells[1].Value.ToString().Replace(" ", "") == "0" || CommandConfig_dataGridView.Rows[tt].Cells[1].Value.ToString().Replace(" ", "") == "1")
+                                    if (CommandConfig_dataGridView.Rows[groupRow].Cells[1].Value.ToString().Replace(" ", "") == "0" || CommandConfig_dataGridView.Rows[groupRow].Cells[1].Value.ToString().Replace(" ", "") == "1")
                                     {
                                         try
                                         {
-                                            digit_value += (int)(Convert.ToInt16(CommandConfig_dataGridView.Rows[tt].Cells[1].Value.ToString().Replace(" ", "")) * Math.Pow(2, (Convert.ToInt16(CommandConfig_dataGridView.Rows[tt].Cells[2].Value.ToString().Replace(" ", "")))));
+                                            digit_value += (int)(Convert.ToInt16(CommandConfig_dataGridView.Rows[groupRow].Cells[1].Value.ToString().Replace(" ", "")) * Math.Pow(2, (Convert.ToInt16(CommandConfig_dataGridView.Rows[groupRow].Cells[2].Value.ToString().Replace(" ", "")))));
                                         }
                                         catch
                                         {
@@ -153,7 +153,7 @@ namespace Interface_III
                                     }
                                 }
 
-                                    tt++;
+                                    groupRow++;
                             }
 
                             // A write is sent only with a good password. Otherwise the click falls
@@ -203,19 +203,19 @@ namespace Interface_III
             exportVar_saveFileDialog.Filter = "Export File (*.csv) | *.csv";
             if (exportVar_saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                int tt,uu;
+                int column,row;
                 string outputstring = "";
-                 uu = 0;
-                 while (uu < CommandConfig_dataGridView.Rows.Count)
+                 row = 0;
+                 while (row < CommandConfig_dataGridView.Rows.Count)
                  {
-                     tt = 0;
-                     while (tt < CommandConfig_dataGridView.Columns.Count)
+                     column = 0;
+                     while (column < CommandConfig_dataGridView.Columns.Count)
                      {
                          // Cells are joined by commas without quoting, one CRLF-terminated line
                          // per grid row.
-                         outputstring += CommandConfig_dataGridView.Rows[uu].Cells[tt].Value.ToString();
-                         tt++;
-                         if (tt < CommandConfig_dataGridView.Columns.Count)
+                         outputstring += CommandConfig_dataGridView.Rows[row].Cells[column].Value.ToString();
+                         column++;
+                         if (column < CommandConfig_dataGridView.Columns.Count)
                          {
                              outputstring += ",";
                          }
@@ -224,7 +224,7 @@ namespace Interface_III
                              outputstring += "\r\n";
                          }
                      }
-                     uu++;
+                     row++;
                  }
 
                 if (outputstring != "")
@@ -597,9 +597,7 @@ namespace Interface_III
                         //temporarily disable ability for Controller to talk to Analyzer
                         //returns again once we complete this process
                         MainForm_ControllerHandle = IntPtr.Zero;
-                        COPYDATASTRUCT st = new COPYDATASTRUCT();
-                        Type mytype = st.GetType();
-                        st = (COPYDATASTRUCT)m.GetLParam(mytype);
+                        COPYDATASTRUCT st = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));
                         // PtrToStringAnsi reads up to the first null byte of the copied buffer.
                         MainForm_ControllerEntireMessage = Marshal.PtrToStringAnsi(st.lpData);
                     }
@@ -627,7 +625,7 @@ namespace Interface_III
                 }
                 if (MainForm_ControllerMessage != "")
                 {
-                    if (MainForm_ControllerHandle != (IntPtr)0) 
+                    if (MainForm_ControllerHandle != IntPtr.Zero) 
                     {
                         int ii = 0;
                         while (ii < CommandConfig_dataGridView.Rows.Count)
@@ -675,10 +673,10 @@ namespace Interface_III
             MainForm_ControllerHandle = (IntPtr)handle;
 
             // A zero handle leaves the command empty, so the responder sends nothing back.
-            if (MainForm_ControllerHandle != (IntPtr)0)
+            if (MainForm_ControllerHandle != IntPtr.Zero)
             {
-                int tt = completemessage.IndexOf('>');
-                interpretedmessage = completemessage.Substring(tt + 1, completemessage.Length - (tt + 1));
+                int handleEnd = completemessage.IndexOf('>');
+                interpretedmessage = completemessage.Substring(handleEnd + 1, completemessage.Length - (handleEnd + 1));
             }
 
             MainForm_ControllerCommand = interpretedmessage;
@@ -767,9 +765,8 @@ namespace Interface_III
         }
 
        
-        private void outputRangeSelection_comboBox_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void outputRangeSelection_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string INITIAL_STRING = "";
 
             if (MainForm_JALBEVIOAnalyzer == null) return; 
             // Changes flagged by preventOutputRangeChange are ignored, so setting the combo from
@@ -781,10 +778,10 @@ namespace Interface_III
             // The combo position is mapped to the analyzer's own range index. The write has the
             // form ID + "W" + range command + " " + index.
             int outputRangeIndex = MainForm_JALBEVIOAnalyzer.OutputRangeIndexes[outputRangeSelection_comboBox.SelectedIndex];
-            INITIAL_STRING = MainForm_currentAnalyzerID + "W" + MainForm_JALBEVIOAnalyzer.COM_OutputRangeCom + " " + outputRangeIndex;   
+            string command = MainForm_currentAnalyzerID + "W" + MainForm_JALBEVIOAnalyzer.COM_OutputRangeCom + " " + outputRangeIndex;   
                 
                 //************UPDATE USER INITIAL COMMAND IN SETTINGS******************
-            writeOutputQueueUSER(INITIAL_STRING);
+            writeOutputQueueUSER(command);
             
                 
 

@@ -13,11 +13,10 @@ namespace Interface_III
     {
         public void writeVT100Text(string textToWrite)
         {
-            char[] tmp = new char[textToWrite.Length];
-            tmp = textToWrite.ToCharArray();
+            char[] tmp = textToWrite.ToCharArray();
 
             int i = 1;
-            int o = 0;
+            int dropCount = 0;
             if (MainForm_saveoutflag)
             {
                 // The save file gets the raw text, NULs included, before any filtering or trimming
@@ -26,20 +25,20 @@ namespace Interface_III
             }
             if ((VT100BufferIndex + tmp.Length) > (VT100Buffer.Length - 1))
             {
-                // When the new text would not fit, the buffer keeps only its newest part: o is how
-                // many leading characters are dropped. E.g. length 1000, index 990, 20 new chars:
-                // o = 990 - 980 = 10, and the index moves back to 980.
-                o = VT100BufferIndex - (VT100Buffer.Length - tmp.Length);
-                // Moving the index back by o leaves exactly tmp.Length slots free before the last
+                // When the new text would not fit, the buffer keeps only its newest part: dropCount
+                // is how many leading characters are dropped. E.g. length 1000, index 990, 20 new
+                // chars: dropCount = 990 - 980 = 10, and the index moves back to 980.
+                dropCount = VT100BufferIndex - (VT100Buffer.Length - tmp.Length);
+                // Moving the index back by dropCount leaves exactly tmp.Length slots free before the last
                 // one, so the appends below fit.
                 VT100BufferIndex = VT100Buffer.Length - tmp.Length;
-                i = o;
+                i = dropCount;
 
                 // The shift stops at the first NUL because the buffer is always kept
                 // NUL-terminated after the last written character.
                 while (i < VT100Buffer.Length)
                 {
-                    VT100Buffer[i - o] = VT100Buffer[i];
+                    VT100Buffer[i - dropCount] = VT100Buffer[i];
                     if (VT100Buffer[i] == 0)
                     {
                         break;
@@ -629,10 +628,10 @@ namespace Interface_III
                             int bytesread = MainForm_JALBEVIOPort.ReadRS232();
                             for (int i = 0; i < bytesread; i++)
                             {
-                                MainForm_downloaddata[MainForm_downLoaddataEndIndex] = MainForm_JALBEVIOPort.RS232Buffer[i];
-                                MainForm_downLoaddataEndIndex++;
-                                if (MainForm_downLoaddataEndIndex == MainForm_downloaddata.Length)
-                                    MainForm_downLoaddataEndIndex = 0;
+                                MainForm_downloaddata[MainForm_downloaddataEndIndex] = MainForm_JALBEVIOPort.RS232Buffer[i];
+                                MainForm_downloaddataEndIndex++;
+                                if (MainForm_downloaddataEndIndex == MainForm_downloaddata.Length)
+                                    MainForm_downloaddataEndIndex = 0;
                             }
                         }
                         else
@@ -930,7 +929,6 @@ namespace Interface_III
             returnbool = true;
             if (CommandConfig_dataGridView.Rows.Count > 0)
             {
-                int k = CommandConfig_dataGridView.Rows[0].Cells.Count;
                 checkInitialAnalyzer_lastcommandletter = "";
                 while ((l < CommandConfig_dataGridView.Rows.Count))
                 {

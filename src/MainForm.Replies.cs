@@ -20,10 +20,9 @@ namespace Interface_III
             // Nothing is read while no command is ready, so the reply queue is left untouched.
             if (!ReadCommandReady()) { return false; }
 
-            string anXmt;
+            string reply;
             int n;
-            string tmp;
-            String CurrentReading = "";
+            String readingUnits = "";
             string[] incomingStrings;
             bool somethingDone = false;
             bool somethingFound = false;
@@ -31,16 +30,16 @@ namespace Interface_III
 
             // The reply is consumed before the null analyzer check below, so a reply that arrives
             // with no analyzer object is dropped and true is returned.
-            anXmt = readCommand();
+            reply = readCommand();
 
             if (MainForm_JALBEVIOAnalyzer == null) { return true; }
 
-            if (anXmt == null || anXmt.Length == 0) { return false; }
+            if (reply == null || reply.Length == 0) { return false; }
 
-            CurrentReading = "";
+            readingUnits = "";
             // Splitting on single spaces leaves empty entries wherever spaces repeat. The two
             // loops below pack the first two non-empty fields into slots 1 and 2.
-            incomingStrings = anXmt.Split(new Char[] { ' ' });
+            incomingStrings = reply.Split(new Char[] { ' ' });
 
             // A reply is accepted only when its first field holds the current analyzer ID followed
             // by "R" (read) or "W" (write). A reply for another ID, or one with no second field,
@@ -59,8 +58,7 @@ namespace Interface_III
             {
                 if (incomingStrings[n] != "")
                 {
-                    tmp = incomingStrings[n];
-                    incomingStrings[1] = tmp;
+                    incomingStrings[1] = incomingStrings[n];
                     if (n == 2) 
                     {
                         incomingStrings[n] = "";
@@ -77,8 +75,7 @@ namespace Interface_III
                 {
                     if (incomingStrings.Length >= 3)
                     {
-                        tmp = incomingStrings[n];
-                        incomingStrings[2] = tmp;
+                        incomingStrings[2] = incomingStrings[n];
                     }
                     n += 1;
                     break;
@@ -122,7 +119,7 @@ namespace Interface_III
                 // analyzer ID and the direction letter. The code that is left is what every
                 // handler below compares against.
                 incomingStrings[0] = incomingStrings[0].Substring(3, incomingStrings[0].Length - 3);
-                if (MainForm_JALBEVIOAnalyzer == null) { writeVT100Text("NULL JALBEVIOAnalyzer Object for " + anXmt + "\r\n"); }
+                if (MainForm_JALBEVIOAnalyzer == null) { writeVT100Text("NULL JALBEVIOAnalyzer Object for " + reply + "\r\n"); }
                 // Replies to the special data log read leave this method here and reach no handler
                 // below.
                 if (incomingStrings[0] == MainForm_JALBEVIOAnalyzer.COM_ReadDataLogSpecial)
@@ -143,7 +140,7 @@ namespace Interface_III
                         {
                             if (MainForm_NOMATCHcount < 50)
                             {
-                                writeVT100Text("ERROR: NO MATCH TO CommandConfig COMMAND=" + anXmt + "\r\n");
+                                writeVT100Text("ERROR: NO MATCH TO CommandConfig COMMAND=" + reply + "\r\n");
                                 MainForm_NOMATCHcount++;
                             }
                         }
@@ -166,25 +163,24 @@ namespace Interface_III
                             // bit 3 with a reply of 10 gives 8 & 10 = 8, so cell 1 shows "1".
                             if (CommandConfig_dataGridView.Rows[n - 1].Cells[2].Value.ToString().Replace(" ", "") != "")
                             {
-                                string tmp_3 = CommandConfig_dataGridView.Rows[n - 1].Cells[2].Value.ToString().Replace(" ", "");
-                                if (tmp_3 == "") { tmp_3 = "0"; }
-                                string tmp_4 = "0";
+                                string bitText = CommandConfig_dataGridView.Rows[n - 1].Cells[2].Value.ToString().Replace(" ", "");
+                                if (bitText == "") { bitText = "0"; }
+                                string valueText = "0";
 
                                 if (incomingStrings.Length > 1)
                                 {
-                                    tmp_4 = incomingStrings[1].ToString().Replace(" ", "");
+                                    valueText = incomingStrings[1].Replace(" ", "");
                                 }
 
                                 // Both parses throw on text that is not numeric, or on values
                                 // outside 0 to 65535. The catch below reports this and the row is
                                 // left partly updated.
-                                int N_2 = System.Convert.ToUInt16(tmp_3);
-                                int Test_2 = System.Convert.ToUInt16(tmp_4);
+                                int bitIndex = System.Convert.ToUInt16(bitText);
+                                int replyValue = System.Convert.ToUInt16(valueText);
                                 // The cast to ushort makes any bit index of 16 or more give a mask
                                 // of 0, because 2^16 and above do not fit. Cell 1 then shows "0".
-                                int Pow_2 = (ushort)(Math.Pow(2, N_2));
-                                int Compare_2 = (Pow_2 & Test_2);
-                                if (Compare_2 > 0)
+                                int bitMask = (ushort)(Math.Pow(2, bitIndex));
+                                if ((bitMask & replyValue) > 0)
                                 {
                                     CommandConfig_dataGridView.Rows[n - 1].Cells[1].Value = "1";
                                 }
@@ -210,7 +206,7 @@ namespace Interface_III
                             // used for the no-match message.
                             if (MainForm_ERRORcount < 50)
                             {
-                                writeVT100Text("ERROR on CommandConfig COMMAND=" + anXmt + "\r\n");
+                                writeVT100Text("ERROR on CommandConfig COMMAND=" + reply + "\r\n");
                                 writeVT100Text("ERROR is " + ex.Message + "\r\n");
                                 MainForm_ERRORcount++;
                             }
@@ -276,26 +272,26 @@ namespace Interface_III
                     // stripped, and the parse that follows then fails.
                     if (incomingStrings[1].IndexOf("%") > 0)
                     {
-                        CurrentReading = "%";
+                        readingUnits = "%";
                         incomingStrings[1] = incomingStrings[1].Replace("%", "");
                     }
 
                     if (incomingStrings[1].IndexOf("PPM") > 0)
                     {
-                        CurrentReading = "PPM";
+                        readingUnits = "PPM";
                         incomingStrings[1] = incomingStrings[1].Replace("PPM", "");
                     }
 
                     // Lowercase "ppm" is shown as "PPM" too.
                     if (incomingStrings[1].IndexOf("ppm") > 0)
                     {
-                        CurrentReading = "PPM";
+                        readingUnits = "PPM";
                         incomingStrings[1] = incomingStrings[1].Replace("ppm", "");
                     }
 
                     if (incomingStrings[1].IndexOf("LBS") > 0)
                     {
-                        CurrentReading = "LBS";
+                        readingUnits = "LBS";
                         incomingStrings[1] = incomingStrings[1].Replace("LBS", "");
                     }
 
@@ -326,7 +322,7 @@ namespace Interface_III
                     }
                     // If the parse throws, no reading is set, but the font change above has
                     // already been applied.
-                    setO2H2SReading(System.Convert.ToDouble(incomingStrings[1]), CurrentReading, channelInfo);
+                    setO2H2SReading(System.Convert.ToDouble(incomingStrings[1]), readingUnits, channelInfo);
                 }
                 catch
                 {
@@ -599,19 +595,19 @@ namespace Interface_III
                     }
 
                     string[] defaultSpecificCsvLine;
-                    int anXmtNumber = 0;
+                    int lineIndex = 0;
                     // Finds the first line that contains "ANALYZER" in any case. The second
                     // comma-separated field on that line becomes the analyzer name when none is
                     // set or when the current name still holds a ".TXT" file name.
-                    while (anXmtNumber < incomingCSVs.Length)
+                    while (lineIndex < incomingCSVs.Length)
                     {
-                        if (incomingCSVs[anXmtNumber].ToUpper().IndexOf("ANALYZER") >= 0) { break; }
-                        anXmtNumber++;
+                        if (incomingCSVs[lineIndex].ToUpper().IndexOf("ANALYZER") >= 0) { break; }
+                        lineIndex++;
                     }
 
-                    if (anXmtNumber < incomingCSVs.Length)
+                    if (lineIndex < incomingCSVs.Length)
                     {
-                        defaultSpecificCsvLine = incomingCSVs[anXmtNumber].Split(new char[] { ',' });
+                        defaultSpecificCsvLine = incomingCSVs[lineIndex].Split(new char[] { ',' });
                         if (defaultSpecificCsvLine.Length > 1)
                         {
                             if (AnalyzerName == "" || AnalyzerName.ToUpper().IndexOf(".TXT") >= 0)
@@ -940,10 +936,10 @@ namespace Interface_III
                 {
                     if (incomingStrings[1] != null)
                     {
-                        string BBB = incomingStrings[1].ToString();
-                        if (BBB.Length == 2)
+                        string newID = incomingStrings[1];
+                        if (newID.Length == 2)
                         {
-                            if (BBB != "A1")
+                            if (newID != "A1")
                             {
                                 AnalyzerID = incomingStrings[1];
                             }
