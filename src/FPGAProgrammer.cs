@@ -423,17 +423,17 @@ namespace Interface_III
             C3 = FPGARegisters[10];
 
             // 2F gain, needs to reconstruct it first
-            float tempF;
-            Int32 tempI;
+            float gain;
+            Int32 rawGain;
             // The raw 2F gain is split across two registers, with register 11 holding the high 16
             // bits and register 12 the low 16 bits.
-            tempI = FPGARegisters[11] << 16;
-            tempI = tempI + FPGARegisters[12];
-            tempF = tempI ;
-            // The reverse of TwoFGainWrite_button2_Click: gain = (raw - 8) * 100 / 1024. A raw value of 1032
-            // gives 100.
-            tempF = ((tempF - 8) * 100) / 1024;
-            TwoFGain = (int)tempF;
+            rawGain = FPGARegisters[11] << 16;
+            rawGain = rawGain + FPGARegisters[12];
+            gain = rawGain ;
+            // The reverse of TwoFGainWrite_button2_Click: gain = (raw - 8) * 100 / 1024. A raw
+            // value of 1032 gives 100.
+            gain = ((gain - 8) * 100) / 1024;
+            TwoFGain = (int)gain;
 
             AddMessageText = "Received Parameters" + "\r\n";
         }
@@ -783,13 +783,13 @@ namespace Interface_III
                                     // OverflowException when position falls below 0 or above
                                     // 65535, that is, when the ramp leaves 0 to 100 % of full
                                     // scale.
-                                    UInt16 val2 = System.Convert.ToUInt16(position);
+                                    UInt16 rampValue = System.Convert.ToUInt16(position);
 
                                     theData[theData_pushindex] = 0x21;
                                     theData_pushindex++;
-                                    theData[theData_pushindex] = (byte)(val2 >> 8);
+                                    theData[theData_pushindex] = (byte)(rampValue >> 8);
                                     theData_pushindex++;
-                                    theData[theData_pushindex] = (byte)(val2 & 0xFF);
+                                    theData[theData_pushindex] = (byte)(rampValue & 0xFF);
                                     theData_pushindex++;
                                     theData[theData_pushindex] = (byte)(theData[theData_pushindex - 3] ^ theData[theData_pushindex - 2] ^ theData[theData_pushindex - 1]);
                                     theData_pushindex++;
