@@ -14,7 +14,7 @@ namespace Interface_III
     public partial class DataForm : Form
     {
         string FormTitle;
-        MainForm ParentForm;
+        MainForm mainForm;
         int X, Y;
 
         /// <summary>
@@ -26,9 +26,9 @@ namespace Interface_III
             InitializeComponent();
             FormTitle = aTitle;
             this.Text = aTitle;
-            ParentForm = theMainForm;
-            X = ParentForm.Location.X;
-            Y = ParentForm.Location.Y;
+            mainForm = theMainForm;
+            X = mainForm.Location.X;
+            Y = mainForm.Location.Y;
         }
 
         /// <summary>

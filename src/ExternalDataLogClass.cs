@@ -212,7 +212,7 @@ namespace Interface_III
                     {
                         // Each name is uppercased before lookup, matching the header text.
                         tempString = tempString + "," +
-                            theMainForm.getCommandConfig_dataGridViewValue_V2(this.extraVariable_dataGridView.Rows[row].Cells[0].Value.ToString().ToUpper(), 0);
+                            theMainForm.getCommandConfig_dataGridViewValueAnyCase(this.extraVariable_dataGridView.Rows[row].Cells[0].Value.ToString().ToUpper(), 0);
                     }
                 }
             }

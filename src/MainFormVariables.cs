@@ -987,7 +987,7 @@ namespace Interface_III {
 		/// <summary>
 		/// As getCommandConfig_dataGridViewValue, with the command matched in upper case.
 		/// </summary>
-		public string getCommandConfig_dataGridViewValue_V2(string command, int startRow) {
+		public string getCommandConfig_dataGridViewValueAnyCase(string command, int startRow) {
 			for (int row = startRow; row < CommandConfig_dataGridView.Rows.Count; row++) {
 				object name = CommandConfig_dataGridView.Rows[row].Cells[0].Value;
 				if ((name != null) && (name.ToString().ToUpper() == command.ToUpper())) {

@@ -23,12 +23,12 @@ namespace Interface_III
             //Control for U0 Security
             //**************************************
 
-            ushort u0 = (ushort)(_E6Number & ~MainForm_JALBEVIOAnalyzer.COM_FullSecurityBits);
+            ushort securityBits = (ushort)(_E6Number & ~MainForm_JALBEVIOAnalyzer.COM_FullSecurityBits);
             if (securitySelection_comboBox.SelectedIndex == 0)
-            { u0 = (ushort)(u0 | MainForm_JALBEVIOAnalyzer.COM_NoSecurityBits); }
+            { securityBits = (ushort)(securityBits | MainForm_JALBEVIOAnalyzer.COM_NoSecurityBits); }
             if (securitySelection_comboBox.SelectedIndex == 1)
-            { u0 = (ushort)(u0 | MainForm_JALBEVIOAnalyzer.COM_SpanSecurityBits); }
-            _E6Number = u0;
+            { securityBits = (ushort)(securityBits | MainForm_JALBEVIOAnalyzer.COM_SpanSecurityBits); }
+            _E6Number = securityBits;
 
             writeOutputQueueUSER(
             MainForm_currentAnalyzerID + "W" + MainForm_JALBEVIOAnalyzer.COM_Security + " " + _E6Number);
@@ -129,27 +129,27 @@ namespace Interface_III
                 return;
             }
 
-            CheckBox me = (CheckBox)sender;
+            CheckBox clickedBox = (CheckBox)sender;
 
-            UInt16 u1 = (UInt16)(
+            UInt16 calibrationBits = (UInt16)(
                 MainForm_JALBEVIOAnalyzer.COM_OutputCalSpanBit |
                 MainForm_JALBEVIOAnalyzer.COM_OutputCalMidScaleBit |
                 MainForm_JALBEVIOAnalyzer.COM_OutputCalZeroBit);
 
             // Clears all three calibration bits. If the clicked box was being unchecked, the write
             // below sends the value with no calibration mode set.
-            _E6Number = (UInt16)(_E6Number & (~u1));
+            _E6Number = (UInt16)(_E6Number & (~calibrationBits));
 
-            if (me.Checked == true)
+            if (clickedBox.Checked == true)
             {
                 // Only one calibration mode may be active, so the other boxes are cleared first.
                 // Unchecking them fires this handler again, which writes a cleared value before
                 // the chosen bit is sent.
                 UnCheckAnalogCalibration();
-                me.Checked = true;
+                clickedBox.Checked = true;
                 // Matching is done on the check box caption, so changing a caption stops its bit
                 // from being set.
-                switch (me.Text)
+                switch (clickedBox.Text)
                 {
                     case "Zero":
 
