@@ -273,8 +273,7 @@ namespace Interface_III
       Boolean ospassed = true;
 
       int i = 0;
-      int rowi = 0;
-      int coli = 0;
+      int dateColumn = 0;
       int gridRowcount = 0;
       int dataRows = 0;
       int gridRowAlldata = 0;
@@ -330,7 +329,7 @@ namespace Interface_III
       {
         try
         {
-          while (CurrentDataLogForm.dataLogCellValue(gridRowcount, rowi) != "")
+          while (CurrentDataLogForm.dataLogCellValue(gridRowcount, dateColumn) != "")
           {
             gridRowcount++;
           }
@@ -343,11 +342,11 @@ namespace Interface_III
           // Now I have a row count
           dataRows = gridRowcount;
           gridRowAlldata = dataRows;
-          gridRowcount = 0; rowi = 0;
+          gridRowcount = 0; dateColumn = 0;
           lastday = "";
           // Find Repeated Data
 
-          while (CurrentDataLogForm.dataLogCellValue(gridRowcount, rowi) != "")
+          while (CurrentDataLogForm.dataLogCellValue(gridRowcount, dateColumn) != "")
           {
             if (lastday != "")
             {
@@ -374,7 +373,7 @@ namespace Interface_III
           }
 
           // if not end row count reduce total counter
-          if (CurrentDataLogForm.dataLogCellValue(gridRowcount, rowi) != "")
+          if (CurrentDataLogForm.dataLogCellValue(gridRowcount, dateColumn) != "")
           {
             // end of data
             dataRows = dataRows - gridRowcount;
@@ -399,7 +398,7 @@ namespace Interface_III
           rep = false;
 
 
-          firstData = (CurrentDataLogForm.dataLogCellValue(gridRowcount, rowi) != "");
+          firstData = (CurrentDataLogForm.dataLogCellValue(gridRowcount, dateColumn) != "");
 
           while (firstData == true)
           {
@@ -484,7 +483,7 @@ namespace Interface_III
               // rows before the wrap point.
               if (rep == false && gridRowcount < gridRowAlldata)
               {
-                firstData = (this.CurrentDataLogForm.dataLogCellValue(gridRowcount, rowi) != "");
+                firstData = (this.CurrentDataLogForm.dataLogCellValue(gridRowcount, dateColumn) != "");
               }
               else
               {
@@ -501,7 +500,7 @@ namespace Interface_III
 
                 if (gridRowcount < gridRowAlldata - dataRows)
                 {
-                  firstData = (CurrentDataLogForm.dataLogCellValue(gridRowcount, rowi) != "");
+                  firstData = (CurrentDataLogForm.dataLogCellValue(gridRowcount, dateColumn) != "");
                 }
 
               }
