@@ -696,8 +696,8 @@ namespace Interface_III
         bytecount++;
 
 
-        // headerByteCount is 1 on the first header byte; a 13 there sets it to 100, so the third-byte
-        // rule in the value test can no longer match for that header.
+        // headerByteCount is 1 on the first header byte; a 13 there sets it to 100, so the
+        // third-byte rule in the value test can no longer match for that header.
         headerByteCount++;
         debugValueCount = 0; //Start New Line
         errorcounter = 0;

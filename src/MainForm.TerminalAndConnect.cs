@@ -29,8 +29,8 @@ namespace Interface_III
                 // is how many leading characters are dropped. E.g. length 1000, index 990, 20 new
                 // chars: dropCount = 990 - 980 = 10, and the index moves back to 980.
                 dropCount = VT100BufferIndex - (VT100Buffer.Length - tmp.Length);
-                // Moving the index back by dropCount leaves exactly tmp.Length slots free before the last
-                // one, so the appends below fit.
+                // Moving the index back by dropCount leaves exactly tmp.Length slots free before the
+                // last one, so the appends below fit.
                 VT100BufferIndex = VT100Buffer.Length - tmp.Length;
                 i = dropCount;
 
