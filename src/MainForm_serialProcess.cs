@@ -811,7 +811,7 @@ public partial class MainForm : System.Windows.Forms.Form
         private void UpdateComportList(System.Boolean MessageOn)
         {
             int z;
-            string[] noPorts = "NO PORTS".Split(',');
+            string[] noPorts = { "NO PORTS" };
 
             List<string> PreLoad = new List<String>();
             List<string> PostLoad = new List<String>();
